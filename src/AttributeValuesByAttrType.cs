@@ -433,6 +433,21 @@ namespace DeviceDriver.Types
         }
 
         /// <summary>
+        /// Sets the flags on the items FirstItemNo to LastItemNo, both included.
+        /// </summary>
+        public void SetItem_Flags(UInt16 FirstItemNo, UInt16 LastItemNo, tListItemFlags Flags)
+        {
+            for (int i = FirstItemNo; i <= LastItemNo; i++)
+                myFlags[i] |= Flags;
+        }
+
+        public void ResetItem_Flags(tListItemFlags Flags)
+        {
+            for (int i = 0; i < myFlags.Length; i++)
+                myFlags[i] &= ~Flags;
+        }
+
+        /// <summary>
         /// Each item becomes one line. For example, flags present|editable on item 0 give "0:
         /// present, editable, ".
         /// </summary>
@@ -602,7 +617,7 @@ public abstract class CAttrValueReferenceList : CAttrValueListValueBase, IAttrVa
     }
     // CAttrValueActions___________________________________________________________________
     //
-    public class CAttrValueUnsignedInteger1 : CAttrValueSingleValueBase, IAttrValueUnsignedInteger1
+    public class CAttrValueUnsignedInteger1 : CAttrValueSingleValueBase, IAttrValueUnsignedInteger1, IParamValue
     {
         protected byte m_value;
 
@@ -634,6 +649,20 @@ public abstract class CAttrValueReferenceList : CAttrValueListValueBase, IAttrVa
         public int ByteSize
         {
             get { return 1; }
+        }
+
+        /// <summary>
+        /// FF encodes the value big-endian in ByteSize bytes.
+        /// </summary>
+        public byte[] GetValueBytes()
+        {
+            return new byte[] { value };
+        }
+
+        public void SetValueBytes(byte[] data, ref int pos)
+        {
+            value = data[pos];
+            pos += ByteSize;
         }
 
         public byte GetValue()
@@ -691,7 +720,7 @@ public abstract class CAttrValueReferenceList : CAttrValueListValueBase, IAttrVa
     //****************************************************************************************
     //
     // CAttrValueUnsignedInteger2__________________________________________________________
-    public class CAttrValueUnsignedInteger2 : CAttrValueSingleValueBase, IAttrValueUnsignedInteger2
+    public class CAttrValueUnsignedInteger2 : CAttrValueSingleValueBase, IAttrValueUnsignedInteger2, IParamValue
     {
         protected ushort m_value;
 
@@ -719,6 +748,17 @@ public abstract class CAttrValueReferenceList : CAttrValueListValueBase, IAttrVa
         public int ByteSize
         {
             get { return 2; }
+        }
+
+        public byte[] GetValueBytes()
+        {
+            return new byte[] { (byte)(value >> 8), (byte)value };
+        }
+
+        public void SetValueBytes(byte[] data, ref int pos)
+        {
+            value = (ushort)((data[pos] << 8) | data[pos + 1]);
+            pos += ByteSize;
         }
 
         public ushort GetValue()
@@ -772,7 +812,7 @@ public abstract class CAttrValueReferenceList : CAttrValueListValueBase, IAttrVa
     //****************************************************************************************
     //
     // CAttrValueUnsignedInteger3__________________________________________________________
-    public class CAttrValueUnsignedInteger3 : CAttrValueSingleValueBase, IAttrValueUnsignedInteger3
+    public class CAttrValueUnsignedInteger3 : CAttrValueSingleValueBase, IAttrValueUnsignedInteger3, IParamValue
     {
         protected UInt32 m_value;
 
@@ -803,6 +843,17 @@ public abstract class CAttrValueReferenceList : CAttrValueListValueBase, IAttrVa
         public int ByteSize
         {
             get { return 3; }
+        }
+
+        public byte[] GetValueBytes()
+        {
+            return new byte[] { (byte)(value >> 16), (byte)(value >> 8), (byte)value };
+        }
+
+        public void SetValueBytes(byte[] data, ref int pos)
+        {
+            value = (UInt32)((data[pos] << 16) | (data[pos + 1] << 8) | data[pos + 2]);
+            pos += ByteSize;
         }
 
         public UInt32 GetValue()
@@ -859,7 +910,7 @@ public abstract class CAttrValueReferenceList : CAttrValueListValueBase, IAttrVa
 
 
 
-    public class CAttrValueUnsignedInteger4 : CAttrValueSingleValueBase, IAttrValueUnsignedInteger4
+    public class CAttrValueUnsignedInteger4 : CAttrValueSingleValueBase, IAttrValueUnsignedInteger4, IParamValue
     {
         protected UInt32 m_value;
 
@@ -886,6 +937,17 @@ public abstract class CAttrValueReferenceList : CAttrValueListValueBase, IAttrVa
         public int ByteSize
         {
             get { return 4; }
+        }
+
+        public byte[] GetValueBytes()
+        {
+            return new byte[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };
+        }
+
+        public void SetValueBytes(byte[] data, ref int pos)
+        {
+            value = (UInt32)((data[pos] << 24) | (data[pos + 1] << 16) | (data[pos + 2] << 8) | data[pos + 3]);
+            pos += ByteSize;
         }
 
         public uint GetValue()

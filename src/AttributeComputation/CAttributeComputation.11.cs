@@ -1,23 +1,8 @@
 using Types;
 
-using DeviceDriver.CommonServices;
-using DeviceDriver.ConfigValueHandling;
-using DeviceDriver.DeviceInteraction;
-using DeviceDriver.EnumValueHandling;
-using DeviceDriver.ExceptionHandling;
-using DeviceDriver.InformObservers;
-using DeviceDriver.Logging;
-using DeviceDriver.MethodExecuting;
-using DeviceDriver.ObserverHandling;
-using DeviceDriver.ParameterHandling;
-using DeviceDriver.SetCommands;
 using DeviceDriver.Types;
 
 using DeviceDriver.AttributeComputation;
-using Framework.EntryData;
-using Framework.MaskHandling;
-using Framework.NotificationVariantButtcon;
-using Framework.Settings;
 
 namespace DeviceDriver.AttributeComputation
 {

@@ -1,13 +1,7 @@
 using Types;
 using DeviceDriver.Types;
 using DeviceDriver;
-using DeviceDriver.DataAccess;
-using DeviceDriver.DeviceInteraction;
-using DeviceDriver.QualifiedValue;
-using DeviceDriver.StatusInvocation;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.AttributeComputation.HandlingAttribute;
-using DeviceDriver.BlockArranging;
 
 namespace DeviceDriver.AttributeComputation
 {

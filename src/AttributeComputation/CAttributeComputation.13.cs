@@ -1,11 +1,5 @@
 using Types;
 using DeviceDriver.Types;
-using DeviceDriver.Contracts;
-using DeviceDriver.AttributeChooser;
-using DeviceDriver.Exceptions;
-using DeviceDriver.ObserverMechanismClasses;
-using DeviceDriver.DeviceInteraction;
-using DeviceDriver.Utilities;
 
 using DeviceDriver;
 

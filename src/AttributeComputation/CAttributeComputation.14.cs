@@ -4,7 +4,7 @@ namespace DeviceDriver.AttributeComputation
   {
   #region CAttributeComputation
 
-  public partial class CAttributeComputation : DeviceDriver.Types.IAttributeComputationDirect_ForDDMethods
+  public partial class CAttributeComputation : DeviceDriver.AttributeComputation.IAttributeComputationDirect_ForDDMethods
     {
     // analog_input_block_3.PARAM15_CHANNEL.cil_handling_attr
     private static void StartCompute_attrIdx___analog_input_block_3_PARAM15_CHANNEL_cil_handling_attr(CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, global::Types.eOnOfflineIdx idx)

@@ -1,14 +1,4 @@
-using Utilities;
 
-using storage = DeviceDriver.Storage.CAttributeManager;
-using attrS = DeviceDriver.AttributeStates.CAttributeManager;
-using oodi = DeviceDriver.OnOfflineDataIntegrity.CAttributeManager;
-using mAInfo = DeviceDriver.MethodAccess.CAttributeManager;
-using mWInfo = DeviceDriver.MethodWorking.CAttributeManager;
-using CommonTypes;
-using DeviceDriver.SDK.ComDTM;
-using DeviceDriver.DeviceInteraction;
-using DeviceDriver.PublicAPI.ReadWrite;
 
 using DeviceDriver.Types;
 
@@ -19,16 +9,9 @@ using DeviceDriver.Types;
 using global::System.Globalization;
 using global::System.IO;
 using global::DeviceDriver;
-using global::DeviceDriver.SDK.ComDTM;
 using global::DeviceDriver.Types;
-using global::Utilities;
-using global::DeviceDriver.MethodImplementations;
 
 using global::DeviceDriver.AttributeComputation;
-using global::DeviceDriver.DeviceInteraction;
-using global::DeviceDriver.DeviceInterfaces;
-using global::DeviceDriver.PublicAPI.ReadWrite;
-using global::DeviceDriver.DPV1_Read_Control;
 
 
 

@@ -1,8 +1,6 @@
 namespace DeviceDriver.AttributeComputation {
 	using DeviceDriver.Types;
 	using global::Types;
-	using DeviceDriver.DeviceInteraction;
-	using Types.CAssociationProxyTemplates;
 
 	public partial class CAttributeComputation : DeviceDriver.AttributeComputation.IAttributeComputationDirect_ForDDMethods
 	{
@@ -11,7 +9,6 @@ namespace DeviceDriver.AttributeComputation {
 		/// index the attribute was asked for, so an offline computation never mixes in online
 		/// values.
 		/// </summary>
-		CProducerConsumer m_DeviceInteraction;
 
 		/// <summary>
 		/// Handling rule shared by most methods in this file. The attribute is read-only while

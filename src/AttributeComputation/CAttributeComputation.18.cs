@@ -3,12 +3,7 @@ using System;
 using Types;
 
 using DeviceDriver.Types;
-using DeviceDriver.DevicePhysicalAddress;
-using DeviceDriver.DeviceInteraction;
-using DeviceDriver.AttrUpdateState;
 using DeviceDriver.AttributeIdTable;
-using DeviceDriver.Logger;
-using DeviceDriver.Utils;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -77,7 +72,7 @@ private static void StartCompute_attrIdx___analog_input_block_2_UNIT1___unit_ai_
 	ushort newUnit = 0;
 	// Observers are not informed here, so the unit and the dependent values are announced once, at
 	// the end.
-	StartCompute_attrIdx___analog_input_block_2_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond(me, attr, idx, false, ref oldUnit, ref newUnit);
+	StartCompute_attrIdx___analog_input_block_2_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond(me, attr, idx, false, ref newUnit, ref oldUnit);
 	// Nothing is converted when the unit is unchanged or unresolved (0). This covers a units index
 	// missing from the table and avoids converting into an unknown unit.
 	if ((newUnit != oldUnit) && (newUnit != 0))
@@ -162,7 +157,7 @@ private static void StartCompute_attrIdx___analog_input_block_2_UNIT2___unit_ai_
 {
 	ushort oldUnit = 0;
 	ushort newUnit = 0;
-	StartCompute_attrIdx___analog_input_block_2_UNIT2___unit_ai_out_cil_unit_relation_attr_cond(me, attr, idx, false, ref oldUnit, ref newUnit);
+	StartCompute_attrIdx___analog_input_block_2_UNIT2___unit_ai_out_cil_unit_relation_attr_cond(me, attr, idx, false, ref newUnit, ref oldUnit);
 	// The same guard as for the transducer unit: there is no work when the unit is unchanged or
 	// unresolved.
 	if ((newUnit != oldUnit) && (newUnit != 0))
@@ -275,7 +270,7 @@ private static void StartCompute_attrIdx___analog_input_block_3_UNIT1___unit_ai_
 {
 	ushort oldUnit = 0;
 	ushort newUnit = 0;
-	StartCompute_attrIdx___analog_input_block_3_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond(me, attr, idx, false, ref oldUnit, ref newUnit);
+	StartCompute_attrIdx___analog_input_block_3_UNIT1___unit_ai_xd_cil_unit_relation_attr_cond(me, attr, idx, false, ref newUnit, ref oldUnit);
 	if ((newUnit != oldUnit) && (newUnit != 0))
 	{
 		if (idx == eOnOfflineIdx.ONLINE)

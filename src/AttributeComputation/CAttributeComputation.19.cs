@@ -1,24 +1,11 @@
 using System.Collections.Generic;
 using Types;
-using Functions;
 
 using DeviceDriver.Types;
-using DeviceDriver.AttributeList;
-using DeviceDriver.VariableList;
-using DeviceDriver.ParameterList;
-using DeviceDriver.IIDGui;
 
 namespace DeviceDriver.AttributeComputation
 {
     /* imports */
-    using devDataAttribute_map = Dictionary<tAttrIdxCode, CDeviceDataAttribute>;
-    using devDataVariable_map = Dictionary<tVarIdxCode, CDeviceDataVariable>;
-    using devDataParameter_map = Dictionary<tParamIdxCode, CDeviceDataParameter>;
-    using formAttrFormats_map = Dictionary<tAttributeEnums, tHMIAttributeFormatting>;
-    using formIIDGui_map = Dictionary<tGUIcode, CIIDGui>;
-    using devAttributeCode_map = Dictionary<tAttrIdxCode, tProtAttributeCodeClass>;
-    using possibleDisplayFormat_map = Dictionary<tAttrValTypeClass, HashSet<tHMIAttrDisplayFormatting>>;
-    using recommendedDisplayFormat_map = Dictionary<tAttrValTypeClass, tHMIAttrDisplayFormatting>;
 
     public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
     {

@@ -1,15 +1,6 @@
-using DeviceDriverAccess;
-using DeviceDriverAccess.StubInterfaces;
-using DeviceDriverAccess.Helper;
 
-using CommonTypes;
 using Types;
-using DeviceDriver.AttributeComputation.CommDescripObj;
-using DeviceDriver.AttributeComputation.Exceptions;
 
-using SDKFFPROTOCOLLib;
-using SDKTYPELIBLib;
-using SDKDefinitions;
 
 namespace DeviceDriver.AttributeComputation
 {

@@ -1,9 +1,5 @@
-using BasicUtilities;
 using DeviceDriver;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.DeviceInteraction;
-using DeviceDriver.HelperSubfunctions;
-using DeviceDriver.Manager;
 using DeviceDriver.Types;
 using Types;
 

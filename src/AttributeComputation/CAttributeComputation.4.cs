@@ -1,5 +1,4 @@
 using DeviceDriver.Types;
-using DeviceDriver.DeviceInteraction;
 
 using Types;
 

@@ -1,10 +1,8 @@
 using System;
 
-using SDKFFPROTOCOLLib;
 using Types;
 
 namespace DeviceDriver.AttributeComputation {
-    using SDKTYPELIBLib;
     using DeviceDriver.Types;
 
     /// <summary>

@@ -2,7 +2,6 @@ namespace DeviceDriver.AttributeComputation
 {
   using DeviceDriver.Types;
   using global::Types;
-  using DeviceDriver.DeviceInteraction;
   using eParamIdx = DeviceDriver.Types.eParamIdx;
   
   /// <summary>
@@ -12,9 +11,8 @@ namespace DeviceDriver.AttributeComputation
   /// so does write lock together with the block reporting out of service. In every other case the
   /// attribute is editable.
   /// </summary>
-  public class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
+  public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods
   {
-    private CProducerConsumer m_DeviceInteraction;
     /// <summary>
     /// The parameter reads are evaluated anew on each call for the given online/offline index, so
     /// online and offline attributes can end up with different handling. The casts assume fixed

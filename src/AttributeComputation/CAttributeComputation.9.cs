@@ -1,9 +1,4 @@
-using DeviceDriver.DeviceInteraction;
-using DeviceDriver.Exceptions;
-using DeviceDriver.FF;
 using DeviceDriver.Types;
-using DeviceDriverAccess.Result_Classes;
-using CD;
 using Types;
 
 namespace DeviceDriver.AttributeComputation

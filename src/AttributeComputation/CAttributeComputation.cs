@@ -1,11 +1,7 @@
 namespace DeviceDriver.AttributeComputation
 {
 	using global::Types;
-	using DeviceDriver.Utilities;
-	using DD_DIFunctions_CLRAdapter;
-	using DDIFunctions_CLRAdapter;
 	using DeviceDriver.Types;
-	using DeviceDriver.DeviceInteraction;
 
     public partial class CAttributeComputation : IAttributeComputationDirect_ForDDMethods 
     {

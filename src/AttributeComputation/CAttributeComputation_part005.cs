@@ -1,12 +1,7 @@
 namespace DeviceDriver.AttributeComputation
 {
-	using DeviceDriver.Common;
-	using DeviceDriver.Controller;
-	using DeviceDriver.DeviceInteraction;
 	using DeviceDriver.Types;
-	using Global;
-	using Types;
-	using Variable;
+	using Types = global::Types;
 	//### USING USER STARTS ################################################
 //### USING USER ENDS ##################################################
 	/**********************************************************************/

@@ -1,17 +1,9 @@
 using System;
 using Types;
-using SDK;
-using Lucy.FF.Utilities;
 using System.Runtime.InteropServices;
-using DH = DeviceDriver.DeviceHandling;
-using DDC = DeviceDriver.DeviceHandling.CDeviceDictionaryCache;
-using MethodsTypeLib;
-using FieldComm;
 using DeviceDriver;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
-using Helper;
-using DC = DeviceDriver.DataCache;
 
 namespace DeviceDriver.DDMethods
 {
@@ -418,7 +410,7 @@ namespace DeviceDriver.DDMethods
                 ret_value = get_acknowledgement(methodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode", ids, member_ids, 0);
                 ret_value = display_message(methodContext, "\r\n        Reading actual mode....\r\n        ", ids, member_ids, 0);
                 if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                variables_read[0] = __ddc__item_id(CDDMethod.eItemIds.RESOURCE_BLOCK_MODE);
+                variables_read[0] = __ddc__item_id(183);
                 members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                 // This reads the value already held for ACTUAL, without a read_value first. The
                 // decision below therefore rests on whatever that held value is.
@@ -433,7 +425,7 @@ namespace DeviceDriver.DDMethods
                 // operator only sees a confirmation.
                 if (act_mode != 128)
                 {
-                    variables_read[0] = __ddc__item_id(CDDMethod.eItemIds.RESOURCE_BLOCK_MODE);
+                    variables_read[0] = __ddc__item_id(183);
                     members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
                     // The new mode goes into the TARGET member, while ACTUAL is only polled
                     // afterwards. The device decides when ACTUAL follows the target.
@@ -454,7 +446,7 @@ namespace DeviceDriver.DDMethods
                         // pass also waits one delay unit, which means the device gets roughly
                         // fifteen delay units to follow the new target.
                         loop_counter = (short)(loop_counter + 1);
-                        variables_read[0] = __ddc__item_id(CDDMethod.eItemIds.RESOURCE_BLOCK_MODE);
+                        variables_read[0] = __ddc__item_id(183);
                         members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                         // The value is read from the device again on every pass. Only reading the
                         // cached value would keep returning the same number, and the loop would
@@ -533,7 +525,7 @@ namespace DeviceDriver.DDMethods
                 if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 ret_value = display_message(methodContext, "\r\n        Reading actual mode....\r\n        ", ids, member_ids, 0);
                 if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                variables_read[0] = __ddc__item_id(CDDMethod.eItemIds.RESOURCE_BLOCK_MODE);
+                variables_read[0] = __ddc__item_id(183);
                 members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                 // This reads the held value for ACTUAL without a read_value first. The "already in
                 // Auto" decision rests on that held value.
@@ -546,7 +538,7 @@ namespace DeviceDriver.DDMethods
                 // operator only sees a confirmation.
                 if (act_mode != 8)
                 {
-                    variables_read[0] = __ddc__item_id(CDDMethod.eItemIds.RESOURCE_BLOCK_MODE);
+                    variables_read[0] = __ddc__item_id(183);
                     members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
                     // The new mode goes into TARGET and ACTUAL is only polled afterwards. The
                     // device decides when ACTUAL follows the target.
@@ -567,7 +559,7 @@ namespace DeviceDriver.DDMethods
                         // pass waits one delay unit, giving the device roughly fifteen units to
                         // reach the target.
                         loop_counter = (short)(loop_counter + 1);
-                        variables_read[0] = __ddc__item_id(CDDMethod.eItemIds.RESOURCE_BLOCK_MODE);
+                        variables_read[0] = __ddc__item_id(183);
                         members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                         // The value is read from the device again on every pass, so a change in
                         // the actual mode becomes visible to the loop.

@@ -1,14 +1,11 @@
 using System;
 
-using CodeWrightLang;
-using CodeWrightLangModel;
 
 using DeviceDriver;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
 using Types;
 
-using ParameterCommHandler;
 
 namespace DeviceDriver.DDMethods {
     public partial class CDDMethod {

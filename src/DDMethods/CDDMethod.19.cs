@@ -2,12 +2,8 @@ using System;
 using System.Text;
 using DeviceDriver.Types;
 using Types;
-using DDError = Types.DeviceDescriptionErrors;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.Exceptions;
 using System.Threading;
-using DeviceDriver.ProfilBus;
-using DeviceDriver.APC;
 
 
 namespace DeviceDriver.DDMethods

@@ -1,13 +1,5 @@
 using System;
-using Logger;
-using DDAccess;
-using DeviceDriver.DDState;
 using DeviceDriver.Types;
-using DataTypeFrom3051_00c8.Enumeration;
-using DeviceDriver.ParamValueMarshalling;
-using DataTypeFrom3051_00c8.ParamValueMarshaller;
-using DeviceDriver.DDState.DDMethodContext;
-using DDLDefinitions;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.AttributeIdTable;
 

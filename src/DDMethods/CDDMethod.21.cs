@@ -1,14 +1,7 @@
 using System;
 using System.Linq;
-using DevParameters.ParamSourceBinding;
 using System.Threading;
-using DevParameters.ParamDefListNamespace;
-using DevParameters.IConcreteParameterNamespace;
-using DevParameters.LogicalParametersNamespace;
-using TimeFormatting;
-using resParams = DevParameters.ResultParameters;
 using Types;
-using FieldbusNotification;
 using DeviceDriver.Types;
 namespace DeviceDriver.DDMethods
 {

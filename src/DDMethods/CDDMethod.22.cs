@@ -45,7 +45,6 @@ namespace DeviceDriver.DDMethods
             private readonly bool m_accessToGUIAllowed;
             private AutoResetEvent _eventGetStatusString = new AutoResetEvent(false);
             private AutoResetEvent m_SetMethodFinishedEvent = new AutoResetEvent(false);
-            internal static bool m_Initial4IsAbortMethod;
             /// <summary>
             /// The static flag is read once, into the readonly field, and then reset, so it applies
             /// only to the next context built. Set it right before constructing an abort method's

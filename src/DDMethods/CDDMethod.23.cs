@@ -318,6 +318,7 @@ namespace DeviceDriver.DDMethods
             BLTIN_NOT_IMPLEMENTED = 1815,
             BLTIN_BAD_ITEM_TYPE = 1816,
             BLTIN_VALUE_NOT_SET = 1817,
+            BLTIN_LOCAL_VAR_READ_ACCESSED_UNINITIALIZED = 1817,
             BLTIN_BAD_POINTER = 1818
         }
 
@@ -361,7 +362,7 @@ namespace DeviceDriver.DDMethods
             public ObserverCallbackReceiver()
             {
                 ObserverCallback = new tObserverCallBack(myCallBackMethod);
-                _ReceivedEvent = new AutoResetEvent(false);
+                _ReceivedEvent = new Semaphore(0, int.MaxValue);
                 _receivedCallbacks = new Queue();
             }
 
@@ -372,8 +373,8 @@ namespace DeviceDriver.DDMethods
                 out int Attr,
                 out eOnOfflineIdx Status)
             {
-                // Waits without a timeout. Each Set releases one waiter, and records are kept in
-                // the queue rather than overwritten.
+                // Waits without a timeout. Each Release counts one record, and records are kept
+                // in the queue rather than overwritten.
                 _ReceivedEvent.WaitOne();
                 lock (_receivedCallbacks.SyncRoot) 
                 {
@@ -439,13 +440,13 @@ namespace DeviceDriver.DDMethods
                     _receivedCallbacks.Enqueue(Attr);
                     _receivedCallbacks.Enqueue(Status);
                 }
-                _ReceivedEvent.Set();
+                _ReceivedEvent.Release();
             }
 
 
             // queue to prevent any lost callbacks
             private readonly Queue _receivedCallbacks;
-            private readonly AutoResetEvent _ReceivedEvent;
+            private readonly Semaphore _ReceivedEvent;
         }
     }
 

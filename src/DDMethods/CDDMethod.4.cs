@@ -2,7 +2,6 @@ namespace DeviceDriver.DDMethods
 {
     using System.Threading;
     using System;
-    using DeviceDriver.StringTables;
     using DeviceDriver.Types;
     using DeviceDriver.AttributeComputation;
     using DeviceDriver.DDMethods;

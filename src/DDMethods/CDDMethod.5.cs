@@ -1,20 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
 using DeviceDriver.AttributeComputation;
-using DebuggerIF;
-using DeviceDriver.DDc;
 using DeviceDriver.Types;
 using System.Threading;
 using Types;
-using Utilities;
-using EDDI_FF_TypeDefinitions;
-using CW_Trace;
-using DeviceDriver.Layout_Elements;
-using Device_Classes.DeviceType;
-using DeviceDriver.Data_Ref_List;
-using Device_Classes;
-using DeviceDriver.General_Services;
-using DeviceDriver.IO;
 
 namespace DeviceDriver.DDMethods{
 	///Class to implement the external DD Methods attributes of the DD

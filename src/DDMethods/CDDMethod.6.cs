@@ -1,7 +1,6 @@
 namespace DeviceDriver.DDMethods
 {
     using DeviceDriver.AttributeComputation;
-    using DeviceDriver.ParameterHandler;
     using DeviceDriver.Types;
     using System;
     using System.Runtime.InteropServices;

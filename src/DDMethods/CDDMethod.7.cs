@@ -1,12 +1,8 @@
 using System;
 using System.Threading;
 using DeviceDriver.Types;
-using DeviceDriver.Methods;
 using DeviceDriver.AttributeComputation;
 
-using DeviceDriver.Debugging;
-using DeviceDriver.Types.hart;
-using Debug = DeviceDriver.Debugging.Debug;
 
 namespace DeviceDriver.DDMethods
 {

@@ -2,8 +2,6 @@ namespace DeviceDriver.DDMethods
 {
 	using System;
 	using DeviceDriver.Types;
-	using DeviceDriver.Ansi;
-	using DeviceDriver.FFTypes;
 	using DeviceDriver.AttributeComputation;
 	using global::Types;
 

@@ -2,18 +2,9 @@ namespace DeviceDriver.DDMethods
 {
   using System;
   using DeviceDriver.AttributeComputation;
-  using Logger;
-  using DeviceDriver.Buildins;
   using System.Threading;
   
-  using DeviceDriver.Measurements;
-  using DeviceDriver.Outputs;
   using DeviceDriver.Types;
-  using DeviceDriverExceptions;
-  using DevComServer;
-  using SDKTYPELIBLib;
-  using SDK_FF_PROTOCOLLib;
-  using ff_var_types;
 
 
 /*****************************************************************

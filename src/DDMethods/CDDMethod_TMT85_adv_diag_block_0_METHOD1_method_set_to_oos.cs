@@ -3,10 +3,7 @@ namespace DeviceDriver.DDMethods
     using System;
     using DeviceDriver.AttributeComputation;
     using DeviceDriver.Types;
-    using DeviceDriver.ItemAccess;
     using global::Types;
-    using global::DeviceInteraction;
-    using bltin;
 
     public partial class CDDMethod
     {

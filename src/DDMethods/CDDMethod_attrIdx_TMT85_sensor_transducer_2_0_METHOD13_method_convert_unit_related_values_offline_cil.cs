@@ -1,13 +1,10 @@
 using System;
 using System.Windows;
 using System.Threading;
-using DDLibXced;
 using Types;
 using DeviceDriver;
-using DeviceDriver.AttributeAccess;
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Types;
-using AttributeComputation;
 
 namespace DeviceDriver.DDMethods
 {

@@ -1,6 +1,5 @@
 using System;
 using Types;
-using DebuggerLayer;
 using DeviceDriver.AttributeComputation;
 
 namespace DeviceDriver.DDMethods

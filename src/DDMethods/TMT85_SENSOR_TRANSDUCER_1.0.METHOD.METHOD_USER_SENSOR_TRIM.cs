@@ -2,7 +2,6 @@ using System;
 using DeviceDriver.Types;
 using DeviceDriver.AttributeComputation;
 using Types;
-using DeviceDriver.BuiltinInterpreter;
 
 namespace DeviceDriver.DDMethods
 {

@@ -6,22 +6,11 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using ff_prot_sdk_tlb;
-using Tools.InitialValues;
-using Tools.CEParser;
 using DeviceDriver;
 using DeviceDriver.AttributeComputation;
-using DeviceDriver.ControlWindow;
-using DeviceDriver.AccessLayer;
-using DeviceDriver.CommDTM;
-using DeviceDriver.ControlWindow;
-using DeviceDriver.Debugging;
-using DeviceDriver.FDIInterface;
-using DeviceDriver.Browsing;
 using DeviceDriver.Types;
 
 
-using Logger = DebuggerLogger.CLogger;
 
 
 

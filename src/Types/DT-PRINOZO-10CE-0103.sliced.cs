@@ -323,6 +323,22 @@ namespace DeviceDriver.Types
             /// </summary>
             lastplusone = 1866,
         }
+
+        private readonly tMember_const[] m_Members;
+
+        internal CAttrValueMembers(tMember_const[] members)
+        {
+            m_Members = members;
+            myFlags = new tListItemFlags[members.Length];
+        }
+
+        /// <summary>
+        /// The attribute a member of the record or array refers to.
+        /// </summary>
+        public eAttributeIdx GetItem_Reference(UInt16 ItemNo)
+        {
+            return m_Members[ItemNo].reference;
+        }
     }
 
     /// <summary>

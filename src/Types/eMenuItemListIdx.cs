@@ -1,14 +1,7 @@
 using System;
 using DeviceDriver.Types;
-using CrossWorksModelLib;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.XPath;
-using CrossWorksDrivers;
-using DeviceDriver.Helper;
-using DeviceDriver.Helpers;
-using DevDrvTypes;
-using DevDrvCWDDInterface;
-using CrossWorksInternalDefinitions;
 
 
 namespace DeviceDriver.Types
