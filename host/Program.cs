@@ -173,7 +173,11 @@ namespace Host
                     Prompt((visible & Choices) != 0 ? "choice: " : "[ok] ");
                 string answer = Console.ReadLine();
                 if (answer == null || answer.Trim() == "abort")
+                {
                     s_Driver.WriteParameter(Gui + "BUTTONBARABORT_ENUM", Activated, eOnOfflineIdx.ONLINE);
+                    while (result == null && Convert.ToByte(GuiValue("BUTTONBARABORT_ENUM")) == Activated)
+                        Thread.Sleep(20);
+                }
                 else
                 {
                     if ((visible & Choices) != 0)

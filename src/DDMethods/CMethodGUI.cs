@@ -113,20 +113,21 @@ namespace DeviceDriver.DDMethods
         }
 
         /// <summary>
-        /// Waits until the frame activates button 1 (true) or the abort button (false).
+        /// Waits until the frame activates button 1 (true) or the abort button (false), then
+        /// closes the dialog.
         /// </summary>
         public bool WaitDialogButton1()
         {
             while (true)
             {
-                if (Convert.ToByte(Get(eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr)) == (byte)eButtonStatus.Activated)
+                bool button1 = Convert.ToByte(Get(eMGUIParams.__DDC__MethodGUI_DialogButton1_Enum__ParamValueAttr)) == (byte)eButtonStatus.Activated;
+                if (button1 || Convert.ToByte(Get(eMGUIParams.__DDC__MethodGUI_ButtonBarAbort_Enum__ParamValueAttr)) == (byte)eButtonStatus.Activated)
                 {
                     SetVisibleDialogElems(eVisibleElems.none);
-                    DialogButton1(eButtonStatus.Display);
-                    return true;
+                    if (button1)
+                        DialogButton1(eButtonStatus.Display);
+                    return button1;
                 }
-                if (Convert.ToByte(Get(eMGUIParams.__DDC__MethodGUI_ButtonBarAbort_Enum__ParamValueAttr)) == (byte)eButtonStatus.Activated)
-                    return false;
                 Thread.Sleep(10);
             }
         }

@@ -106,16 +106,19 @@ namespace DeviceDriver.Tests
             Frame frame = new Frame();
             frame.Write(AI0 + "ALERT_KEY", 7, Offline);
             frame.Write(ST1 + "SENSOR_OFFSET", 1.25, Offline);
-            List<object> downloadActive = new List<object>();
+            List<object> downloadActive = new List<object>(), target = new List<object>();
             frame.Driver.StartObserve(DownloadActive, eOnOfflineIdx.ONLINE, (value, a, p, attr, idx) => downloadActive.Add(frame.Read(DownloadActive)));
+            frame.Driver.StartObserve(RB + "MODE_BLK.TARGET", eOnOfflineIdx.ONLINE, (value, a, p, attr, idx) => target.Add(frame.Read(RB + "MODE_BLK.TARGET")));
 
             Assert.True(frame.Driver.Download());
 
             Assert.Equal((byte)7, frame.OnDevice(AI0 + "ALERT_KEY"));
             Assert.Equal(1.25f, frame.OnDevice(ST1 + "SENSOR_OFFSET"));
+            // The blocks go out of service for the download and back to the dataset's mode.
+            Assert.Contains((byte)OOS, target);
+            Assert.Equal((byte)Auto, frame.OnDevice(RB + "MODE_BLK.ACTUAL"));
             Assert.Contains((byte)1, downloadActive);
             Assert.Equal((byte)0, frame.Read(DownloadActive));
-            Assert.Equal((byte)Auto, frame.OnDevice(RB + "MODE_BLK.ACTUAL"));
         }
 
         [Fact]
