@@ -225,7 +225,7 @@ namespace DeviceDriver
         }
 
         /// <summary>
-        /// Writing response of the device to the parameter's last request (0: none).
+        /// The device's response code to the parameter's last request (0: none).
         /// </summary>
         public uint GetResponseCode(string name)
         {
