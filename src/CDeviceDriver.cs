@@ -127,18 +127,7 @@ namespace DeviceDriver
         /// </summary>
         public bool Upload()
         {
-            bool uploaded;
-            m_DeviceInteraction.UpDownloadActive = true;
-            try
-            {
-                uploaded = m_DeviceInteraction.Upload();
-                ResolveUnits(eOnOfflineIdx.ONLINE);
-            }
-            finally
-            {
-                m_DeviceInteraction.UpDownloadActive = false;
-            }
-            if (!uploaded)
+            if (!Transfer(m_DeviceInteraction.Upload))
                 return false;
             // The online copy now holds the device's dataset.
             m_DeviceInteraction.SetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, eOnOfflineIdx.ONLINE, 1, null);
@@ -152,18 +141,27 @@ namespace DeviceDriver
         {
             if (!RunActions(eAttributeIdx.attrIdx___DDC_addons_0_MENU2___DDC__download_menu_cil_pre_edit_actions_attr, eOnOfflineIdx.ONLINE))
                 return false;
-            bool downloaded;
+            bool downloaded = Transfer(m_DeviceInteraction.Download);
+            return RunActions(eAttributeIdx.attrIdx___DDC_addons_0_MENU2___DDC__download_menu_cil_post_edit_actions_attr, eOnOfflineIdx.ONLINE) && downloaded;
+        }
+
+        /// <summary>
+        /// Runs an upload or download; the values arrive in their units, so the unit relations
+        /// that follow convert nothing.
+        /// </summary>
+        private bool Transfer(Func<bool> transfer)
+        {
             m_DeviceInteraction.UpDownloadActive = true;
             try
             {
-                downloaded = m_DeviceInteraction.Download();
+                bool done = transfer();
                 ResolveUnits(eOnOfflineIdx.ONLINE);
+                return done;
             }
             finally
             {
                 m_DeviceInteraction.UpDownloadActive = false;
             }
-            return RunActions(eAttributeIdx.attrIdx___DDC_addons_0_MENU2___DDC__download_menu_cil_post_edit_actions_attr, eOnOfflineIdx.ONLINE) && downloaded;
         }
 
         /// <summary>
@@ -189,8 +187,7 @@ namespace DeviceDriver
         {
             eParamIdx param = Param(name);
             GetUnit(name, idx);
-            IParamValue value = m_DeviceInteraction.DevParameterGetValue(param, idx);
-            return value is IParamValueString text ? text.GetValue() : (object)((IAttrValueSingleValueBase)value).GetValueAnyType();
+            return CDeviceInteraction.ValueOf(m_DeviceInteraction.DevParameterGetValue(param, idx));
         }
 
         /// <summary>

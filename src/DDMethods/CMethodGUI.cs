@@ -55,8 +55,7 @@ namespace DeviceDriver.DDMethods
 
         private object Get(eAttributeIdx attr, eOnOfflineIdx idx = eOnOfflineIdx.ONLINE)
         {
-            IParamValue value = m_AttributeComputation.DeviceInteraction.DevParameterGetValue(CAttributeIdx.ValueAttrIdx2ParamIdx(attr), idx);
-            return value is IParamValueString text ? text.GetValue() : (object)((IAttrValueSingleValueBase)value).GetValueAnyType();
+            return CDeviceInteraction.ValueOf(m_AttributeComputation.DeviceInteraction.DevParameterGetValue(CAttributeIdx.ValueAttrIdx2ParamIdx(attr), idx));
         }
 
         public void MethodName(string name) { Set(eMGUIParams.__DDC__MethodGUI_MethodName__ParamValueAttr, name); }

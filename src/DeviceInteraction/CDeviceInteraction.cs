@@ -69,12 +69,19 @@ namespace DeviceDriver
             m_ResponseCodes = new uint[Param_const.Length];
             for (int param = 1; param < Param_const.Length; param++)
                 foreach (IParamValue[] values in m_Values)
-                {
-                    values[param] = Param_const[param].type == typeof(CParamValueString)
-                        ? new CParamValueString(Param_const[param].size)
-                        : (IParamValue)Activator.CreateInstance(Param_const[param].type, true);
-                    Assign(values[param], Param_const[param].initial);
-                }
+                    values[param] = CreateValue(Param_const[param]);
+        }
+
+        /// <summary>
+        /// A value object of the parameter's class holding its default.
+        /// </summary>
+        internal static IParamValue CreateValue(tParam_const param)
+        {
+            IParamValue value = param.type == typeof(CParamValueString)
+                ? new CParamValueString(param.size)
+                : (IParamValue)Activator.CreateInstance(param.type, true);
+            Assign(value, param.initial);
+            return value;
         }
 
         public override int RefreshMode { get; set; }
@@ -98,6 +105,14 @@ namespace DeviceDriver
                 case CParamValueReal8 r8: r8.value = Convert.ToDouble(value, invariant); break;
                 case CParamValueString s: s.AssignString(Convert.ToString(value, invariant)); break;
             }
+        }
+
+        /// <summary>
+        /// The value held: the text of a string, else the number.
+        /// </summary>
+        internal static object ValueOf(IParamValue value)
+        {
+            return value is IParamValueString text ? text.GetValue() : (object)((IAttrValueSingleValueBase)value).GetValueAnyType();
         }
 
         public override IParamValue DevParameterGetValue(eParamIdx param, eOnOfflineIdx idx)

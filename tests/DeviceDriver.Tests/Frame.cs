@@ -72,7 +72,7 @@ namespace DeviceDriver.Tests
         internal void SetOnDevice(string name, object value)
         {
             tParam_const p = CDeviceInteraction.Param_const.First(row => row.name == name);
-            IParamValue encoded = (IParamValue)Activator.CreateInstance(p.type, true);
+            IParamValue encoded = CDeviceInteraction.CreateValue(p);
             CDeviceInteraction.Assign(encoded, value);
             Device[p.index, p.subindex] = encoded.GetValueBytes();
         }
