@@ -180,10 +180,22 @@ namespace Host
                 }
                 else
                 {
-                    if ((visible & Choices) != 0)
-                        s_Driver.WriteParameter(Gui + "CHOICESRESULT", answer.Trim(), eOnOfflineIdx.ONLINE);
-                    else if ((visible & Edit) != 0 && answer.Trim() != "")
-                        s_Driver.WriteParameter(editVar, answer.Trim(), editCopy);
+                    string refused = null;
+                    try
+                    {
+                        if ((visible & Choices) != 0 ? !s_Driver.WriteParameter(Gui + "CHOICESRESULT", answer.Trim(), eOnOfflineIdx.ONLINE)
+                            : (visible & Edit) != 0 && answer.Trim() != "" && !s_Driver.WriteParameter(editVar, answer.Trim(), editCopy))
+                            refused = "the driver refused it";
+                    }
+                    catch (Exception e)
+                    {
+                        refused = e.Message;
+                    }
+                    if (refused != null)
+                    {
+                        Console.WriteLine("answer not taken ({0}); answer again", refused);
+                        continue;
+                    }
                     s_Driver.WriteParameter(Gui + "DIALOGBUTTON1_ENUM", Activated, eOnOfflineIdx.ONLINE);
                 }
             }
