@@ -75,7 +75,7 @@ namespace DeviceDriver.DDMethods {
 
                 // Reset modes that no longer fit the combination of both sensors
                 __ddc__result = get_unsigned_value(__ddc__l__, __ddc__item_id(483), 0u, ref __ddc__l_mode_first);
-                __ddc__result = get_unsigned_value(__ddc__l__, __ddc__item_id(483), 0u, ref __ddc__l_mode_second);
+                __ddc__result = get_unsigned_value(__ddc__l__, __ddc__item_id(570), 0u, ref __ddc__l_mode_second);
                 __ddc__result = get_unsigned_value(__ddc__l__, __ddc__item_id(492), 0u, ref __ddc__l_sec_sensor_type);
                 __ddc__result = get_unsigned_value(__ddc__l__, __ddc__item_id(579), 0u, ref __ddc__l_primary_sensor_type);
 
@@ -162,6 +162,7 @@ namespace DeviceDriver.DDMethods {
                     case 133:
                         __ddc__lower = 4294967295.0;
                         __ddc__upper = -1000000000.0;
+                        __ddc__has_range = false;
                         break;
                     case 65531:
                     case 65533:
