@@ -77,6 +77,7 @@ namespace DeviceDriver.DDMethods
             if (retries == 15) {
               rc = get_acknowledgement( env, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0 );
               if (rc != 0) method_abort( env, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+              method_abort( env, "\r\n        Block does not change to Out Of Service Mode.\r\n        " );
               }
             else {
               rc = get_acknowledgement( env, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0 );
@@ -168,6 +169,7 @@ namespace DeviceDriver.DDMethods
             if (retries == 15) {
               rc = get_acknowledgement( env, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0 );
               if (rc != 0) method_abort( env, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+              method_abort( env, "\r\n        Block does not change to Auto Mode.\r\n        " );
               }
             else {
               rc = get_acknowledgement( env, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0 );
@@ -243,6 +245,7 @@ namespace DeviceDriver.DDMethods
             if (retries == 15) {
               rc = get_acknowledgement( env, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0 );
               if (rc != 0) method_abort( env, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+              method_abort( env, "\r\n        Block does not change to Out Of Service Mode.\r\n        " );
               }
             else {
               rc = get_acknowledgement( env, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0 );
@@ -319,6 +322,7 @@ namespace DeviceDriver.DDMethods
             if (retries == 15) {
               rc = get_acknowledgement( env, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0 );
               if (rc != 0) method_abort( env, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+              method_abort( env, "\r\n        Block does not change to Auto Mode.\r\n        " );
               }
             else {
               rc = get_acknowledgement( env, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0 );
