@@ -699,6 +699,7 @@ namespace DeviceDriver.DDMethods
                         // Each byte is cast to sbyte as is, so 0xFF becomes -1.
                         data[i] = (sbyte)dateArray[i];
                     }
+                    size = dateArray.Length;
                 }
             }
             else
