@@ -215,7 +215,7 @@ namespace DeviceDriver.DDMethods
                 // zeros.
                 for (int i = 0; i < _string.Length; i++)
                     _string[i] = 0;
-                for (int i = 0; i < attrStringId.Length && i <= maxlen; i++)
+                for (int i = 0; i < attrStringId.Length && i < maxlen - 1; i++)
                 {
                     char c = attrStringId[i];
                     byte[] tmp = new byte[5];
@@ -621,7 +621,7 @@ namespace DeviceDriver.DDMethods
                 {
                     tParamFlags paramFlags = context.m_AttributeComputation.DeviceInteraction.DevParameterGetFlags(paramIdx);
                     // The flags are polled every 100 ms until the device reports either a
-                    // successful send or an error response.
+                    // successful send or an error response, or the 10 s window runs out.
                     if ((paramFlags & tParamFlags.epSendFINOk) != 0)
                     {                    // Meldung über erfolgreiches Senden, d.h. successful response code received
                         method_errno = eBIRC.BLTIN_SUCCESS;
@@ -629,6 +629,11 @@ namespace DeviceDriver.DDMethods
                     }
                     else if ((paramFlags & tParamFlags.epRecWriteErrorResp) != 0)
                     {               // Error Response Fin empfangen
+                        method_errno = eBIRC.BLTIN_FAIL_COMM_ERROR;
+                        break;
+                    }
+                    else if (timeout >= 10000)
+                    {
                         method_errno = eBIRC.BLTIN_FAIL_COMM_ERROR;
                         break;
                     }
