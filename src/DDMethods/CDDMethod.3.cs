@@ -592,8 +592,8 @@ namespace DeviceDriver.DDMethods
                                             }
                                             while ((actual_mode != 8) && (i < 15));
                                             // After 15 polls without reaching 8, the wizard flags
-                                            // an abort. Because this is inside the success branch,
-                                            // the later discard block runs as well.
+                                            // an abort, which shows the error banner below in place
+                                            // of the success banner.
                                             if (i == 15)
                                             {
                                                 command_execution_status = get_acknowledgement(objContext_Idx_0, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", refresh_count, reject_count, 0);
@@ -618,20 +618,25 @@ namespace DeviceDriver.DDMethods
                                         break;
                                 }
                             }
-                            command_execution_status = get_acknowledgement(objContext_Idx_0, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", refresh_count, reject_count, 0);
-                            if (command_execution_status != 0)
+                            if (local_wizard_abort == 0)
                             {
-                                method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                                command_execution_status = get_acknowledgement(objContext_Idx_0, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", refresh_count, reject_count, 0);
+                                if (command_execution_status != 0)
+                                {
+                                    method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                                }
                             }
-                        }
-                    }
-                    else
-                    {
-                        local_wizard_abort = 0;
-                        command_execution_status = get_acknowledgement(objContext_Idx_0, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", refresh_count, reject_count, 0);
-                        if (command_execution_status != 0)
-                        {
-                            method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            else
+                            {
+                                // The data has been sent, so only the failed return to Auto is reported,
+                                // and the discard block below does not run.
+                                local_wizard_abort = 0;
+                                command_execution_status = get_acknowledgement(objContext_Idx_0, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", refresh_count, reject_count, 0);
+                                if (command_execution_status != 0)
+                                {
+                                    method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                                }
+                            }
                         }
                     }
                 }
