@@ -244,62 +244,65 @@ namespace DeviceDriver.DDMethods
                             break;
                     }
 
-                    // The same unit code goes to both the main value units member and the sensor
-                    // value, so the two stay in agreement.
-                    attributeID[0] = __ddc__item_id(180);/* -ITEM_ID_H_SENSOR_MAIN_VALUE */
-                    memberID[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
-                    rc = put_unsigned_value(context, attributeID[0], memberID[0], unitset);// write main value unit
-                    if (rc != 0)
-                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    attributeID[0] = __ddc__item_id(486);/* -ITEM_ID_H_SENSOR_SENSOR_VALUE */
-                    memberID[0] = 0;/* no member */
-                    rc = put_unsigned_value(context, attributeID[0], memberID[0], unitset);// write the sensor value units
-                    if (rc != 0)
-                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    // Sends every cached change at once, including a sensor type set above. This
-                    // happens before any coefficient is entered.
-                    rc = send_all_values(context);
-                    if (rc != 0)
-                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    // R0 must lie in 40.0 to 1050.0 inclusive. The prompt repeats until it does.
-                    // For example, 39.99 is rejected and 40.0 is accepted.
-                    do
+                    if (abort == 0)
                     {
-                        rc = edit_local_value(context, "\r\n        Enter polynom copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", add, add, 0, "poly_copper_R0", ref poly_copper_R0);
+                        // The same unit code goes to both the main value units member and the sensor
+                        // value, so the two stay in agreement.
+                        attributeID[0] = __ddc__item_id(180);/* -ITEM_ID_H_SENSOR_MAIN_VALUE */
+                        memberID[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
+                        rc = put_unsigned_value(context, attributeID[0], memberID[0], unitset);// write main value unit
                         if (rc != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        if (poly_copper_R0 < 40.0f || poly_copper_R0 > 1050.0f)
-                        {
-                            rc = get_acknowledgement(context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", add, sub, 0);
-                            if (rc != 0)
-                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        }
-                    }
-                    while ((poly_copper_R0 < 40.0f) || (poly_copper_R0 > 1050.0f));
-                    // A has no range check, so any float, including 0 or a negative value, is
-                    // accepted.
-                    rc = edit_local_value(context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", add, add, 0, "poly_copper_A", ref poly_copper_A);
-                    if (rc != 0)
-                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    // B is re-asked while its magnitude is below float.Epsilon, which in practice
-                    // means exactly zero. A tiny value such as 1E-30 still passes.
-                    do
-                    {
-                        rc = edit_local_value(context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", add, add, 0, "poly_copper_B", ref poly_copper_B);
+                        attributeID[0] = __ddc__item_id(486);/* -ITEM_ID_H_SENSOR_SENSOR_VALUE */
+                        memberID[0] = 0;/* no member */
+                        rc = put_unsigned_value(context, attributeID[0], memberID[0], unitset);// write the sensor value units
                         if (rc != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        if (Math.Abs(poly_copper_B) < float.Epsilon)
+                        // Sends every cached change at once, including a sensor type set above. This
+                        // happens before any coefficient is entered.
+                        rc = send_all_values(context);
+                        if (rc != 0)
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                        // R0 must lie in 40.0 to 1050.0 inclusive. The prompt repeats until it does.
+                        // For example, 39.99 is rejected and 40.0 is accepted.
+                        do
                         {
-                            rc = get_acknowledgement(context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", add, sub, 0);
+                            rc = edit_local_value(context, "\r\n        Enter polynom copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", add, add, 0, "poly_copper_R0", ref poly_copper_R0);
                             if (rc != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            if (poly_copper_R0 < 40.0f || poly_copper_R0 > 1050.0f)
+                            {
+                                rc = get_acknowledgement(context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", add, sub, 0);
+                                if (rc != 0)
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            }
                         }
+                        while ((poly_copper_R0 < 40.0f) || (poly_copper_R0 > 1050.0f));
+                        // A has no range check, so any float, including 0 or a negative value, is
+                        // accepted.
+                        rc = edit_local_value(context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", add, add, 0, "poly_copper_A", ref poly_copper_A);
+                        if (rc != 0)
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                        // B is re-asked while its magnitude is below float.Epsilon, which in practice
+                        // means exactly zero. A tiny value such as 1E-30 still passes.
+                        do
+                        {
+                            rc = edit_local_value(context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", add, add, 0, "poly_copper_B", ref poly_copper_B);
+                            if (rc != 0)
+                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            if (Math.Abs(poly_copper_B) < float.Epsilon)
+                            {
+                                rc = get_acknowledgement(context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", add, sub, 0);
+                                if (rc != 0)
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            }
+                        }
+                        while (Math.Abs(poly_copper_B) < float.Epsilon);
+                        // C has no range check.
+                        rc = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", add, add, 0, "poly_copper_C", ref poly_copper_C);
+                        if (rc != 0)
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    while (Math.Abs(poly_copper_B) < float.Epsilon);
-                    // C has no range check.
-                    rc = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", add, add, 0, "poly_copper_C", ref poly_copper_C);
-                    if (rc != 0)
-                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // abort is tested here because the unit menu may have set it.
                     if (abort == 0)
                     {
@@ -432,9 +435,9 @@ namespace DeviceDriver.DDMethods
                                                 rc = get_acknowledgement(context, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", add, sub, 0);
                                                 if (rc != 0)
                                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                                // Setting abort here after a successful write makes
-                                                // the block at the end run as well. That block calls
-                                                // discard_on_exit and prints the "aborted" banner.
+                                                // Setting abort here after a successful write shows
+                                                // the error banner below in place of the success
+                                                // banner.
                                                 abort = 1;
                                             }
                                             else
@@ -457,25 +460,28 @@ namespace DeviceDriver.DDMethods
 
                             // The success banner is reached only when abort is still 0 after the
                             // Auto step.
-                            rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", add, sub, 0);
-                            if (rc != 0)
-                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            if (abort == 0)
+                            {
+                                rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", add, sub, 0);
+                                if (rc != 0)
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            }
+                            else
+                            {
+                                // Clearing abort keeps this branch out of the discard block below.
+                                abort = 0;
+                                rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", add, sub, 0);
+                                if (rc != 0)
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            }
                         }
 
                     }
-                    else
-                    {
-                        // Clearing abort keeps this branch out of the discard block below.
-                        abort = 0;
-                        rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", add, sub, 0);
-                        if (rc != 0)
-                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    }
                 }
 
-                // Reached by declining OOS, declining the sensor type, declining the write, or a
-                // failed Auto transition. Values already sent to the device by send_all_values
-                // stay on the device.
+                // Reached by declining OOS, a failed OOS transition, declining the sensor type,
+                // aborting the unit selection, or declining the write. Values already sent to the
+                // device by send_all_values stay on the device.
                 if (abort != 0)
                 {
                     // Discards cached edits that were not sent when the method exits.
