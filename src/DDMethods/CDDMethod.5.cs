@@ -282,6 +282,7 @@ namespace DeviceDriver.DDMethods{
 						Cancel = (Byte)((uint)(1) & 0xFFU);
 						break;
 					}
+					if (Cancel == 0) {
 					//UNIT SELECTED
 					//--------------
 					item_array[0] = __ddc__item_id(180);
@@ -496,7 +497,7 @@ namespace DeviceDriver.DDMethods{
 						break;
 					}
 					// The Auto offer appears only after a write that completed. The success banner
-					// below follows even when the block failed to reach Auto.
+					// below follows only when the return to Auto did not time out.
 					if (Cancel == 0) {
 						if (SetBack != 0) {
 							response_code = select_from_menu(dummy, 
@@ -591,9 +592,9 @@ namespace DeviceDriver.DDMethods{
 											method_abort(dummy,
 												"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										}
-										// A timeout here sets Cancel, but the final "successfully
-										// completed" acknowledgement is still shown, because it
-										// runs after this branch without checking Cancel.
+										// A timeout here sets Cancel, so the final "completed with
+										// errors" acknowledgement is shown in place of "successfully
+										// completed".
 										Cancel = (Byte)((uint)(1) & 0xFFU);
 									} else {
 										response_code = get_acknowledgement(dummy, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",
@@ -613,27 +614,30 @@ namespace DeviceDriver.DDMethods{
 								break;
 							}
 						}
-						response_code = get_acknowledgement(dummy, 
+						if (Cancel == 0) {
+							response_code = get_acknowledgement(dummy, 
                       "------------------------------------------------------------\r\n         "
                       + "Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",
                       feed_lines, num_lines, 0);
-						if (response_code != 0) {
-							method_abort(dummy,
-								"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						}
-					}
-				} else {
-					// Cancel is cleared in this branch, so the cleanup block at the end does not
-					// run after the "completed with errors" message.
-					Cancel = 0;
-					response_code = get_acknowledgement(dummy, 
+							if (response_code != 0) {
+								method_abort(dummy,
+									"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+							}
+						} else {
+							// Cancel is cleared in this branch, so the cleanup block at the end does not
+							// run after the "completed with errors" message.
+							Cancel = 0;
+							response_code = get_acknowledgement(dummy, 
                   "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        "
                 + "------------------------------------------------------------\r\n        ",
-					feed_lines, num_lines, 0);
-					if (response_code != 0) {
-						method_abort(dummy,
-							"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+							feed_lines, num_lines, 0);
+							if (response_code != 0) {
+								method_abort(dummy,
+									"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+							}
+						}
 					}
+				}
 				}
 			}
 			// Cancel is set by a "No" or "Abort wizard" answer, by a refused data write, or by a
