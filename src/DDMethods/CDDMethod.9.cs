@@ -205,9 +205,8 @@ namespace DeviceDriver.DDMethods
 				// Mapping of the additional measured values:
 				//-------------------------------------------------------------------------------------------------------------
 				l_err = get_unsigned_value(l_MCon, __ddc__item_id(483), 0x00, ref AddMeasValProcessVariableMapping);
-				// Both mapping variables are read from the same item 483, so the two checks below
-				// test one value twice.
-				l_err = get_unsigned_value(l_MCon, __ddc__item_id(483), 0x00, ref TempProcessVariableMapping);
+				// The second mapping variable is read from item 570, the item cleared with it below.
+				l_err = get_unsigned_value(l_MCon, __ddc__item_id(570), 0x00, ref TempProcessVariableMapping);
 				// The sensor type is read again after the unit writes above and is used for the
 				// mapping checks and the mapped-value cleanup.
 				l_err = get_unsigned_value(l_MCon, __ddc__item_id(492), 0x00, ref SensorTypeToCheck);
@@ -283,9 +282,10 @@ namespace DeviceDriver.DDMethods
 							break;
 
 						case 133:
-							// These two values put the lower limit far above the upper one; they
-							// are written through the same conversion as the other ranges.
+							// These two values put the lower limit far above the upper one, so
+							// the range is left as it was.
 							EU_0_Celsius = 4294967295.0;	EU_100_Celsius = -1000000000.0;
+							l_RangeInCelsius = false;
 							break;
 
 						case 65531:
