@@ -199,7 +199,7 @@ namespace DeviceDriver.DDMethods
           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
           // Any menu choice other than the four units, including "Abort wizard", sets the skip
-          // flag. The flag is not tested until the coefficient prompts have run.
+          // flag, which skips the unit writes and the coefficient prompts.
           switch (selectedMenu_ConfirmOutOfServiceMode)
           {
             case 1:
@@ -226,6 +226,8 @@ namespace DeviceDriver.DDMethods
 
           // The same unit index goes to both the Primary Value units (item 189) and the Sensor
           // Value unit (item 573), so the two always agree.
+          if (nSkipExeption == 0)
+          {
           itemId[0] = __ddc__item_id(189);
           memberId[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);//Primary Value
 
@@ -291,6 +293,7 @@ namespace DeviceDriver.DDMethods
           xScratchINT = edit_local_value(DD, "\r\n        Enter coefficient C:\r\n        ",
             ref_localWindowCollapsed, ref_localWindowCollapsed, 0, "poly_nickel_C", ref default_C);
           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+          }
 
           // The range and summary are reached only if no earlier step set the skip flag. That
           // covers a unit choice of "Abort wizard".
@@ -445,27 +448,30 @@ namespace DeviceDriver.DDMethods
                 }
               }
 
-              xScratchINT = get_acknowledgement(DD, "------------------------------------------------------------" +
-                                                "\r\n         Method successfully completed!" +
-                                                "\r\n        ------------------------------------------------------------\r\n        "
-                                                , ref_localWindowCollapsed, Blk0101_old_mode, 0);
-              if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+              if (nSkipExeption == 0)
+              {
+                xScratchINT = get_acknowledgement(DD, "------------------------------------------------------------" +
+                                                  "\r\n         Method successfully completed!" +
+                                                  "\r\n        ------------------------------------------------------------\r\n        "
+                                                  , ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+              }
+              else
+              {
+
+                // This branch resets the skip flag, so the discard path below is skipped after this
+                // message.
+                nSkipExeption = 0;
+
+                xScratchINT = get_acknowledgement(DD, "------------------------------------------------------------" +
+                                                   "\r\n         Method completed with errors!" +
+                                                   "\r\n         Device did not chance to Auto Mode" +
+                                                   "\r\n        ------------------------------------------------------------\r\n        "
+                                                   , ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+
+              }
             }
-          }
-          else
-          {
-
-            // This branch resets the skip flag, so the discard path below is skipped after this
-            // message.
-            nSkipExeption = 0;
-
-            xScratchINT = get_acknowledgement(DD, "------------------------------------------------------------" +
-                                               "\r\n         Method completed with errors!" +
-                                               "\r\n         Device did not chance to Auto Mode" +
-                                               "\r\n        ------------------------------------------------------------\r\n        "
-                                               , ref_localWindowCollapsed, Blk0101_old_mode, 0);
-            if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-
           }
 
 
