@@ -625,8 +625,8 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
 			}while(!(ParmACTUAL == 8 || ParmCount >= 15));
-		// An Auto timeout sets the abort flag after the data has already been sent. The later tail
-		// then discards only the values that are still pending and offers Auto again.
+		// An Auto timeout sets the abort flag after the data has already been sent, which shows
+		// the error banner below in place of the success banner.
 		if(ParmCount == 15)
 			{
 			retVal = get_acknowledgement(C,
@@ -663,6 +663,8 @@ namespace DeviceDriver.DDMethods
 			}		//end if;
 
 
+			if(BlockModeNotOOS == 0)
+			{
 			retVal = get_acknowledgement(C,
 @"------------------------------------------------------------
          Method successfully completed!
@@ -672,14 +674,10 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
 			}		//end if
-			}		//end if
-
-
 			else
 			{
-			// This branch is reached when the confirmation menu returns something other than 1 or
-			// 2, or the flag was set inside that switch. Clearing the flag skips the
-			// discard-and-abort tail.
+			// This branch is reached when the block did not return to Auto after the data was
+			// sent. Clearing the flag skips the discard-and-abort tail.
 			BlockModeNotOOS = 0;
 				retVal = get_acknowledgement(C,
 @"------------------------------------------------------------
@@ -691,6 +689,8 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
 			}		//end else
+			}		//end if
+			}		//end if
 
 			}		//end if
 
