@@ -300,6 +300,8 @@ namespace DeviceDriver.DDMethods
 							break;
 					}
 
+					if(_abort == 0)
+					{
 					// The same unit is written to two places: the units index of item 189 and item
 					// 573. This keeps the primary value and the sensor value in the same unit.
 					value_item_id[0] = (__ddc__item_id(189));
@@ -368,6 +370,7 @@ namespace DeviceDriver.DDMethods
 					_return =  edit_local_value(ctx,"\r\n        Enter coefficient C:\r\n        ", item_id, item_id, 0, "poly_copper_C", ref _comp_C);
 					if(_return != 0) method_abort(ctx,
 						"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+					}
 
 					if(_abort == 0)
 					{
@@ -543,10 +546,9 @@ namespace DeviceDriver.DDMethods
                                                 if (_return != 0) method_abort(ctx,
                                                     "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                                // _abort is set after the abort block below has
-                                                // already been decided on, so a failed return to
-                                                // Auto here does not discard the values already
-                                                // sent.
+                                                // _abort shows the error banner below, which
+                                                // clears it again, so a failed return to Auto here
+                                                // does not discard the values already sent.
                                                 _abort = 1;
                                             }
                                             else
@@ -567,23 +569,26 @@ namespace DeviceDriver.DDMethods
                                         break;
                                 }
                             }
-                            _return = get_acknowledgement(ctx,"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", item_id, member_id, 0);
-                            if (_return != 0) method_abort(ctx,
-                                "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            if (_abort == 0)
+                            {
+                                _return = get_acknowledgement(ctx,"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", item_id, member_id, 0);
+                                if (_return != 0) method_abort(ctx,
+                                    "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            }
+                            else
+                            {
+                                _abort = 0;
+                                _return = get_acknowledgement(ctx,"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", item_id, member_id, 0);
+                                if (_return != 0) method_abort(ctx,
+                                    "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            }
 						}
-					}
-					else
-					{
-						_abort = 0;
-                        _return = get_acknowledgement(ctx,"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", item_id, member_id, 0);
-                        if (_return != 0) method_abort(ctx,
-                            "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 				}			
 
 				// Reached when the user declined Out Of Service, chose "Abort wizard" for the
-				// sensor type, or said No to the summary. It is also reached after a timeout while
-				// switching to Out Of Service.
+				// sensor type or the unit, or said No to the summary. It is also reached after a
+				// timeout while switching to Out Of Service.
 				if(_abort != 0)
 				{	
 					// Drops the pending local values on exit instead of sending them. Values
