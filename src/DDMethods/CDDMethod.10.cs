@@ -472,6 +472,7 @@ namespace DeviceDriver.DDMethods
                         ret_value = get_acknowledgement(methodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", ids, member_ids, 0);
                         if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         method_aborted = 1;
+                        method_abort(methodContext, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                     }
                     else
                     {
@@ -582,6 +583,7 @@ namespace DeviceDriver.DDMethods
                         ret_value = get_acknowledgement(methodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", ids, member_ids, 0);
                         if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         method_aborted = 1;
+                        method_abort(methodContext, "\r\n        Block does not change to Auto Mode.\r\n        ");
                     }
                     else
                     {

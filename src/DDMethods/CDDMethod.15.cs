@@ -273,6 +273,7 @@ namespace DeviceDriver.DDMethods
 								method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}	
 							flgBlock=1;
+							method_abort(DDMethodContext, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
 						}
 						else{
 							ErrorCode = get_acknowledgement( DDMethodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",m_textid,m_bodyid,0);
@@ -397,6 +398,7 @@ namespace DeviceDriver.DDMethods
 								method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}	
 							flgBlock=1;
+							method_abort(DDMethodContext, "\r\n        Block does not change to Auto Mode.\r\n        ");
 						}
 						else{
 							ErrorCode = get_acknowledgement( DDMethodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",m_textid,m_bodyid,0);

@@ -131,9 +131,8 @@ internal static void DDMethod_attrIdx_TMT85_adv_diag_block_0_METHOD2_method_set_
                     +"\r\n        Routine will abort....",zz130617,zz130618,0);
                     if (RESULT!=0)
                         method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    // The abort flag is set only for the summary, and the routine still ends
-                    // normally.
                     zz110158 = 1;
+                    method_abort(Ly069nb, "\r\n        Block does not change to Auto Mode.\r\n        ");
                 }else{
                     RESULT = get_acknowledgement (Ly069nb, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",zz130617,zz130618,
                     0);
@@ -706,6 +705,7 @@ internal static void DDMethod_attrIdx___analog_input_block_0_METHOD1_method_set_
                     if (RESULT!=0)
                         method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                     zz102838 = 1;
+                    method_abort(Ly069nb, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                 }else{
                     RESULT = get_acknowledgement (Ly069nb, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",zz130732,zz130733,0);
                     if (RESULT!=0)
@@ -852,6 +852,7 @@ internal static void DDMethod_attrIdx___analog_input_block_0_METHOD2_method_set_
                     if (RESULT!=0)
                         method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                     zz101910 = 1;
+                    method_abort(Ly069nb, "\r\n        Block does not change to Auto Mode.\r\n        ");
                 }else{
                     RESULT = get_acknowledgement (Ly069nb, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",zz130741,zz130742,
                     0);

@@ -119,6 +119,7 @@ namespace DeviceDriver.DDMethods
                         mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
                         if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
+                        method_abort(methodObj, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                     }
                     else
                     {
@@ -244,6 +245,7 @@ namespace DeviceDriver.DDMethods
                         mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
                         if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
+                        method_abort(methodObj, "\r\n        Block does not change to Auto Mode.\r\n        ");
                     }
                     else
                     {
@@ -348,6 +350,7 @@ namespace DeviceDriver.DDMethods
                         mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
                         if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
+                        method_abort(methodObj, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                     }
                     else
                     {
@@ -449,6 +452,7 @@ namespace DeviceDriver.DDMethods
                         mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
                         if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
+                        method_abort(methodObj, "\r\n        Block does not change to Auto Mode.\r\n        ");
                     }
                     else
                     {
@@ -550,6 +554,7 @@ namespace DeviceDriver.DDMethods
                         mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
                         if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
+                        method_abort(methodObj, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                     }
                     else
                     {
@@ -651,6 +656,7 @@ namespace DeviceDriver.DDMethods
                         mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
                         if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
+                        method_abort(methodObj, "\r\n        Block does not change to Auto Mode.\r\n        ");
                     }
                     else
                     {

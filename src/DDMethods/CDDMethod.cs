@@ -130,6 +130,7 @@ namespace DeviceDriver.DDMethods
 							method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					
 						Selection = 1;
+						method_abort(context, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
 					}
 					else
 					{
@@ -285,6 +286,7 @@ namespace DeviceDriver.DDMethods
 						method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					
 					Selection = 1;
+					method_abort(context, "\r\n        Block does not change to Auto Mode.\r\n        ");
 				}
 				else
 				{
@@ -726,6 +728,7 @@ namespace DeviceDriver.DDMethods
 							method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					
 						Selection = 1;
+						method_abort(context, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
 					}
 					else
 					{
@@ -876,6 +879,7 @@ namespace DeviceDriver.DDMethods
 							method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					
 						Selection = 1;
+						method_abort(context, "\r\n        Block does not change to Auto Mode.\r\n        ");
 					}
 					else
 					{

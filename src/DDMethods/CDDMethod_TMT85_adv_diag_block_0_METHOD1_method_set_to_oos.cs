@@ -117,6 +117,7 @@ namespace DeviceDriver.DDMethods
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         oos_set = (byte)1;
+                        method_abort(m, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                     }
                     else
                     {
