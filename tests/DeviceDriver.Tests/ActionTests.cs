@@ -17,12 +17,20 @@ namespace DeviceDriver.Tests
         public void A_new_sensor_type_brings_its_unit_and_connection_to_the_transmitter()
         {
             Frame frame = new Frame();
+            frame.Write(ST2 + "PRIMARY_VALUE_TYPE", 1);
 
             frame.Write(ST1 + "SENSOR_TYPE", 103);
 
             Assert.Equal((ushort)1243, frame.OnDevice(ST1 + "PRIMARY_VALUE_UNIT"));
             Assert.Equal((ushort)1243, frame.OnDevice(ST1 + "SENSOR_RANGE.UNITS_INDEX"));
             Assert.Equal((byte)3, frame.OnDevice(ST1 + "SENSOR_CONNECTION"));
+            // A millivolt sensor 1 no longer fits a primary value that sensor 2 derives from both.
+            Assert.Equal((ushort)0, frame.OnDevice(ST2 + "PRIMARY_VALUE_TYPE"));
+
+            // Type 133 has no range of its own, so the range of the dataset stays as it was.
+            frame.Write(ST1 + "SENSOR_TYPE", 133, Offline);
+            Assert.Equal(-200.0, frame.Number(ST1 + "SENSOR_RANGE.EU_0", Offline));
+            Assert.Equal(850.0, frame.Number(ST1 + "SENSOR_RANGE.EU_100", Offline));
         }
 
         [Fact]

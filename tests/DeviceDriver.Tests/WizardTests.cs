@@ -68,6 +68,12 @@ namespace DeviceDriver.Tests
             Assert.Equal(-4.183E-12f, frame.OnDevice(ST1 + "CVD_COEFF_C"));
             Assert.Equal(850f, frame.OnDevice(ST1 + "CVD_COEFF_MAX"));
             Assert.Equal(-200f, frame.OnDevice(ST1 + "CVD_COEFF_MIN"));
+
+            // "Abort wizard" at the coefficient type still offers the way back to Auto.
+            Assert.Equal(OK, frame.Run(ST1 + "METHOD.METHOD_CONFIG_CAL_VAN_DUSEN", Online,
+                "", "1", "", "1", "3", "", "1", ""));
+            Assert.Contains(frame.Prompts, p => p.Contains("Method aborted!"));
+            Assert.Equal((byte)Auto, frame.OnDevice(ST1 + "MODE_BLK.ACTUAL"));
         }
 
         [Fact]
@@ -86,6 +92,13 @@ namespace DeviceDriver.Tests
             Assert.Equal((ushort)65532, frame.OnDevice(ST1 + "SENSOR_TYPE"));
             Assert.Equal(6.7556E-06f, frame.OnDevice(ST1 + "POLY_COEFF_B"));
             Assert.Equal(-60f, frame.OnDevice(ST1 + "POLY_COEFF_MIN"));
+
+            // "Abort wizard" at the unit sends neither the unit nor the sensor type.
+            Assert.Equal(OK, frame.Run(ST1 + "METHOD.METHOD_POLYNOM_COPPER", Online,
+                "", "1", "", "1", "5", "", "1", ""));
+            Assert.Equal((ushort)65532, frame.OnDevice(ST1 + "SENSOR_TYPE"));
+            Assert.Equal((ushort)1001, frame.OnDevice(ST1 + "PRIMARY_VALUE_UNIT"));
+            Assert.Equal((byte)Auto, frame.OnDevice(ST1 + "MODE_BLK.ACTUAL"));
         }
 
         [Fact]
