@@ -17,50 +17,50 @@ namespace DeviceDriver.DDMethods
 internal static void DDMethod_attrIdx_TMT85_adv_diag_block_0_METHOD2_method_set_to_auto_cil_method_definition_attr( 
         CAttributeComputation me, eAttributeIdx attr , eOnOfflineIdx OnOffl ) 
     {
-        CProducerConsumer tr069nb = ((CProducerConsumer)me);
-        CDDMethodContext Ly069nb = new 
-            CDDMethodContext( tr069nb, attr, OnOffl , 
+        CProducerConsumer device = ((CProducerConsumer)me);
+        CDDMethodContext context = new 
+            CDDMethodContext( device, attr, OnOffl , 
                               "TMT85_ADV_DIAG_BLOCK.0.METHOD.METHOD_SET_TO_AUTO");
     
         try
         {
             //DD-Methodvariables
                            //zzdevicestatus
-            byte zz106349=(0);
+            byte actualMode=(0);
                     //zzsystemstatus
-            int zz106350=(0);
+            int systemStatus=(0);
                     //zzcancelflag
-            byte zz106351=(0);
+            byte polledMode=(0);
                     //zzsettoauto
-            short zz106352=(0);
+            short retries=(0);
                     //abort
-            byte zz110158=(0);
+            byte abort=(0);
                      //my_timeout
-            uint zz114963=0;
+            uint timeout=0;
                     //button[0]
-            uint[] zz130617={(0)};
+            uint[] displayIds={(0)};
                     //button[1]
-            uint[] zz130618={(0)};
+            uint[] displayMembers={(0)};
                     //zzgvar[0]
-            uint[] zz130619={(0)};
+            uint[] itemIds={(0)};
                     //zzgmem[0]
-            uint[] zz130620={(0)};
+            uint[] memberIds={(0)};
                     //zzmblock_num
-            uint zz131795=0;
+            uint blockNum=0;
                     //zzslot
-            uint zz131796=0;
+            uint slot=0;
                     //zzinput_min[0]
-            uint[] zz131803={0,0};
+            uint[] inputMin={0,0};
                     //zzinput_max[0]
-            uint[] zz131804={0,0};
+            uint[] inputMax={0,0};
                     //zzmin_rd_label
-            uint zz131805=0;
+            uint minReadLabel=0;
                     //zzmax_rd_label
-            uint zz131806=0;
+            uint maxReadLabel=0;
                     //int
-            uint zz131807=0;
+            uint intValue=0;
                     //mode
-            uint zz131809=0;
+            uint mode=0;
 
                     //Variablen, die nicht von der RCF-Datei kommen sondern vom
             //Compiler als Hilfsvariablen verwendet werden:
@@ -68,79 +68,79 @@ internal static void DDMethod_attrIdx_TMT85_adv_diag_block_0_METHOD2_method_set_
             int RESULT=0;
                               
             //Begin of the DD-Method..............................................................................
-            zz130617[0] = 0;
-            zz130618[0] = 0;
-            zz131807 = 0;
-            zz110158 = 0;
+            displayIds[0] = 0;
+            displayMembers[0] = 0;
+            intValue = 0;
+            abort = 0;
             // The two button arrays are shared by all prompts and are reset to 0 before the first
             // one.
-            RESULT = get_acknowledgement (Ly069nb, "Press NEXT to set this Block to Auto Mode",zz130617,zz130618,0); 
+            RESULT = get_acknowledgement (context, "Press NEXT to set this Block to Auto Mode",displayIds,displayMembers,0); 
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-            RESULT = display_message (Ly069nb, "\r\n        Reading actual mode....\r\n        ",zz130617,zz130618, 0); 
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+            RESULT = display_message (context, "\r\n        Reading actual mode....\r\n        ",displayIds,displayMembers, 0); 
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-            zz130619[0] = __ddc__item_id(199);
-            zz130620[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-            RESULT = get_unsigned_value (Ly069nb, zz130619[0], zz130620[0],  ref zz106349);
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+            itemIds[0] = __ddc__item_id(199);
+            memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+            RESULT = get_unsigned_value (context, itemIds[0], memberIds[0],  ref actualMode);
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
             // The mask keeps only the low byte of the mode before it is compared.
-            zz106349 &= 0xFF; 
+            actualMode &= 0xFF; 
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
             // A write happens only when the actual mode differs, so running this on a block that
             // is already in Auto sends nothing.
-            if (zz106349 != (8)){
-                zz130619[0] = __ddc__item_id(199);
-                zz130620[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-                RESULT = put_unsigned_value (Ly069nb, zz130619[0], zz130620[0],(8));
+            if (actualMode != (8)){
+                itemIds[0] = __ddc__item_id(199);
+                memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+                RESULT = put_unsigned_value (context, itemIds[0], memberIds[0],(8));
                 if (RESULT!=0)
-                    method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                RESULT = display_message (Ly069nb, "\r\n        Sending Auto Mode to device...\r\n        ",zz130617,zz130618, 0);
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                RESULT = display_message (context, "\r\n        Sending Auto Mode to device...\r\n        ",displayIds,displayMembers, 0);
                 if (RESULT!=0)
-                    method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 // The target is only staged by put_unsigned_value. It reaches the device only
                 // after send_value.
-                RESULT= send_value (Ly069nb, zz130619[0], zz130620[0]);
+                RESULT= send_value (context, itemIds[0], memberIds[0]);
                 if (RESULT!=0)
-                    method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                zz106352 = 0;
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                retries = 0;
                 // This polls the actual mode after sending the target. Each pass refreshes the
                 // value from the device with read_value before reading it, so the comparison never
                 // uses a stale cached value.
                 do{
-                    zz106352 = (short)(zz106352 + 1);
-                    zz130619[0] = __ddc__item_id(199);
-                    zz130620[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                    RESULT= read_value (Ly069nb, zz130619[0], zz130620[0]);
+                    retries = (short)(retries + 1);
+                    itemIds[0] = __ddc__item_id(199);
+                    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                    RESULT= read_value (context, itemIds[0], memberIds[0]);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    RESULT = get_unsigned_value (Ly069nb, zz130619[0], zz130620[0],  ref zz106351);
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    RESULT = get_unsigned_value (context, itemIds[0], memberIds[0],  ref polledMode);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    zz106351 &= 0xFF;
-                    RESULT = delayfor (Ly069nb, 1, "Checking device...\r\n        ",zz130617,zz130618,0);
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    polledMode &= 0xFF;
+                    RESULT = delayfor (context, 1, "Checking device...\r\n        ",displayIds,displayMembers,0);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                }while (zz106351 != (8) && (zz106352 < (15)));
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                }while (polledMode != (8) && (retries < (15)));
                 // Success is decided by the counter and not by the mode. The loop runs at most 15
                 // passes, each waiting one delay unit, so reaching 15 is reported as failure.
-                if (zz106352 == (15)){
-                    RESULT = get_acknowledgement (Ly069nb, "Error:\r\n        Block does not change to Auto Mode."
-                    +"\r\n        Routine will abort....",zz130617,zz130618,0);
+                if (retries == (15)){
+                    RESULT = get_acknowledgement (context, "Error:\r\n        Block does not change to Auto Mode."
+                    +"\r\n        Routine will abort....",displayIds,displayMembers,0);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    zz110158 = 1;
-                    method_abort(Ly069nb, "\r\n        Block does not change to Auto Mode.\r\n        ");
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    abort = 1;
+                    method_abort(context, "\r\n        Block does not change to Auto Mode.\r\n        ");
                 }else{
-                    RESULT = get_acknowledgement (Ly069nb, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",zz130617,zz130618,
+                    RESULT = get_acknowledgement (context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",displayIds,displayMembers,
                     0);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 }
             }else{
-                RESULT = get_acknowledgement (Ly069nb, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",zz130617,zz130618,
+                RESULT = get_acknowledgement (context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",displayIds,displayMembers,
                 0);
             }
             
@@ -150,22 +150,22 @@ internal static void DDMethod_attrIdx_TMT85_adv_diag_block_0_METHOD2_method_set_
             // ResetAbort stops the runtime from re-raising the abort when this handler ends.
             // Cleanup in finally and the plain exception below then run normally.
             Thread.ResetAbort();
-            Ly069nb.m_Aborting = true;
+            context.m_Aborting = true;
             me.DeviceInteraction.EmitError("abort DD-Method TMT85_ADV_DIAG_BLOCK.0.METHOD.METHOD_SET_TO_AUTO:  " + e.Message);
         }
         catch (Exception e)
         {
-            Ly069nb.m_Aborting = true;
+            context.m_Aborting = true;
             me.DeviceInteraction.EmitError("abort DD-Method TMT85_ADV_DIAG_BLOCK.0.METHOD.METHOD_SET_TO_AUTO:  " + e.Message);
         }
         finally
         {
             // TerminateMethod runs on every path, including user aborts raised through
             // method_abort, before any exception is thrown to the caller.
-            Ly069nb.TerminateMethod();
+            context.TerminateMethod();
         }
         //--- This is the abnormal and exit
-        if( Ly069nb.m_Aborting )
+        if( context.m_Aborting )
             throw new Exception( "Method Aborted !!!" );
 }
 
@@ -176,64 +176,64 @@ internal static void DDMethod_attrIdx_TMT85_adv_diag_block_0_METHOD2_method_set_
 internal static void DDMethod_attrIdx_TMT85_adv_diag_block_0_METHOD3_method_sensor_drift_cil_method_definition_attr( 
         CAttributeComputation me, eAttributeIdx attr , eOnOfflineIdx OnOffl ) 
     {
-        CProducerConsumer tr069mo = ((CProducerConsumer)me);
-        CDDMethodContext Ly069mo = new 
-            CDDMethodContext( tr069mo, attr, OnOffl , 
+        CProducerConsumer device = ((CProducerConsumer)me);
+        CDDMethodContext context = new 
+            CDDMethodContext( device, attr, OnOffl , 
                               "TMT85_ADV_DIAG_BLOCK.0.METHOD.METHOD_SENSOR_DRIFT");
     
         try
         {
             //DD-Methodvariables
                            //zzdevicestatus
-            byte zz114965=(0);
+            byte selection=(0);
                     //zzsystemstatus
-            int zz114966=(0);
+            int systemStatus=(0);
                     //zzcancelflag
-            byte zz114967=(0);
+            byte restoreAuto=(0);
                     //zzsettoauto
-            short zz114968=(0);
+            short retries=(0);
                     //abort
-            byte zz115872=(0);
+            byte abort=(0);
                      //my_timeout
-            uint zz118579=0;
+            uint timeout=0;
                     //button[0]
-            uint[] zz130626={(0)};
+            uint[] displayIds={(0)};
                     //button[1]
-            uint[] zz130627={(0)};
+            uint[] displayMembers={(0)};
                     //zzgvar[0]
-            uint[] zz130628={(0)};
+            uint[] itemIds={(0)};
                     //zzgmem[0]
-            uint[] zz130629={(0)};
+            uint[] memberIds={(0)};
                     //zzmblock_num
-            uint zz131826=0;
+            uint blockNum=0;
                     //zzslot
-            uint zz131827=0;
+            uint slot=0;
                     //zzinput_min[0]
-            uint[] zz131834={0,0};
+            uint[] inputMin={0,0};
                     //zzinput_max[0]
-            uint[] zz131835={0,0};
+            uint[] inputMax={0,0};
                     //zzmin_rd_label
-            uint zz131836=0;
+            uint minReadLabel=0;
                     //zzmax_rd_label
-            uint zz131837=0;
+            uint maxReadLabel=0;
                     //int
-            uint zz131838=0;
+            uint intValue=0;
                     //mode
-            uint zz131840=0;
+            uint mode=0;
                     //zzze
-            sbyte zz131984=0;
+            sbyte monitoringEnabled=0;
                     //zzwr
-            sbyte zz131985=0;
+            sbyte downloadConfirmed=0;
                     //zzstorecrit
-            byte zz131986=0;
+            byte alarmType=0;
                     //zzxdirc
-            byte zz131987=0;
+            byte driftDirection=0;
                     //zzdelt
-            float zz131988=0f;
+            float driftLimit=0f;
                     //zzcritb
-            float zz131989=0f;
+            float deviceLimit=0f;
                     //zzdevtype
-            ushort zz131990=0;
+            ushort sv1Unit=0;
 
                     //Variablen, die nicht von der RCF-Datei kommen sondern vom
             //Compiler als Hilfsvariablen verwendet werden:
@@ -242,325 +242,325 @@ internal static void DDMethod_attrIdx_TMT85_adv_diag_block_0_METHOD3_method_sens
 
                               
             //Begin of the DD-Method..............................................................................
-            zz130626[0] = 0;
-            zz130627[0] = 0;
-            zz131840 = 0;
-            zz115872 = 0;
-            zz131984 = 0;
-            zz131985 = 0;
-            zz131988 = (float)0.0;
+            displayIds[0] = 0;
+            displayMembers[0] = 0;
+            mode = 0;
+            abort = 0;
+            monitoringEnabled = 0;
+            downloadConfirmed = 0;
+            driftLimit = (float)0.0;
 
             // The member id 0 means the item itself is read, not a record member.
-            zz130628[0] = __ddc__item_id(739);
-            zz130629[0] = (0);
+            itemIds[0] = __ddc__item_id(739);
+            memberIds[0] = (0);
             // The value read here is used only later, to choose which limit range applies to the
             // drift limit entry.
-            RESULT = get_unsigned_value (Ly069mo, zz130628[0], zz130629[0],  ref zz131990);
-            RESULT = get_acknowledgement (Ly069mo, "Welcome to the Landezo + Dradalio iTemp TMT85 configuration wizard for the Sensor Drift Monitoring functionality. This Wizard will guide you through the configuration process.\r\n        ",zz130626,
-            zz130627,0);
+            RESULT = get_unsigned_value (context, itemIds[0], memberIds[0],  ref sv1Unit);
+            RESULT = get_acknowledgement (context, "Welcome to the Landezo + Dradalio iTemp TMT85 configuration wizard for the Sensor Drift Monitoring functionality. This Wizard will guide you through the configuration process.\r\n        ",displayIds,
+            displayMembers,0);
             if (RESULT!=0)
-                method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
             // Menu choices are 1-based positions in the semicolon list. A value outside the cases
             // leaves the previous setting unchanged.
-            RESULT = select_from_menu (Ly069mo, "\r\n        Do you want to enable the Sensor Drift Monitoring function?\r\n        ",zz130628,zz130629, 0, "Enable;Disable",  ref zz114965);
+            RESULT = select_from_menu (context, "\r\n        Do you want to enable the Sensor Drift Monitoring function?\r\n        ",itemIds,memberIds, 0, "Enable;Disable",  ref selection);
             if (RESULT!=0)
-                method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-            switch (zz114965){
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+            switch (selection){
                 // The first choice enables monitoring (1) and the second disables it (0). When
                 // disabled, every later question is skipped and nothing is downloaded, because the
                 // download depends only on the confirmation flag.
-                case 1: zz131984 = (sbyte)((1)); break;
-                case 2: zz131984 = (sbyte)((0)); break;
+                case 1: monitoringEnabled = (sbyte)((1)); break;
+                case 2: monitoringEnabled = (sbyte)((0)); break;
             }
             // Each step runs only while the abort flag is still 0. Choosing "Abort wizard" at any
             // menu skips all later prompts and leads to the discard branch.
-            if (zz115872 == (0)){
-                if (zz131984 != (0)){
+            if (abort == (0)){
+                if (monitoringEnabled != (0)){
                     
-                    RESULT = select_from_menu (Ly069mo, "\r\n        In case of a detected Sensor Drift, do you want to Output a \"Failure\" or a \"Maintenance\" Signal?\r\n        ",zz130628,zz130629, 0, "Maintenance;Failure;Abort wizard",  ref zz114965);
+                    RESULT = select_from_menu (context, "\r\n        In case of a detected Sensor Drift, do you want to Output a \"Failure\" or a \"Maintenance\" Signal?\r\n        ",itemIds,memberIds, 0, "Maintenance;Failure;Abort wizard",  ref selection);
                     if (RESULT!=0)
-                        method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    switch (zz114965){
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    switch (selection){
                         // The menu order and the stored code are reversed here: Maintenance is
                         // stored as 2 and Failure as 1.
-                        case 1: zz131986 = (byte)((2)); break;
-                        case 2: zz131986 = (byte)((1)); break;
-                        case 3: zz115872 = (byte)((1)); break;
+                        case 1: alarmType = (byte)((2)); break;
+                        case 2: alarmType = (byte)((1)); break;
+                        case 3: abort = (byte)((1)); break;
                     }
                 }
             }
-            if (zz115872 == (0)){
-                if (zz131984 != (0)){
+            if (abort == (0)){
+                if (monitoringEnabled != (0)){
                     
-                    RESULT = select_from_menu (Ly069mo, "\r\n        Select if the Sensor Drift Monitoring function has to react to a positive (Overshooting) or a negative (Undershooting) drift value (Sensor 1 - Sensor2).",zz130628,zz130629, 
-                    0, "Overshooting;Undershooting;Wizard abort",  ref zz114965);
+                    RESULT = select_from_menu (context, "\r\n        Select if the Sensor Drift Monitoring function has to react to a positive (Overshooting) or a negative (Undershooting) drift value (Sensor 1 - Sensor2).",itemIds,memberIds, 
+                    0, "Overshooting;Undershooting;Wizard abort",  ref selection);
                     if (RESULT!=0)
-                        method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    switch (zz114965){
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    switch (selection){
                         // Overshooting is stored as 0 and Undershooting as 1.
-                        case 1: zz131987 = (byte)((0)); break;
-                        case 2: zz131987 = (byte)((1)); break;
-                        case 3: zz115872 = (byte)((1)); break;
+                        case 1: driftDirection = (byte)((0)); break;
+                        case 2: driftDirection = (byte)((1)); break;
+                        case 3: abort = (byte)((1)); break;
                     }
                 }
             }
-            if (zz115872 == (0)){
-                if (zz131984 != (0)){
+            if (abort == (0)){
+                if (monitoringEnabled != (0)){
                     
                     // The drift limit item is read first so the editor starts from the device
                     // value.
-                    zz130628[0] = __ddc__item_id(714);
-                    zz130629[0] = (0);
-                    RESULT = get_float_value (Ly069mo, zz130628[0], zz130629[0],  ref zz131988);
+                    itemIds[0] = __ddc__item_id(714);
+                    memberIds[0] = (0);
+                    RESULT = get_float_value (context, itemIds[0], memberIds[0],  ref driftLimit);
                     if (RESULT!=0)
-                        method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                     // The value read from the device is kept as the fallback, so every retry
                     // starts the editor from the device value and not from the last rejected
                     // entry.
-                    zz131989 = zz131988;
+                    deviceLimit = driftLimit;
                     do{
-                        zz131988 = zz131989;
-                        RESULT = edit_local_value (Ly069mo, "\r\n        Enter the value for Sensor Drift Limit (0.1...999).",zz130626,zz130626,
-                        0,"sensor_drift_limit", ref zz131988);
+                        driftLimit = deviceLimit;
+                        RESULT = edit_local_value (context, "\r\n        Enter the value for Sensor Drift Limit (0.1...999).",displayIds,displayIds,
+                        0,"sensor_drift_limit", ref driftLimit);
                         if (RESULT!=0)
-                            method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                        if((zz131990 == (1002)) || zz131990 == (1003)){
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        if((sv1Unit == (1002)) || sv1Unit == (1003)){
                             // Devices reporting type 1002 or 1003 accept a wider limit. For
                             // example, 1500 is accepted for those two types and rejected for any
                             // other type, whose ceiling is 999.
-                            if ((zz131988 < (0.1f)) || zz131988 > (1798.2f)){
-                                RESULT = get_acknowledgement (Ly069mo, "\r\n        Error:\r\n        Input out of valid range (Min: 0.10, Max: 1798.20). Try again!\r\n        ",zz130626,zz130627,
+                            if ((driftLimit < (0.1f)) || driftLimit > (1798.2f)){
+                                RESULT = get_acknowledgement (context, "\r\n        Error:\r\n        Input out of valid range (Min: 0.10, Max: 1798.20). Try again!\r\n        ",displayIds,displayMembers,
                                 0);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                             };
-                        }else if ((zz131988 < (0.1f)) || zz131988 > (999f)){
-                            RESULT = get_acknowledgement (Ly069mo, "\r\n        Error:\r\n        Input out of valid range (Min: 0.10, Max: 999.00). Try again!\r\n        ",zz130626,zz130627,
+                        }else if ((driftLimit < (0.1f)) || driftLimit > (999f)){
+                            RESULT = get_acknowledgement (context, "\r\n        Error:\r\n        Input out of valid range (Min: 0.10, Max: 999.00). Try again!\r\n        ",displayIds,displayMembers,
                             0);
                             if (RESULT!=0)
-                                method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         }
-                    }while ((zz131988 < (0.1f)) || zz131988 > (((zz131990 == (1002)) || zz131990 == (1003)) ? 1798.2f : 999f));
+                    }while ((driftLimit < (0.1f)) || driftLimit > (((sv1Unit == (1002)) || sv1Unit == (1003)) ? 1798.2f : 999f));
                 }
             }
-            if (zz115872 == (0)){
+            if (abort == (0)){
                 
                 // The data is downloaded only on Yes. No also sets the abort flag, so the run ends
                 // in the discard branch with the "no data modified" message.
-                RESULT = select_from_menu (Ly069mo, "\r\n        All necsessary data is collected. Would you like to download the data to the device?\r\n        ",zz130628,zz130629, 0, "Yes;No",  ref zz114965);
+                RESULT = select_from_menu (context, "\r\n        All necsessary data is collected. Would you like to download the data to the device?\r\n        ",itemIds,memberIds, 0, "Yes;No",  ref selection);
                 if (RESULT!=0)
-                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                switch (zz114965){
-                    case 1: zz131985 = (sbyte)((1)); break;
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                switch (selection){
+                    case 1: downloadConfirmed = (sbyte)((1)); break;
                     case 2:
-                        zz131985 = (sbyte)((0));
-                        zz115872 = (byte)((1));
+                        downloadConfirmed = (sbyte)((0));
+                        abort = (byte)((1));
                         break;
                 }
             }
             // The limit, alarm type and direction are staged and then sent. The limit relies on
             // send_all_values below to go out, while the other two are also sent one by one.
-            if (zz131985 != (0)){
+            if (downloadConfirmed != (0)){
                 
                 // This is the same item that was read before the limit prompt.
-                zz130628[0] = __ddc__item_id(714);
-                zz130629[0] = (0);
-                RESULT = put_float_value (Ly069mo, zz130628[0], zz130629[0],(zz131988));
+                itemIds[0] = __ddc__item_id(714);
+                memberIds[0] = (0);
+                RESULT = put_float_value (context, itemIds[0], memberIds[0],(driftLimit));
                 if (RESULT!=0)
-                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 
-                zz130628[0] = __ddc__item_id(712);
-                zz130629[0] = (0);
-                RESULT = put_unsigned_value (Ly069mo, zz130628[0], zz130629[0],(zz131986));
+                itemIds[0] = __ddc__item_id(712);
+                memberIds[0] = (0);
+                RESULT = put_unsigned_value (context, itemIds[0], memberIds[0],(alarmType));
                 if (RESULT!=0)
-                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                RESULT = send_value (Ly069mo, zz130628[0], zz130629[0]);
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                RESULT = send_value (context, itemIds[0], memberIds[0]);
                 if (RESULT!=0)
-                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 
-                zz130628[0] = __ddc__item_id(713);
-                zz130629[0] = (0);
-                RESULT = put_unsigned_value (Ly069mo, zz130628[0], zz130629[0],(zz131987));
+                itemIds[0] = __ddc__item_id(713);
+                memberIds[0] = (0);
+                RESULT = put_unsigned_value (context, itemIds[0], memberIds[0],(driftDirection));
                 if (RESULT!=0)
-                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                RESULT = send_value (Ly069mo, zz130628[0], zz130629[0]);
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                RESULT = send_value (context, itemIds[0], memberIds[0]);
                 if (RESULT!=0)
-                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 // This pushes every remaining staged value, including the drift limit, which has
                 // no send of its own.
-                RESULT= send_all_values (Ly069mo);
+                RESULT= send_all_values (context);
                 if (RESULT!=0)
-                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
             }
-            if (zz115872 == (0)){
+            if (abort == (0)){
                 
                 // This prompt appears only when the flag is nonzero. In this method it starts at 0
                 // and nothing shown changes it.
-                if (zz114967 != (0)){
+                if (restoreAuto != (0)){
                     
-                    RESULT = select_from_menu (Ly069mo, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",zz130626,zz130627, 
-                    0, "Yes;No",  ref zz114965);
+                    RESULT = select_from_menu (context, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",displayIds,displayMembers, 
+                    0, "Yes;No",  ref selection);
                     if (RESULT!=0)
-                        method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    switch (zz114965){
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    switch (selection){
                         case 1:
-                        RESULT = display_message (Ly069mo, "\r\n        Reading actual mode....\r\n        ",zz130626,zz130627, 0); 
+                        RESULT = display_message (context, "\r\n        Reading actual mode....\r\n        ",displayIds,displayMembers, 0); 
                         if (RESULT!=0)
-                            method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         // The mode check repeats the auto routine inline, polling up to 15 times
                         // after sending the target.
-                        zz130628[0] = __ddc__item_id(199);
-                        zz130629[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                        RESULT = get_unsigned_value (Ly069mo, zz130628[0], zz130629[0],  ref zz114965);
+                        itemIds[0] = __ddc__item_id(199);
+                        memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                        RESULT = get_unsigned_value (context, itemIds[0], memberIds[0],  ref selection);
                         if (RESULT!=0)
-                            method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                        zz114965 &= 0xFF; 
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        selection &= 0xFF; 
                         if (RESULT!=0)
-                            method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                        if (zz114965 != (8)){
-                            zz130628[0] = __ddc__item_id(199);
-                            zz130629[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-                            RESULT = put_unsigned_value (Ly069mo, zz130628[0], zz130629[0],(8));
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        if (selection != (8)){
+                            itemIds[0] = __ddc__item_id(199);
+                            memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+                            RESULT = put_unsigned_value (context, itemIds[0], memberIds[0],(8));
                             if (RESULT!=0)
-                                method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                            RESULT = display_message (Ly069mo, "\r\n        Sending Auto Mode to device...\r\n        ",zz130626,zz130627, 0);
+                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                            RESULT = display_message (context, "\r\n        Sending Auto Mode to device...\r\n        ",displayIds,displayMembers, 0);
                             if (RESULT!=0)
-                                method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                            RESULT= send_value (Ly069mo, zz130628[0], zz130629[0]);
+                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                            RESULT= send_value (context, itemIds[0], memberIds[0]);
                             if (RESULT!=0)
-                                method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                            zz114968 = 0;
+                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                            retries = 0;
                             do{
-                                zz114968 = (short)(zz114968 + 1);
-                                zz130628[0] = __ddc__item_id(199);
-                                zz130629[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                                RESULT= read_value (Ly069mo, zz130628[0], zz130629[0]);
+                                retries = (short)(retries + 1);
+                                itemIds[0] = __ddc__item_id(199);
+                                memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                                RESULT= read_value (context, itemIds[0], memberIds[0]);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                RESULT = get_unsigned_value (Ly069mo, zz130628[0], zz130629[0],  ref zz114965);
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                                RESULT = get_unsigned_value (context, itemIds[0], memberIds[0],  ref selection);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                zz114965 &= 0xFF;
-                                RESULT = delayfor (Ly069mo, 1, "Checking device...\r\n        ",zz130626,zz130627,0);
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                                selection &= 0xFF;
+                                RESULT = delayfor (context, 1, "Checking device...\r\n        ",displayIds,displayMembers,0);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                            }while (zz114965 != (8) && (zz114968 < (15)));
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                            }while (selection != (8) && (retries < (15)));
                             // Same rule as the auto routine: 15 passes with no confirmed mode
                             // counts as failure and sets the abort flag, which selects the error
                             // summary below.
-                            if (zz114968 == (15)){
-                                RESULT = get_acknowledgement (Ly069mo, "Error:\r\n        Block does not change to Auto Mode."
-                                +"\r\n        Routine will abort....",zz130626,zz130627,0);
+                            if (retries == (15)){
+                                RESULT = get_acknowledgement (context, "Error:\r\n        Block does not change to Auto Mode."
+                                +"\r\n        Routine will abort....",displayIds,displayMembers,0);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                zz115872 = 1;
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                                abort = 1;
                             }else{
-                                RESULT = get_acknowledgement (Ly069mo, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",zz130626,zz130627,0);
+                                RESULT = get_acknowledgement (context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",displayIds,displayMembers,0);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                             }
                         }else{
-                            RESULT = get_acknowledgement (Ly069mo, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",zz130626,zz130627,0);
+                            RESULT = get_acknowledgement (context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",displayIds,displayMembers,0);
                         }
                         
                         break;
                         case 2: break;
                     }
                 }
-                if (zz115872 == (0)){
+                if (abort == (0)){
                     
-                    RESULT = get_acknowledgement (Ly069mo, "------------------------------------------------------------"
-                    +"\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",zz130626,
-                    zz130627,0);
+                    RESULT = get_acknowledgement (context, "------------------------------------------------------------"
+                    +"\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",displayIds,
+                    displayMembers,0);
                     if (RESULT!=0)
-                        method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                     
                 }else{
                     
                     // The flag is cleared after choosing the error summary.
-                    zz115872 = (byte)((0));
-                    RESULT = get_acknowledgement ( Ly069mo, "------------------------------------------------------------"
+                    abort = (byte)((0));
+                    RESULT = get_acknowledgement ( context, "------------------------------------------------------------"
                     +"\r\n"
                     +"         Method completed with errors!\r\n"
                     +"         Device did not chance to Auto Mode"
                     +
-                    "\r\n        ------------------------------------------------------------\r\n        ",zz130626,zz130627,0);
+                    "\r\n        ------------------------------------------------------------\r\n        ",displayIds,displayMembers,0);
                     if (RESULT!=0)
-                        method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 }
             }else{
                 
                 // The abort branch discards staged changes on exit, so values written with put_*
                 // in this run are not kept.
-                discard_on_exit( Ly069mo );
+                discard_on_exit( context );
                 if (RESULT!=0)
-                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                RESULT = get_acknowledgement (Ly069mo, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified."
-                +"\r\n        ------------------------------------------------------------\r\n        ",zz130626,zz130627,0);
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                RESULT = get_acknowledgement (context, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified."
+                +"\r\n        ------------------------------------------------------------\r\n        ",displayIds,displayMembers,0);
                 if (RESULT!=0)
-                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                if (zz114967 != (0)){
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                if (restoreAuto != (0)){
                     
-                    RESULT = select_from_menu (Ly069mo, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",zz130626,zz130627, 
-                    0, "Yes;No",  ref zz114965);
+                    RESULT = select_from_menu (context, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",displayIds,displayMembers, 
+                    0, "Yes;No",  ref selection);
                     if (RESULT!=0)
-                        method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    switch (zz114965){
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    switch (selection){
                         case 1:
-                        RESULT = display_message (Ly069mo, "\r\n        Reading actual mode....\r\n        ",zz130626,zz130627, 0); 
+                        RESULT = display_message (context, "\r\n        Reading actual mode....\r\n        ",displayIds,displayMembers, 0); 
                         if (RESULT!=0)
-                            method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         // This is the same inline auto sequence as in the success path, offered
                         // after an abort.
-                        zz130628[0] = __ddc__item_id(199);
-                        zz130629[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                        RESULT = get_unsigned_value (Ly069mo, zz130628[0], zz130629[0],  ref zz114965);
+                        itemIds[0] = __ddc__item_id(199);
+                        memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                        RESULT = get_unsigned_value (context, itemIds[0], memberIds[0],  ref selection);
                         if (RESULT!=0)
-                            method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                        zz114965 &= 0xFF; 
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        selection &= 0xFF; 
                         if (RESULT!=0)
-                            method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                        if (zz114965 != (8)){
-                            zz130628[0] = __ddc__item_id(199);
-                            zz130629[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-                            RESULT = put_unsigned_value (Ly069mo, zz130628[0], zz130629[0],(8));
+                            method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        if (selection != (8)){
+                            itemIds[0] = __ddc__item_id(199);
+                            memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+                            RESULT = put_unsigned_value (context, itemIds[0], memberIds[0],(8));
                             if (RESULT!=0)
-                                method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                            RESULT = display_message (Ly069mo, "\r\n        Sending Auto Mode to device...\r\n        ",zz130626,zz130627, 0);
+                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                            RESULT = display_message (context, "\r\n        Sending Auto Mode to device...\r\n        ",displayIds,displayMembers, 0);
                             if (RESULT!=0)
-                                method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                            RESULT= send_value (Ly069mo, zz130628[0], zz130629[0]);
+                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                            RESULT= send_value (context, itemIds[0], memberIds[0]);
                             if (RESULT!=0)
-                                method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                            zz114968 = 0;
+                                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                            retries = 0;
                             do{
-                                zz114968 = (short)(zz114968 + 1);
-                                zz130628[0] = __ddc__item_id(199);
-                                zz130629[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                                RESULT= read_value (Ly069mo, zz130628[0], zz130629[0]);
+                                retries = (short)(retries + 1);
+                                itemIds[0] = __ddc__item_id(199);
+                                memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                                RESULT= read_value (context, itemIds[0], memberIds[0]);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                RESULT = get_unsigned_value (Ly069mo, zz130628[0], zz130629[0],  ref zz114965);
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                                RESULT = get_unsigned_value (context, itemIds[0], memberIds[0],  ref selection);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                zz114965 &= 0xFF;
-                                RESULT = delayfor (Ly069mo, 1, "Checking device...\r\n        ",zz130626,zz130627,0);
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                                selection &= 0xFF;
+                                RESULT = delayfor (context, 1, "Checking device...\r\n        ",displayIds,displayMembers,0);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                            }while (zz114965 != (8) && (zz114968 < (15)));
-                            if (zz114968 == (15)){
-                                RESULT = get_acknowledgement (Ly069mo, "Error:\r\n        Block does not change to Auto Mode."
-                                +"\r\n        Routine will abort....",zz130626,zz130627,0);
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                            }while (selection != (8) && (retries < (15)));
+                            if (retries == (15)){
+                                RESULT = get_acknowledgement (context, "Error:\r\n        Block does not change to Auto Mode."
+                                +"\r\n        Routine will abort....",displayIds,displayMembers,0);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                zz115872 = 1;
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                                abort = 1;
                             }else{
-                                RESULT = get_acknowledgement (Ly069mo, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",zz130626,zz130627,0);
+                                RESULT = get_acknowledgement (context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",displayIds,displayMembers,0);
                                 if (RESULT!=0)
-                                    method_abort(Ly069mo, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                             }
                         }else{
-                            RESULT = get_acknowledgement (Ly069mo, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",zz130626,zz130627,0);
+                            RESULT = get_acknowledgement (context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",displayIds,displayMembers,0);
                         }
                         
                         break;
@@ -573,20 +573,20 @@ internal static void DDMethod_attrIdx_TMT85_adv_diag_block_0_METHOD3_method_sens
         catch (ThreadAbortException e)
         {
             Thread.ResetAbort();
-            Ly069mo.m_Aborting = true;
+            context.m_Aborting = true;
             me.DeviceInteraction.EmitError("abort DD-Method TMT85_ADV_DIAG_BLOCK.0.METHOD.METHOD_SENSOR_DRIFT:  " + e.Message);
         }
         catch (Exception e)
         {
-            Ly069mo.m_Aborting = true;
+            context.m_Aborting = true;
             me.DeviceInteraction.EmitError("abort DD-Method TMT85_ADV_DIAG_BLOCK.0.METHOD.METHOD_SENSOR_DRIFT:  " + e.Message);
         }
         finally
         {
-            Ly069mo.TerminateMethod();
+            context.TerminateMethod();
         }
         //--- This is the abnormal and exit
-        if( Ly069mo.m_Aborting )
+        if( context.m_Aborting )
             throw new Exception( "Method Aborted !!!" );
 }
 
@@ -597,50 +597,50 @@ internal static void DDMethod_attrIdx_TMT85_adv_diag_block_0_METHOD3_method_sens
 internal static void DDMethod_attrIdx___analog_input_block_0_METHOD1_method_set_to_oos_cil_method_definition_attr( 
         CAttributeComputation me, eAttributeIdx attr , eOnOfflineIdx OnOffl ) 
     {
-        CProducerConsumer tr069nb = ((CProducerConsumer)me);
-        CDDMethodContext Ly069nb = new 
-            CDDMethodContext( tr069nb, attr, OnOffl , 
+        CProducerConsumer device = ((CProducerConsumer)me);
+        CDDMethodContext context = new 
+            CDDMethodContext( device, attr, OnOffl , 
                               "__ANALOG_INPUT_BLOCK.0.METHOD.METHOD_SET_TO_OOS");
     
         try
         {
             //DD-Methodvariables
                            //zzdevicestatus
-            byte zz101417=(0);
+            byte actualMode=(0);
                     //zzsystemstatus
-            int zz101418=(0);
+            int systemStatus=(0);
                     //zzcancelflag
-            byte zz101419=(0);
+            byte cancelFlag=(0);
                     //zzsettoauto
-            short zz101420=(0);
+            short retries=(0);
                     //abort
-            byte zz102838=(0);
+            byte abort=(0);
                      //my_timeout
-            uint zz103560=0;
+            uint timeout=0;
                     //button[0]
-            uint[] zz130732={(0)};
+            uint[] displayIds={(0)};
                     //button[1]
-            uint[] zz130733={(0)};
+            uint[] displayMembers={(0)};
                     //zzgvar[0]
-            uint[] zz130734={(0)};
+            uint[] itemIds={(0)};
                     //zzgmem[0]
-            uint[] zz130735={(0)};
+            uint[] memberIds={(0)};
                     //zzmblock_num
-            uint zz131901=0;
+            uint blockNum=0;
                     //zzslot
-            uint zz131902=0;
+            uint slot=0;
                     //zzinput_min[0]
-            uint[] zz131909={0,0};
+            uint[] inputMin={0,0};
                     //zzinput_max[0]
-            uint[] zz131910={0,0};
+            uint[] inputMax={0,0};
                     //zzmin_rd_label
-            uint zz131911=0;
+            uint minReadLabel=0;
                     //zzmax_rd_label
-            uint zz131912=0;
+            uint maxReadLabel=0;
                     //int
-            uint zz131913=0;
+            uint intValue=0;
                     //mode
-            uint zz131915=0;
+            uint mode=0;
 
                     //Variablen, die nicht von der RCF-Datei kommen sondern vom
             //Compiler als Hilfsvariablen verwendet werden:
@@ -648,91 +648,91 @@ internal static void DDMethod_attrIdx___analog_input_block_0_METHOD1_method_set_
             int RESULT=0;
                               
             //Begin of the DD-Method..............................................................................
-            zz130732[0] = 0;
-            zz130733[0] = 0;
-            zz131913 = 0;
-            zz102838 = 0;
-            RESULT = get_acknowledgement (Ly069nb, "Press NEXT to set this Block to Out Of Service (OOS) Mode",zz130732,zz130733,0);
-            RESULT = display_message (Ly069nb, "\r\n        Reading actual mode....\r\n        ",zz130732,zz130733, 0); 
+            displayIds[0] = 0;
+            displayMembers[0] = 0;
+            intValue = 0;
+            abort = 0;
+            RESULT = get_acknowledgement (context, "Press NEXT to set this Block to Out Of Service (OOS) Mode",displayIds,displayMembers,0);
+            RESULT = display_message (context, "\r\n        Reading actual mode....\r\n        ",displayIds,displayMembers, 0); 
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
             // Items 199 and 203 hold the mode for the two blocks. ACTUAL is read and TARGET is
             // written.
-            zz130734[0] = __ddc__item_id(203);
-            zz130735[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-            RESULT = get_unsigned_value (Ly069nb, zz130734[0], zz130735[0],  ref zz101417);
+            itemIds[0] = __ddc__item_id(203);
+            memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+            RESULT = get_unsigned_value (context, itemIds[0], memberIds[0],  ref actualMode);
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-            zz101417 &= 0xFF; 
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+            actualMode &= 0xFF; 
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
             // The write is skipped when the block already reports OOS.
-            if (zz101417 != (128)){
-                zz130734[0] = __ddc__item_id(203);
-                zz130735[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-                RESULT = put_unsigned_value (Ly069nb, zz130734[0], zz130735[0],(128));
+            if (actualMode != (128)){
+                itemIds[0] = __ddc__item_id(203);
+                memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+                RESULT = put_unsigned_value (context, itemIds[0], memberIds[0],(128));
                 if (RESULT!=0)
-                    method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                RESULT = display_message (Ly069nb, "Sending OOS Mode to device...\r\n        ",zz130732,zz130733, 0);
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                RESULT = display_message (context, "Sending OOS Mode to device...\r\n        ",displayIds,displayMembers, 0);
                 if (RESULT!=0)
-                    method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                     
-                RESULT= send_value (Ly069nb, zz130734[0], zz130735[0]);
+                RESULT= send_value (context, itemIds[0], memberIds[0]);
                 if (RESULT!=0)
-                    method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                     
-                zz101420 = 0;
+                retries = 0;
                 do{
-                    zz101420 = (short)(zz101420 + 1);
-                    zz130734[0] = __ddc__item_id(203);
-                    zz130735[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                    RESULT= read_value (Ly069nb, zz130734[0], zz130735[0]);
+                    retries = (short)(retries + 1);
+                    itemIds[0] = __ddc__item_id(203);
+                    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                    RESULT= read_value (context, itemIds[0], memberIds[0]);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    RESULT = get_unsigned_value (Ly069nb, zz130734[0], zz130735[0],  ref zz101417);
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    RESULT = get_unsigned_value (context, itemIds[0], memberIds[0],  ref actualMode);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    zz101417 &= 0xFF;
-                    RESULT = delayfor (Ly069nb, 1, "Checking device...\r\n        ",zz130732,zz130733,0);
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    actualMode &= 0xFF;
+                    RESULT = delayfor (context, 1, "Checking device...\r\n        ",displayIds,displayMembers,0);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                }while (zz101417 != (128) && (zz101420 < (15)));
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                }while (actualMode != (128) && (retries < (15)));
                 // Reaching 15 passes is reported as a failed mode change.
-                if (zz101420 == (15)){
-                    RESULT = get_acknowledgement ( Ly069nb, "Error:\r\n        Block does not change to Out Of Service Mode."
-                    +"\r\n        Routine will abort....",zz130732,
-                    zz130733,0);
+                if (retries == (15)){
+                    RESULT = get_acknowledgement ( context, "Error:\r\n        Block does not change to Out Of Service Mode."
+                    +"\r\n        Routine will abort....",displayIds,
+                    displayMembers,0);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    zz102838 = 1;
-                    method_abort(Ly069nb, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    abort = 1;
+                    method_abort(context, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                 }else{
-                    RESULT = get_acknowledgement (Ly069nb, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",zz130732,zz130733,0);
+                    RESULT = get_acknowledgement (context, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",displayIds,displayMembers,0);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 }
             }else{
-                RESULT = get_acknowledgement (Ly069nb, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",zz130732,zz130733,0);
+                RESULT = get_acknowledgement (context, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",displayIds,displayMembers,0);
             }
             
         }//try
         catch (ThreadAbortException e)
         {
             Thread.ResetAbort();
-            Ly069nb.m_Aborting = true;
+            context.m_Aborting = true;
             me.DeviceInteraction.EmitError("abort DD-Method __ANALOG_INPUT_BLOCK.0.METHOD.METHOD_SET_TO_OOS:  " + e.Message);
         }
         catch (Exception e)
         {
-            Ly069nb.m_Aborting = true;
+            context.m_Aborting = true;
             me.DeviceInteraction.EmitError("abort DD-Method __ANALOG_INPUT_BLOCK.0.METHOD.METHOD_SET_TO_OOS:  " + e.Message);
         }
         finally
         {
-            Ly069nb.TerminateMethod();
+            context.TerminateMethod();
         }
         //--- This is the abnormal and exit
-        if( Ly069nb.m_Aborting )
+        if( context.m_Aborting )
             throw new Exception( "Method Aborted !!!" );
 
 
@@ -744,50 +744,50 @@ internal static void DDMethod_attrIdx___analog_input_block_0_METHOD1_method_set_
 internal static void DDMethod_attrIdx___analog_input_block_0_METHOD2_method_set_to_auto_cil_method_definition_attr( 
         CAttributeComputation me, eAttributeIdx attr , eOnOfflineIdx OnOffl ) 
     {
-        CProducerConsumer tr069nb = ((CProducerConsumer)me);
-        CDDMethodContext Ly069nb = new 
-            CDDMethodContext( tr069nb, attr, OnOffl , 
+        CProducerConsumer device = ((CProducerConsumer)me);
+        CDDMethodContext context = new 
+            CDDMethodContext( device, attr, OnOffl , 
                               "__ANALOG_INPUT_BLOCK.0.METHOD.METHOD_SET_TO_AUTO");
     
         try
         {
             //DD-Methodvariables
                            //zzdevicestatus
-            byte zz101461=(0);
+            byte actualMode=(0);
                     //zzsystemstatus
-            int zz101462=(0);
+            int systemStatus=(0);
                     //zzcancelflag
-            byte zz101463=(0);
+            byte cancelFlag=(0);
                     //zzsettoauto
-            short zz101464=(0);
+            short retries=(0);
                     //abort
-            byte zz101910=(0);
+            byte abort=(0);
                      //my_timeout
-            uint zz102173=0;
+            uint timeout=0;
                     //button[0]
-            uint[] zz130741={(0)};
+            uint[] displayIds={(0)};
                     //button[1]
-            uint[] zz130742={(0)};
+            uint[] displayMembers={(0)};
                     //zzgvar[0]
-            uint[] zz130743={(0)};
+            uint[] itemIds={(0)};
                     //zzgmem[0]
-            uint[] zz130744={(0)};
+            uint[] memberIds={(0)};
                     //zzmblock_num
-            uint zz131920=0;
+            uint blockNum=0;
                     //zzslot
-            uint zz131921=0;
+            uint slot=0;
                     //zzinput_min[0]
-            uint[] zz131928={0,0};
+            uint[] inputMin={0,0};
                     //zzinput_max[0]
-            uint[] zz131929={0,0};
+            uint[] inputMax={0,0};
                     //zzmin_rd_label
-            uint zz131930=0;
+            uint minReadLabel=0;
                     //zzmax_rd_label
-            uint zz131931=0;
+            uint maxReadLabel=0;
                     //int
-            uint zz131932=0;
+            uint intValue=0;
                     //mode
-            uint zz131934=0;
+            uint mode=0;
 
                     //Variablen, die nicht von der RCF-Datei kommen sondern vom
             //Compiler als Hilfsvariablen verwendet werden:
@@ -796,71 +796,71 @@ internal static void DDMethod_attrIdx___analog_input_block_0_METHOD2_method_set_
 
                               
             //Begin of the DD-Method..............................................................................
-            zz130741[0] = 0;
-            zz130742[0] = 0;
-            zz131932 = 0;
-            zz101910 = 0;
-            RESULT = get_acknowledgement (Ly069nb, "Press NEXT to set this Block to Auto Mode",zz130741,zz130742,0);
+            displayIds[0] = 0;
+            displayMembers[0] = 0;
+            intValue = 0;
+            abort = 0;
+            RESULT = get_acknowledgement (context, "Press NEXT to set this Block to Auto Mode",displayIds,displayMembers,0);
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 
-            RESULT = display_message (Ly069nb, "\r\n        Reading actual mode....\r\n        ",zz130741,zz130742, 0); 
+            RESULT = display_message (context, "\r\n        Reading actual mode....\r\n        ",displayIds,displayMembers, 0); 
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 
-            zz130743[0] = __ddc__item_id(203);
-            zz130744[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-            RESULT = get_unsigned_value ( Ly069nb, zz130743[0], zz130744[0], ref zz101461);
+            itemIds[0] = __ddc__item_id(203);
+            memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+            RESULT = get_unsigned_value ( context, itemIds[0], memberIds[0], ref actualMode);
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-            zz101461 &= 0xFF; 
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+            actualMode &= 0xFF; 
             if (RESULT!=0)
-                method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
             // A write and a poll happen only when the actual mode is not already Auto.
-            if (zz101461 != (8)){
-                zz130743[0] = __ddc__item_id(203);
-                zz130744[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-                RESULT = put_unsigned_value ( Ly069nb, zz130743[0], zz130744[0],(8));
+            if (actualMode != (8)){
+                itemIds[0] = __ddc__item_id(203);
+                memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+                RESULT = put_unsigned_value ( context, itemIds[0], memberIds[0],(8));
                 if (RESULT!=0)
-                    method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                RESULT = display_message (Ly069nb, "\r\n        Sending Auto Mode to device...\r\n        ",zz130741,zz130742, 0);
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                RESULT = display_message (context, "\r\n        Sending Auto Mode to device...\r\n        ",displayIds,displayMembers, 0);
                 if (RESULT!=0)
-                    method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                RESULT= send_value (Ly069nb, zz130743[0], zz130744[0]);
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                RESULT= send_value (context, itemIds[0], memberIds[0]);
                 if (RESULT!=0)
-                    method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                zz101464 = 0;
+                    method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                retries = 0;
                 do{
-                    zz101464 = (short)(zz101464 + 1);
-                    zz130743[0] = __ddc__item_id(203);
-                    zz130744[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                    RESULT= read_value (Ly069nb, zz130743[0], zz130744[0]);
+                    retries = (short)(retries + 1);
+                    itemIds[0] = __ddc__item_id(203);
+                    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                    RESULT= read_value (context, itemIds[0], memberIds[0]);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    RESULT = get_unsigned_value ( Ly069nb, zz130743[0], zz130744[0],  ref zz101461);
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    RESULT = get_unsigned_value ( context, itemIds[0], memberIds[0],  ref actualMode);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    zz101461 &= 0xFF;
-                    RESULT = delayfor (Ly069nb, 1, "Checking device...\r\n        ",zz130741,zz130742,0);
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    actualMode &= 0xFF;
+                    RESULT = delayfor (context, 1, "Checking device...\r\n        ",displayIds,displayMembers,0);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                }while (zz101461 != (8) && (zz101464 < (15)));
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                }while (actualMode != (8) && (retries < (15)));
                 // The counter reaching the limit is treated as failure.
-                if (zz101464 == (15)){
-                    RESULT = get_acknowledgement (Ly069nb, "Error:\r\n        Block does not change to Auto Mode."
-                    +"\r\n        Routine will abort....",zz130741,zz130742,0);
+                if (retries == (15)){
+                    RESULT = get_acknowledgement (context, "Error:\r\n        Block does not change to Auto Mode."
+                    +"\r\n        Routine will abort....",displayIds,displayMembers,0);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    zz101910 = 1;
-                    method_abort(Ly069nb, "\r\n        Block does not change to Auto Mode.\r\n        ");
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                    abort = 1;
+                    method_abort(context, "\r\n        Block does not change to Auto Mode.\r\n        ");
                 }else{
-                    RESULT = get_acknowledgement (Ly069nb, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",zz130741,zz130742,
+                    RESULT = get_acknowledgement (context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",displayIds,displayMembers,
                     0);
                     if (RESULT!=0)
-                        method_abort(Ly069nb, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
+                        method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 }
             }else{
-                RESULT = get_acknowledgement (Ly069nb, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",zz130741,zz130742,
+                RESULT = get_acknowledgement (context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",displayIds,displayMembers,
                 0);
             }
             
@@ -868,20 +868,20 @@ internal static void DDMethod_attrIdx___analog_input_block_0_METHOD2_method_set_
         catch (ThreadAbortException e)
         {
             Thread.ResetAbort();
-            Ly069nb.m_Aborting = true;
+            context.m_Aborting = true;
             me.DeviceInteraction.EmitError("abort DD-Method __ANALOG_INPUT_BLOCK.0.METHOD.METHOD_SET_TO_AUTO:  " + e.Message);
         }
         catch (Exception e)
         {
-            Ly069nb.m_Aborting = true;
+            context.m_Aborting = true;
             me.DeviceInteraction.EmitError("abort DD-Method __ANALOG_INPUT_BLOCK.0.METHOD.METHOD_SET_TO_AUTO:  " + e.Message);
         }
         finally
         {
-            Ly069nb.TerminateMethod();
+            context.TerminateMethod();
         }
         //--- This is the abnormal and exit
-        if( Ly069nb.m_Aborting )
+        if( context.m_Aborting )
             throw new Exception( "Method Aborted !!!" );
 
 
