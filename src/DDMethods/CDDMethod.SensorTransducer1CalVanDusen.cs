@@ -25,8 +25,8 @@ namespace DeviceDriver.DDMethods
                 byte local_wizard_abort = 0;
                 short i = 0;
                 byte local_block_restore = 0;
-                uint[] refresh_count = new uint[] { 0 };
-                uint[] reject_count = new uint[] { 0 };
+                uint[] displayIds = new uint[] { 0 };
+                uint[] displayMembers = new uint[] { 0 };
                 uint[] var_id = new uint[] { 0 };
                 uint[] member_id = new uint[] { 0 };
                 uint actual_mode = 0;
@@ -42,8 +42,8 @@ namespace DeviceDriver.DDMethods
                 float beta_user_input = 0f;
                 float meas_range_max_user_input = 0f;
                 sbyte coef_type_user_input = 0;
-                refresh_count[0] = 0;
-                reject_count[0] = 0;
+                displayIds[0] = 0;
+                displayMembers[0] = 0;
                 local_block_restore = 0;
                 local_wizard_abort = 0;
                 cal_van_dusen_b_user_input = 0f;
@@ -53,7 +53,7 @@ namespace DeviceDriver.DDMethods
                 coef_type_user_input = 3;
                 // The welcome text needs acknowledging. Its status is checked like every other
                 // builtin.
-                command_execution_status = get_acknowledgement(objContext_Idx_0, "Welcome to the Landezo + Dradalio iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the Callendar Van Dusen sensor type.\r\n        ", refresh_count, reject_count, 0);
+                command_execution_status = get_acknowledgement(objContext_Idx_0, "Welcome to the Landezo + Dradalio iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the Callendar Van Dusen sensor type.\r\n        ", displayIds, displayMembers, 0);
                 if (command_execution_status != 0)
                 {
                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -79,7 +79,7 @@ namespace DeviceDriver.DDMethods
                 {
                     // "Yes" is 1 and "No" is 2. "No" flags an abort, and any other value leaves
                     // the flags unchanged.
-                    command_execution_status = select_from_menu(objContext_Idx_0, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", refresh_count, reject_count, 0, "Yes;No", ref local_user_input_1);
+                    command_execution_status = select_from_menu(objContext_Idx_0, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref local_user_input_1);
                     if (command_execution_status != 0)
                     {
                         method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -87,7 +87,7 @@ namespace DeviceDriver.DDMethods
                     switch (local_user_input_1)
                     {
                         case 1:
-                            command_execution_status = display_message(objContext_Idx_0, "\r\n        Reading actual mode....\r\n        ", refresh_count, reject_count, 0);
+                            command_execution_status = display_message(objContext_Idx_0, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                             if (command_execution_status != 0)
                             {
                                 method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -106,7 +106,7 @@ namespace DeviceDriver.DDMethods
                             }
                             if (local_user_input_1 == 0x80)
                             {
-                                command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", refresh_count, reject_count, 0);
+                                command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0);
                             }
                             else
                             {
@@ -120,7 +120,7 @@ namespace DeviceDriver.DDMethods
                                 {
                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                command_execution_status = display_message(objContext_Idx_0, "Sending OOS Mode to device...\r\n        ", refresh_count, reject_count, 0);
+                                command_execution_status = display_message(objContext_Idx_0, "Sending OOS Mode to device...\r\n        ", displayIds, displayMembers, 0);
                                 if (command_execution_status != 0)
                                 {
                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -155,7 +155,7 @@ namespace DeviceDriver.DDMethods
                                     // Only the low byte of the mode is compared, so bits above
                                     // 0xff are ignored.
                                     actual_mode = actual_mode & 0xff;
-                                    command_execution_status = delayfor(objContext_Idx_0, 1, "Checking device...\r\n        ", refresh_count, reject_count, 0);
+                                    command_execution_status = delayfor(objContext_Idx_0, 1, "Checking device...\r\n        ", displayIds, displayMembers, 0);
                                     if (command_execution_status != 0)
                                     {
                                         method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -166,7 +166,7 @@ namespace DeviceDriver.DDMethods
                                 // then flagged to abort, and the changes are discarded at the end.
                                 if (i == 15)
                                 {
-                                    command_execution_status = get_acknowledgement(objContext_Idx_0, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", refresh_count, reject_count, 0);
+                                    command_execution_status = get_acknowledgement(objContext_Idx_0, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                                     if (command_execution_status != 0)
                                     {
                                         method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -175,7 +175,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else
                                 {
-                                    command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", refresh_count, reject_count, 0);
+                                    command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0);
                                     if (command_execution_status != 0)
                                     {
                                         method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -209,7 +209,7 @@ namespace DeviceDriver.DDMethods
                     {
                         // Choice 1 stages the new type. Choice 2 aborts, and the wizard cannot
                         // continue with a different sensor type.
-                        command_execution_status = select_from_menu(objContext_Idx_0, "The selected sensor type is not \"RTD- Callendar-Van Dusen\". Do you want to set the sensor type to \"RTD- Callendar-Van Dusen\".\r\n        Otherwise the wizard will abort.\r\n        ", refresh_count, reject_count, 0, "Yes;Abort wizard\r\n        ", ref local_user_input_1);
+                        command_execution_status = select_from_menu(objContext_Idx_0, "The selected sensor type is not \"RTD- Callendar-Van Dusen\". Do you want to set the sensor type to \"RTD- Callendar-Van Dusen\".\r\n        Otherwise the wizard will abort.\r\n        ", displayIds, displayMembers, 0, "Yes;Abort wizard\r\n        ", ref local_user_input_1);
                         if (command_execution_status != 0)
                         {
                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -319,7 +319,7 @@ namespace DeviceDriver.DDMethods
                     {
                         do
                         {
-                            command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", refresh_count, refresh_count, 0, "cal_van_dusen_R0", ref cal_van_dusen_r0_user_input);
+                            command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", displayIds, displayIds, 0, "cal_van_dusen_R0", ref cal_van_dusen_r0_user_input);
                             if (command_execution_status != 0)
                             {
                                 method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -328,7 +328,7 @@ namespace DeviceDriver.DDMethods
                             // accepted. The loop repeats until a value in range is entered.
                             if ((cal_van_dusen_r0_user_input < 40f) || (cal_van_dusen_r0_user_input > 1050f))
                             {
-                                command_execution_status = get_acknowledgement(objContext_Idx_0, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", refresh_count, reject_count, 0);
+                                command_execution_status = get_acknowledgement(objContext_Idx_0, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", displayIds, displayMembers, 0);
                                 if (command_execution_status != 0)
                                 {
                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -336,14 +336,14 @@ namespace DeviceDriver.DDMethods
                             }
                         }
                         while ((cal_van_dusen_r0_user_input < 40f) || (cal_van_dusen_r0_user_input > 1050f));
-                        command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", refresh_count, refresh_count, 0, "cal_van_dusen_A", ref cal_van_dusen_a_user_input);
+                        command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", displayIds, displayIds, 0, "cal_van_dusen_A", ref cal_van_dusen_a_user_input);
                         if (command_execution_status != 0)
                         {
                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         do
                         {
-                            command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", refresh_count, refresh_count, 0, "cal_van_dusen_B", ref cal_van_dusen_b_user_input);
+                            command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", displayIds, displayIds, 0, "cal_van_dusen_B", ref cal_van_dusen_b_user_input);
                             if (command_execution_status != 0)
                             {
                                 method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -352,7 +352,7 @@ namespace DeviceDriver.DDMethods
                             // passes.
                             if (cal_van_dusen_b_user_input == 0f)
                             {
-                                command_execution_status = get_acknowledgement(objContext_Idx_0, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", refresh_count, reject_count, 0);
+                                command_execution_status = get_acknowledgement(objContext_Idx_0, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", displayIds, displayMembers, 0);
                                 if (command_execution_status != 0)
                                 {
                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -360,7 +360,7 @@ namespace DeviceDriver.DDMethods
                             }
                         }
                         while (cal_van_dusen_b_user_input == 0f);
-                        command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", refresh_count, refresh_count, 0, "cal_van_dusen_C", ref cal_van_dusen_c_user_input);
+                        command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", displayIds, displayIds, 0, "cal_van_dusen_C", ref cal_van_dusen_c_user_input);
                         if (command_execution_status != 0)
                         {
                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -370,14 +370,14 @@ namespace DeviceDriver.DDMethods
                     {
                         do
                         {
-                            command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", refresh_count, refresh_count, 0, "cal_van_dusen_R0", ref cal_van_dusen_r0_user_input);
+                            command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", displayIds, displayIds, 0, "cal_van_dusen_R0", ref cal_van_dusen_r0_user_input);
                             if (command_execution_status != 0)
                             {
                                 method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             if ((cal_van_dusen_r0_user_input < 40f) || (cal_van_dusen_r0_user_input > 1050f))
                             {
-                                command_execution_status = get_acknowledgement(objContext_Idx_0, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", refresh_count, reject_count, 0);
+                                command_execution_status = get_acknowledgement(objContext_Idx_0, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", displayIds, displayMembers, 0);
                                 if (command_execution_status != 0)
                                 {
                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -385,26 +385,26 @@ namespace DeviceDriver.DDMethods
                             }
                         }
                         while ((cal_van_dusen_r0_user_input < 40f) || (cal_van_dusen_r0_user_input > 1050f));
-                        command_execution_status = edit_local_value(objContext_Idx_0, "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ", refresh_count, refresh_count, 0, "flAlpha", ref alpha_user_input);
+                        command_execution_status = edit_local_value(objContext_Idx_0, "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ", displayIds, displayIds, 0, "flAlpha", ref alpha_user_input);
                         if (command_execution_status != 0)
                         {
                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                        command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter coefficient Delta:\r\n        ", refresh_count, refresh_count, 0, "flDelta", ref delta_user_input);
+                        command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter coefficient Delta:\r\n        ", displayIds, displayIds, 0, "flDelta", ref delta_user_input);
                         if (command_execution_status != 0)
                         {
                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         do
                         {
-                            command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ", refresh_count, refresh_count, 0, "flBeta", ref beta_user_input);
+                            command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ", displayIds, displayIds, 0, "flBeta", ref beta_user_input);
                             if (command_execution_status != 0)
                             {
                                 method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             if (beta_user_input == 0f)
                             {
-                                command_execution_status = get_acknowledgement(objContext_Idx_0, "\r\n        You entered an invalid value (you entered zero)\r\n        ", refresh_count, reject_count, 0);
+                                command_execution_status = get_acknowledgement(objContext_Idx_0, "\r\n        You entered an invalid value (you entered zero)\r\n        ", displayIds, displayMembers, 0);
                                 if (command_execution_status != 0)
                                 {
                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -429,12 +429,12 @@ namespace DeviceDriver.DDMethods
                     // the coefficients.
                     if (local_wizard_abort == 0)
                     {
-                        command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter measurement range minimum value:\r\n        ", refresh_count, refresh_count, 0, "meas_range_minimum", ref meas_range_min_user_input);
+                        command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter measurement range minimum value:\r\n        ", displayIds, displayIds, 0, "meas_range_minimum", ref meas_range_min_user_input);
                         if (command_execution_status != 0)
                         {
                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                        command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter measurement range maximum value:\r\n        ", refresh_count, refresh_count, 0, "meas_range_maximum", ref meas_range_max_user_input);
+                        command_execution_status = edit_local_value(objContext_Idx_0, "\r\n        Enter measurement range maximum value:\r\n        ", displayIds, displayIds, 0, "meas_range_maximum", ref meas_range_max_user_input);
                         if (command_execution_status != 0)
                         {
                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -500,7 +500,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 // Status is not checked here. A failed display does not stop the
                                 // wizard.
-                                command_execution_status = display_message(objContext_Idx_0, "All data has been sent to the device.", refresh_count, reject_count, 0);
+                                command_execution_status = display_message(objContext_Idx_0, "All data has been sent to the device.", displayIds, displayMembers, 0);
                                 break;
 
                             case 2:
@@ -515,7 +515,7 @@ namespace DeviceDriver.DDMethods
                             // OOS.
                             if (local_block_restore != 0)
                             {
-                                command_execution_status = select_from_menu(objContext_Idx_0, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", refresh_count, reject_count, 0, "Yes;No", ref local_user_input_1);
+                                command_execution_status = select_from_menu(objContext_Idx_0, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref local_user_input_1);
                                 if (command_execution_status != 0)
                                 {
                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -523,7 +523,7 @@ namespace DeviceDriver.DDMethods
                                 switch (local_user_input_1)
                                 {
                                     case 1:
-                                        command_execution_status = display_message(objContext_Idx_0, "\r\n        Reading actual mode....\r\n        ", refresh_count, reject_count, 0);
+                                        command_execution_status = display_message(objContext_Idx_0, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                                         if (command_execution_status != 0)
                                         {
                                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -544,7 +544,7 @@ namespace DeviceDriver.DDMethods
                                         // automatic mode.
                                         if (local_user_input_1 == 8)
                                         {
-                                            command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", refresh_count, reject_count, 0);
+                                            command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                                         }
                                         else
                                         {
@@ -557,7 +557,7 @@ namespace DeviceDriver.DDMethods
                                             {
                                                 method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
-                                            command_execution_status = display_message(objContext_Idx_0, "\r\n        Sending Auto Mode to device...\r\n        ", refresh_count, reject_count, 0);
+                                            command_execution_status = display_message(objContext_Idx_0, "\r\n        Sending Auto Mode to device...\r\n        ", displayIds, displayMembers, 0);
                                             if (command_execution_status != 0)
                                             {
                                                 method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -584,7 +584,7 @@ namespace DeviceDriver.DDMethods
                                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 }
                                                 actual_mode = actual_mode & 0xff;
-                                                command_execution_status = delayfor(objContext_Idx_0, 1, "Checking device...\r\n        ", refresh_count, reject_count, 0);
+                                                command_execution_status = delayfor(objContext_Idx_0, 1, "Checking device...\r\n        ", displayIds, displayMembers, 0);
                                                 if (command_execution_status != 0)
                                                 {
                                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -596,7 +596,7 @@ namespace DeviceDriver.DDMethods
                                             // of the success banner.
                                             if (i == 15)
                                             {
-                                                command_execution_status = get_acknowledgement(objContext_Idx_0, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", refresh_count, reject_count, 0);
+                                                command_execution_status = get_acknowledgement(objContext_Idx_0, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                                                 if (command_execution_status != 0)
                                                 {
                                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -605,7 +605,7 @@ namespace DeviceDriver.DDMethods
                                             }
                                             else
                                             {
-                                                command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", refresh_count, reject_count, 0);
+                                                command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                                                 if (command_execution_status != 0)
                                                 {
                                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -620,7 +620,7 @@ namespace DeviceDriver.DDMethods
                             }
                             if (local_wizard_abort == 0)
                             {
-                                command_execution_status = get_acknowledgement(objContext_Idx_0, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", refresh_count, reject_count, 0);
+                                command_execution_status = get_acknowledgement(objContext_Idx_0, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
                                 if (command_execution_status != 0)
                                 {
                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -631,7 +631,7 @@ namespace DeviceDriver.DDMethods
                                 // The data has been sent, so only the failed return to Auto is reported,
                                 // and the discard block below does not run.
                                 local_wizard_abort = 0;
-                                command_execution_status = get_acknowledgement(objContext_Idx_0, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", refresh_count, reject_count, 0);
+                                command_execution_status = get_acknowledgement(objContext_Idx_0, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
                                 if (command_execution_status != 0)
                                 {
                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -649,7 +649,7 @@ namespace DeviceDriver.DDMethods
                     {
                         method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    command_execution_status = get_acknowledgement(objContext_Idx_0, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", refresh_count, reject_count, 0);
+                    command_execution_status = get_acknowledgement(objContext_Idx_0, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
                     if (command_execution_status != 0)
                     {
                         method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -658,7 +658,7 @@ namespace DeviceDriver.DDMethods
                     // into OOS is not left there silently.
                     if (local_block_restore != 0)
                     {
-                        command_execution_status = select_from_menu(objContext_Idx_0, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", refresh_count, reject_count, 0, "Yes;No", ref local_user_input_1);
+                        command_execution_status = select_from_menu(objContext_Idx_0, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref local_user_input_1);
                         if (command_execution_status != 0)
                         {
                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -666,7 +666,7 @@ namespace DeviceDriver.DDMethods
                         switch (local_user_input_1)
                         {
                             case 1:
-                                command_execution_status = display_message(objContext_Idx_0, "\r\n        Reading actual mode....\r\n        ", refresh_count, reject_count, 0);
+                                command_execution_status = display_message(objContext_Idx_0, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                                 if (command_execution_status != 0)
                                 {
                                     method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -688,7 +688,7 @@ namespace DeviceDriver.DDMethods
                                 // this reads it.
                                 if (local_user_input_1 == 8)
                                 {
-                                    command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", refresh_count, reject_count, 0);
+                                    command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                                 }
                                 else
                                 {
@@ -699,7 +699,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    command_execution_status = display_message(objContext_Idx_0, "\r\n        Sending Auto Mode to device...\r\n        ", refresh_count, reject_count, 0);
+                                    command_execution_status = display_message(objContext_Idx_0, "\r\n        Sending Auto Mode to device...\r\n        ", displayIds, displayMembers, 0);
                                     if (command_execution_status != 0)
                                     {
                                         method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -726,7 +726,7 @@ namespace DeviceDriver.DDMethods
                                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         actual_mode = actual_mode & 0xff;
-                                        command_execution_status = delayfor(objContext_Idx_0, 1, "Checking device...\r\n        ", refresh_count, reject_count, 0);
+                                        command_execution_status = delayfor(objContext_Idx_0, 1, "Checking device...\r\n        ", displayIds, displayMembers, 0);
                                         if (command_execution_status != 0)
                                         {
                                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -735,7 +735,7 @@ namespace DeviceDriver.DDMethods
                                     while ((actual_mode != 8) && (i < 15));
                                     if (i == 15)
                                     {
-                                        command_execution_status = get_acknowledgement(objContext_Idx_0, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", refresh_count, reject_count, 0);
+                                        command_execution_status = get_acknowledgement(objContext_Idx_0, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                                         if (command_execution_status != 0)
                                         {
                                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -744,7 +744,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     else
                                     {
-                                        command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", refresh_count, reject_count, 0);
+                                        command_execution_status = get_acknowledgement(objContext_Idx_0, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                                         if (command_execution_status != 0)
                                         {
                                             method_abort(objContext_Idx_0, "\r\n        Buildin Error. Try to check write lock.\r\n        ");

@@ -25,9 +25,9 @@ int rslt = 0;
 float fVar = 0;
 int n_result;
 
-byte bVar = 0;
-uint uInt = 0;
-uint uInt1 = 0;
+byte convertItem714 = 0;
+uint newUnit = 0;
+uint oldUnit = 0;
 byte locDevErr = 0;
 
 // Item 1403 gates the whole step. If it reads non-zero, nothing is converted, the unit is not
@@ -35,28 +35,28 @@ byte locDevErr = 0;
 rslt = get_unsigned_value(ctx, __ddc__item_id(1403), 0, ref locDevErr);
 if(locDevErr == 0)
 {
-// bVar decides further down whether item 714 is converted as well. Only the value 1 enables it.
-rslt = get_unsigned_value(ctx, __ddc__item_id(531), 0, ref bVar);
+// convertItem714 decides further down whether item 714 is converted as well. Only the value 1 enables it.
+rslt = get_unsigned_value(ctx, __ddc__item_id(531), 0, ref convertItem714);
 
-// uInt is the requested unit: the unit converted to, and the one written back to item 460 at the
+// newUnit is the requested unit: the unit converted to, and the one written back to item 460 at the
 // end.
-rslt = get_unsigned_value(ctx, __ddc__item_id(486), 0, ref uInt);
+rslt = get_unsigned_value(ctx, __ddc__item_id(486), 0, ref newUnit);
 
-// uInt1 is the unit the stored values are currently in. Every branch below is chosen by this old
+// oldUnit is the unit the stored values are currently in. Every branch below is chosen by this old
 // unit.
-rslt = get_unsigned_value(ctx, __ddc__item_id(460), 0, ref uInt1);
+rslt = get_unsigned_value(ctx, __ddc__item_id(460), 0, ref oldUnit);
 // With equal units no value is touched, but item 460 is still rewritten with the same code and
 // save_on_exit still runs.
-if(uInt != uInt1)
+if(newUnit != oldUnit)
 {
 // Values are converted in float arithmetic and each is written back right after its own
 // conversion. There is no rollback, so an exception partway through leaves the earlier items
 // already in the new unit while item 460 still names the old one.
-if(uInt1 == 1000)
+if(oldUnit == 1000)
 {
 // A requested unit that is not listed in this switch leaves every value as it is. That code is
 // still stored in item 460 below.
-switch(uInt)
+switch(newUnit)
 {
 // Kelvin to Celsius: subtract 273.15, e.g. 300 K becomes 26.85.
 case 1001: case 1342: 
@@ -234,9 +234,9 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-// Item 714 is converted only when bVar is 1. Otherwise it keeps its old number even though the
+// Item 714 is converted only when convertItem714 is 1. Otherwise it keeps its old number even though the
 // unit changes.
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 // Item 714, like item 498, is a difference, so Kelvin to Celsius only re-rounds it.
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
@@ -425,7 +425,7 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar*(float)1.8;
@@ -613,7 +613,7 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar*(float)1.8;
@@ -637,10 +637,10 @@ rslt = put_float_value(ctx, __ddc__item_id(714), 0, fVar);
 } break;
 }
 }
-else if( (uInt1 == 1001) || (uInt1 == 1342) )
+else if( (oldUnit == 1001) || (oldUnit == 1342) )
 {
 // The old unit is Celsius (1001 and 1342 are treated alike).
-switch(uInt)
+switch(newUnit)
 {
 // Celsius to Kelvin: add 273.15, e.g. 26.85 becomes 300. Items 498 and 714 are differences and are
 // only re-rounded.
@@ -808,7 +808,7 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar;
@@ -996,7 +996,7 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar*(float)1.8;
@@ -1193,7 +1193,7 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar*(float)1.8;
@@ -1217,10 +1217,10 @@ rslt = put_float_value(ctx, __ddc__item_id(714), 0, fVar);
 } break;
 }
 }
-else if(uInt1 == 1002)
+else if(oldUnit == 1002)
 {
 // The old unit is Fahrenheit.
-switch(uInt)
+switch(newUnit)
 {
 // Fahrenheit to Kelvin: (212 - 32) / 1.8 + 273.15 = 373.15.
 case 1000:
@@ -1388,7 +1388,7 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar/(float)1.8;
@@ -1577,7 +1577,7 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar/(float)1.8;
@@ -1765,7 +1765,7 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar;
@@ -1790,10 +1790,10 @@ rslt = put_float_value(ctx, __ddc__item_id(714), 0, fVar);
 case 1002: break;
 }
 }
-else if(uInt1 == 1003)
+else if(oldUnit == 1003)
 {
 // The old unit is Rankine.
-switch(uInt)
+switch(newUnit)
 {
 // Rankine to Kelvin: divide by 1.8 for both absolute values and differences, e.g. 540 becomes 300.
 case 1000:
@@ -1960,7 +1960,7 @@ fVar = n_result / 1000.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar/(float)1.8;
@@ -2148,7 +2148,7 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar/(float)1.8;
@@ -2335,7 +2335,7 @@ fVar = n_result / 100.0F;
 
 fVar = fVar;
 rslt = put_float_value(ctx, __ddc__item_id(528), 0, fVar);
-if(bVar == 1)
+if(convertItem714 == 1)
 {
 rslt = get_float_value(ctx, __ddc__item_id(714), 0, ref fVar);
 fVar = fVar;
@@ -2359,21 +2359,21 @@ rslt = put_float_value(ctx, __ddc__item_id(714), 0, fVar);
 } break;
 }
 }
-else if(uInt1 == 1281)
+else if(oldUnit == 1281)
 {
 // When the stored unit is 1281, no value is converted and the requested unit is replaced by 1001,
 // so 1001 is what gets stored below.
-uInt = 1001;}
-else if(uInt1 == 1243)
+newUnit = 1001;}
+else if(oldUnit == 1243)
 {
 // The same holds for 1243: values stay as they are and 1001 is stored whatever was requested.
-uInt = 1001;}
+newUnit = 1001;}
 }
 
 // The unit is written only after all values. Every conversion above is based on the old unit read
-// at the start, and the new code is stored once they are done. In the 1281 and 1243 cases uInt now
+// at the start, and the new code is stored once they are done. In the 1281 and 1243 cases newUnit now
 // holds 1001.
-rslt = put_unsigned_value(ctx, __ddc__item_id(460), 0, uInt);
+rslt = put_unsigned_value(ctx, __ddc__item_id(460), 0, newUnit);
 // save_on_exit is reached only when item 1403 read zero. This happens whether or not any value
 // changed.
 save_on_exit (ctx);

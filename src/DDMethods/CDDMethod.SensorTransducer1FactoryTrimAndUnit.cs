@@ -59,15 +59,15 @@ namespace DeviceDriver.DDMethods
                 byte choice = 0;
                 int ret = 0;
                 byte abort_status = 0;
-                short try_test = 0;
+                short retries = 0;
                 byte auto_mode_change = 0;
 
-                uint[] response_code = new uint[1];
-                uint[] status = new uint[1];
+                uint[] displayIds = new uint[1];
+                uint[] displayMembers = new uint[1];
 
                 uint actual = 0;
-                uint[] target = new uint[1];
-                uint[] after = new uint[1];
+                uint[] itemIds = new uint[1];
+                uint[] memberIds = new uint[1];
 
 
                 uint[] after_long = new uint[2];
@@ -76,7 +76,7 @@ namespace DeviceDriver.DDMethods
                 uint target_long_0 = 0;
                 uint target_long_1 = 0;
                 uint actual_after = 0;
-                uint actual_before_short = 0;
+                uint actualMode = 0;
 
                 //
                 // ----------------------------------------------------------------------
@@ -86,8 +86,8 @@ namespace DeviceDriver.DDMethods
                 // ----------------------- Abort Wizard Prompt --------------------------
 
 
-                response_code[0]=0;
-                status[0]=0;
+                displayIds[0]=0;
+                displayMembers[0]=0;
 
                 auto_mode_change = 0;
                 abort_status =0;
@@ -98,8 +98,8 @@ namespace DeviceDriver.DDMethods
                 // prompt leaves the device untouched.
                 ret = get_acknowledgement(context,
                                           "Executing abort wizard\r\n        \r\n        Restoring factory settings...\r\n        \r\n        ",
-                                          response_code,
-                                          status,
+                                          displayIds,
+                                          displayMembers,
                                           0);
 
                 if (ret != 0)
@@ -110,23 +110,23 @@ namespace DeviceDriver.DDMethods
 
                 // load default
 
-                target[0] = __ddc__item_id(508);
-                after[0] =  0;
+                itemIds[0] = __ddc__item_id(508);
+                memberIds[0] =  0;
 
                 // put_unsigned_value only stages the value. The device does not receive it until
                 // send_value below.
                 ret = put_unsigned_value(context,
-                                          target[0],
-                                          after[0],
+                                          itemIds[0],
+                                          memberIds[0],
                                           103);
                 if (ret != 0)
                 {
                     method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
 
-                // send_value uses the same item and member pair as the staged write, so target and
-                // after must not be changed between the two calls.
-                ret =  send_value(context,target[0],after[0]);
+                // send_value uses the same item and member pair as the staged write, so itemIds and
+                // memberIds must not be changed between the two calls.
+                ret =  send_value(context,itemIds[0],memberIds[0]);
 
                 if (ret != 0)
                 {
@@ -135,8 +135,8 @@ namespace DeviceDriver.DDMethods
 
                 ret = get_acknowledgement(context,
                                           "\r\n        Factory settings restored.\r\n        ",
-                                          response_code,
-                                          status,
+                                          displayIds,
+                                          displayMembers,
                                           0);
 
 
@@ -154,8 +154,8 @@ namespace DeviceDriver.DDMethods
 
                     ret = select_from_menu(context,
                                           "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",
-                                          response_code,
-                                          status,
+                                          displayIds,
+                                          displayMembers,
                                           0,
                                           "Yes;No",ref choice);
                     if (ret != 0)
@@ -173,8 +173,8 @@ namespace DeviceDriver.DDMethods
 
                             ret = display_message(context,
                                               "\r\n        Reading actual mode....\r\n        ",
-                                              response_code,
-                                              status,
+                                              displayIds,
+                                              displayMembers,
                                               0);
 
                             if (ret != 0)
@@ -186,15 +186,15 @@ namespace DeviceDriver.DDMethods
 
                             // Item 174 is read through its ACTUAL member here and written through
                             // its TARGET member below.
-                            target[0] = (uint) __ddc__item_id(174);
-                            after[0]=__ddc__member_id(eUsedMemberIds.ACTUAL);
+                            itemIds[0] = (uint) __ddc__item_id(174);
+                            memberIds[0]=__ddc__member_id(eUsedMemberIds.ACTUAL);
 
 
 
 
                             // This reuses choice to hold the actual mode. The menu answer is no
                             // longer needed once this branch is taken.
-                            ret = get_unsigned_value(context,target[0],after[0],ref choice);
+                            ret = get_unsigned_value(context,itemIds[0],memberIds[0],ref choice);
 
                             if (ret != 0)
                             {
@@ -218,14 +218,14 @@ namespace DeviceDriver.DDMethods
                             {
                                 // ------------------------------- Set Auto Mode ------------------------------------
 
-                                target[0] =__ddc__item_id(174);
+                                itemIds[0] =__ddc__item_id(174);
                                 // The requested mode is written to TARGET. The device reports
                                 // whether it took effect through ACTUAL, which the loop below
                                 // polls.
-                                after[0]=__ddc__member_id(eUsedMemberIds.TARGET);
+                                memberIds[0]=__ddc__member_id(eUsedMemberIds.TARGET);
 
 
-                                ret = put_unsigned_value(context,target[0],after[0],8);
+                                ret = put_unsigned_value(context,itemIds[0],memberIds[0],8);
                                 if (ret != 0)
                                 {
                                     method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -234,8 +234,8 @@ namespace DeviceDriver.DDMethods
 
                                 ret = display_message(context,
                                                   "\r\n        Sending Auto Mode to device...\r\n        ",
-                                                  response_code,
-                                                  status,
+                                                  displayIds,
+                                                  displayMembers,
                                                   0);
                                 if (ret != 0)
                                 {
@@ -244,9 +244,9 @@ namespace DeviceDriver.DDMethods
 
 
                                 // This sends the staged TARGET value from the put_unsigned_value
-                                // call above. The status message in between does not change target
-                                // or after.
-                                ret =  send_value(context,target[0],after[0]);
+                                // call above. The status message in between does not change itemIds
+                                // or memberIds.
+                                ret =  send_value(context,itemIds[0],memberIds[0]);
 
                                 if (ret != 0)
                                 {
@@ -254,29 +254,29 @@ namespace DeviceDriver.DDMethods
                                 }
                                 // ------------------------ Wait until Auto Mode is active ---------------------
 
-                                try_test = 0;
+                                retries = 0;
                                 do
                                 {
-                                    try_test += 1;
+                                    retries += 1;
 
                                     // The item and member are set again on every pass, because
                                     // these are the same array slots the TARGET write used.
-                                    target[0] =__ddc__item_id(174);
-                                    after[0]=__ddc__member_id(eUsedMemberIds.ACTUAL);
+                                    itemIds[0] =__ddc__item_id(174);
+                                    memberIds[0]=__ddc__member_id(eUsedMemberIds.ACTUAL);
 
 
                                     // read_value is called before get_unsigned_value on each pass,
                                     // so every comparison uses a value newly read from the device.
                                     ret = read_value(context,
-                                            target[0],
-                                            after[0]);
+                                            itemIds[0],
+                                            memberIds[0]);
 
                                     if (ret != 0)
                                     {
                                         method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
 
-                                    ret = get_unsigned_value(context,target[0],after[0],ref actual_before_short);
+                                    ret = get_unsigned_value(context,itemIds[0],memberIds[0],ref actualMode);
 
                                     if (ret != 0)
                                     {
@@ -286,14 +286,14 @@ namespace DeviceDriver.DDMethods
 
 
                                     // As above, only the low byte of the mode is compared with 8.
-                                    actual_before_short &= 0xFF;
+                                    actualMode &= 0xFF;
 
 
                                     ret = delayfor(context,
                                             1,
                                             "Checking device...\r\n        ",
-                                            response_code,
-                                            status,
+                                            displayIds,
+                                            displayMembers,
                                             0);
 
                                     if (ret != 0)
@@ -302,18 +302,18 @@ namespace DeviceDriver.DDMethods
                                     }
 
                                 }
-                                while(!( ( actual_before_short == 8) || (try_test >= 15)));
+                                while(!( ( actualMode == 8) || (retries >= 15)));
 
-                                // try_test reaches 15 only when the poll limit ran out. In that
+                                // retries reaches 15 only when the poll limit ran out. In that
                                 // case the failure is reported and abort_status is set to 1.
-                                if (try_test ==  15)
+                                if (retries ==  15)
                                 {
                                     ret = get_acknowledgement(context,
                                                               "Error:\r\n" +
                                                               "        Block does not change to Auto Mode.\r\n" +
                                                               "        Routine will abort....",
-                                                              response_code,
-                                                              status,
+                                                              displayIds,
+                                                              displayMembers,
                                                                0);
                                     if (ret != 0)
                                     {
@@ -328,8 +328,8 @@ namespace DeviceDriver.DDMethods
                                     ret = get_acknowledgement(context,
                                                               "Completed:\r\n" +
                                                               "        Block is set to Auto Mode.\r\n        ",
-                                                              response_code,
-                                                              status,
+                                                              displayIds,
+                                                              displayMembers,
                                                               0);
                                     if (ret != 0)
                                     {
@@ -345,8 +345,8 @@ namespace DeviceDriver.DDMethods
                                 ret = get_acknowledgement(context,
                                                       "Completed:\r\n" +
                                                       "        Block was already in Auto Mode.\r\n        ",
-                                                      response_code,
-                                                      status,
+                                                      displayIds,
+                                                      displayMembers,
                                                       0);
 
                              }

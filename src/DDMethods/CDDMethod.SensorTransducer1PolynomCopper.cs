@@ -26,20 +26,20 @@ namespace DeviceDriver.DDMethods
                 // Starts at 0 so it never equals 128 before the first read. This variable also
                 // takes every menu answer, so each read or menu call overwrites the previous
                 // value.
-                byte modeActual = 0;
+                byte selection = 0;
                 int rc;
                 byte abort;
                 short count;
-                byte wasAutomatic;
+                byte restoreAuto;
                 // Holds the ACTUAL mode read back in the polling loops. Only its low byte is
                 // compared.
-                uint blockingValue = 0;
-                uint[] add;
-                uint[] sub;
+                uint actualMode = 0;
+                uint[] displayIds;
+                uint[] displayMembers;
 
                 UInt32[] attributeID;
                 UInt32[] memberID;
-                ushort unit = 0, unitset = 0;
+                ushort sensorType = 0, unitset = 0;
 
                 float poly_copper_R0 = 0;
                 float poly_copper_A = 0;
@@ -50,18 +50,18 @@ namespace DeviceDriver.DDMethods
 
                 // Single-element arrays passed as the id lists to the display and menu calls.
                 // Their one entry is 0.
-                add = new UInt32[1];
-                sub = new UInt32[1];
+                displayIds = new UInt32[1];
+                displayMembers = new UInt32[1];
 
-                add[0] = 0;
-                sub[0] = 0;
+                displayIds[0] = 0;
+                displayMembers[0] = 0;
 
                 rc = 0;
                 abort = 0;
                 count = 0;
-                wasAutomatic = 0;
+                restoreAuto = 0;
 
-                rc = get_acknowledgement(context, "Welcome to the Landezo + Dradalio iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynom Copper\" sensor type.\r\n        ", add, sub, 0);
+                rc = get_acknowledgement(context, "Welcome to the Landezo + Dradalio iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynom Copper\" sensor type.\r\n        ", displayIds, displayMembers, 0);
                 if (rc != 0)
                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -75,44 +75,44 @@ namespace DeviceDriver.DDMethods
                 // is the value treated as Out Of Service below.
                 attributeID[0] = __ddc__item_id(174); /* -ITEM_ID_H_MAIN_BLOCK_MODE */
                 memberID[0] = __ddc__member_id(eUsedMemberIds.ACTUAL); /* -MEMBER_ID_UFL_ACTUAL */
-                rc = get_unsigned_value(context, attributeID[0], memberID[0], ref modeActual);
+                rc = get_unsigned_value(context, attributeID[0], memberID[0], ref selection);
                 if (rc != 0)
                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 // bitfield/enum casting
-                modeActual &= 255;
+                selection &= 255;
                 if (rc != 0)
                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                // If the block is already at 128, no question is asked and wasAutomatic stays 0.
+                // If the block is already at 128, no question is asked and restoreAuto stays 0.
                 // The restore-to-Auto prompt at the end is then skipped.
-                if (modeActual != 128)
+                if (selection != 128)
                 {
-                    rc = select_from_menu(context, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", add, sub, 0, "Yes;No", ref modeActual);
+                    rc = select_from_menu(context, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref selection);
                     if (rc != 0)
                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // The menu returns the 1-based position of the choice in "Yes;No": 1 is Yes, 2
                     // is No. Any other value leaves abort at 0 and the wizard goes on.
-                    switch (modeActual)
+                    switch (selection)
                     {
                         case 1:
 
-                            rc = display_message(context, "\r\n        Reading actual mode....\r\n        ", add, sub, 0);
+                            rc = display_message(context, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                             if (rc != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             attributeID[0] = __ddc__item_id(174); /* -ITEM_ID_H_MAIN_BLOCK_MODE */
                             memberID[0] = __ddc__member_id(eUsedMemberIds.ACTUAL); /* -MEMBER_ID_UFL_ACTUAL */
                             // The mode is read again after the user answers, so a change made
                             // while the prompt was open is noticed before a target is written.
-                            rc = get_unsigned_value(context, attributeID[0], memberID[0], ref modeActual);
+                            rc = get_unsigned_value(context, attributeID[0], memberID[0], ref selection);
                             if (rc != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             // bitfield/enum casting
-                            modeActual &= 255;
+                            selection &= 255;
                             if (rc != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                            if (modeActual != 128)
+                            if (selection != 128)
                             {
                                 attributeID[0] = __ddc__item_id(174); /* -ITEM_ID_H_MAIN_BLOCK_MODE */
                                 memberID[0] = __ddc__member_id(eUsedMemberIds.TARGET); /* -MEMBER_ID_UFL_TARGET */
@@ -122,7 +122,7 @@ namespace DeviceDriver.DDMethods
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                rc = display_message(context, "Sending OOS Mode to device...\r\n        ", add, sub, 0);
+                                rc = display_message(context, "Sending OOS Mode to device...\r\n        ", displayIds, displayMembers, 0);
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 rc = send_value(context, attributeID[0], memberID[0]);
@@ -142,42 +142,42 @@ namespace DeviceDriver.DDMethods
                                     rc = read_value(context, attributeID[0], memberID[0]);
                                     if (rc != 0)
                                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    rc = get_unsigned_value(context, attributeID[0], memberID[0], ref blockingValue);
+                                    rc = get_unsigned_value(context, attributeID[0], memberID[0], ref actualMode);
                                     if (rc != 0)
                                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     // bitfield/enum casting
-                                    blockingValue &= 255;
-                                    rc = delayfor(context, 1, "Checking device...\r\n        ", add, sub, 0);
+                                    actualMode &= 255;
+                                    rc = delayfor(context, 1, "Checking device...\r\n        ", displayIds, displayMembers, 0);
                                     if (rc != 0)
                                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                while ((blockingValue != 128) && (count < 15));
+                                while ((actualMode != 128) && (count < 15));
                                 // count is 15 only when every poll failed. The one exception is a
                                 // success on the fifteenth read, which is also reported here as a
                                 // failure.
                                 if (count == 15)
                                 {
-                                    rc = get_acknowledgement(context, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", add, sub, 0);
+                                    rc = get_acknowledgement(context, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                                     if (rc != 0)
                                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     abort = 1;
                                 }
                                 else
                                 {
-                                    rc = get_acknowledgement(context, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", add, sub, 0);
+                                    rc = get_acknowledgement(context, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0);
                                     if (rc != 0)
                                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                             }
                             else
                             {
-                                rc = get_acknowledgement(context, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", add, sub, 0);
+                                rc = get_acknowledgement(context, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0);
                             }
 
                             // Set whenever the user chose Yes, whether or not the mode had to
                             // change. It makes the end of the wizard offer a return to Auto mode
                             // (8).
-                            wasAutomatic = 1;
+                            restoreAuto = 1;
                             break;
                         case 2:
                             abort = 1;
@@ -191,24 +191,24 @@ namespace DeviceDriver.DDMethods
                 {
                     attributeID[0] = __ddc__item_id(492); /* -ITEM_ID_H_SENSOR_SENSOR_TYPE */
                     memberID[0] = 0;/* no member */
-                    rc = get_unsigned_value(context, attributeID[0], memberID[0], ref unit);// read actual sensor type
+                    rc = get_unsigned_value(context, attributeID[0], memberID[0], ref sensorType);// read actual sensor type
                     if (rc != 0)
                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    if (unit != 65533)
+                    if (sensorType != 65533)
                     {
-                        rc = select_from_menu(context, "The selected sensor type is not \"RTD- Polynom Copper\". Do you want to set the sensor type to \"RTD- Polynom Copper\".\r\n        Otherwise the wizard will abort.\r\n        ", add, sub, 0, "Yes;Abort wizard\r\n        ", ref modeActual);
+                        rc = select_from_menu(context, "The selected sensor type is not \"RTD- Polynom Copper\". Do you want to set the sensor type to \"RTD- Polynom Copper\".\r\n        Otherwise the wizard will abort.\r\n        ", displayIds, displayMembers, 0, "Yes;Abort wizard\r\n        ", ref selection);
                         if (rc != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // 1 is Yes, 2 is Abort wizard. The new type is only put into the cache
                         // here. It reaches the device with the send_all_values call after the unit
                         // writes.
-                        switch (modeActual)
+                        switch (selection)
                         {
                             case 1:
-                                unit = 65533;
+                                sensorType = 65533;
                                 attributeID[0] = __ddc__item_id(492); /* -ITEM_ID_H_SENSOR_SENSOR_TYPE */
                                 memberID[0] = 0;/* no member */
-                                rc = put_unsigned_value(context, attributeID[0], memberID[0], unit);
+                                rc = put_unsigned_value(context, attributeID[0], memberID[0], sensorType);
                                 break;
                             case 2:
                                 abort = 1;
@@ -222,10 +222,10 @@ namespace DeviceDriver.DDMethods
                 {
                     // Menu positions 1 to 4 map to unit codes. Position 5 ("Abort wizard") and any
                     // other value fall to default and set abort.
-                    rc = select_from_menu(context, "Select unit: (Primary Value Unit & Sensor Value Unit) \r\n        ", attributeID, memberID, 0, "Celsius (°C);Fahrenheit (°F);Rankine (°R);Kelvin (K);Abort wizard\r\n        ", ref modeActual);
+                    rc = select_from_menu(context, "Select unit: (Primary Value Unit & Sensor Value Unit) \r\n        ", attributeID, memberID, 0, "Celsius (°C);Fahrenheit (°F);Rankine (°R);Kelvin (K);Abort wizard\r\n        ", ref selection);
                     if (rc != 0)
                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    switch (modeActual)
+                    switch (selection)
                     {
                         case 1:
                             unitset = 1001; //Unit degC
@@ -267,12 +267,12 @@ namespace DeviceDriver.DDMethods
                         // For example, 39.99 is rejected and 40.0 is accepted.
                         do
                         {
-                            rc = edit_local_value(context, "\r\n        Enter polynom copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", add, add, 0, "poly_copper_R0", ref poly_copper_R0);
+                            rc = edit_local_value(context, "\r\n        Enter polynom copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", displayIds, displayIds, 0, "poly_copper_R0", ref poly_copper_R0);
                             if (rc != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             if (poly_copper_R0 < 40.0f || poly_copper_R0 > 1050.0f)
                             {
-                                rc = get_acknowledgement(context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", add, sub, 0);
+                                rc = get_acknowledgement(context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", displayIds, displayMembers, 0);
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -280,26 +280,26 @@ namespace DeviceDriver.DDMethods
                         while ((poly_copper_R0 < 40.0f) || (poly_copper_R0 > 1050.0f));
                         // A has no range check, so any float, including 0 or a negative value, is
                         // accepted.
-                        rc = edit_local_value(context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", add, add, 0, "poly_copper_A", ref poly_copper_A);
+                        rc = edit_local_value(context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", displayIds, displayIds, 0, "poly_copper_A", ref poly_copper_A);
                         if (rc != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // B is re-asked while its magnitude is below float.Epsilon, which in practice
                         // means exactly zero. A tiny value such as 1E-30 still passes.
                         do
                         {
-                            rc = edit_local_value(context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", add, add, 0, "poly_copper_B", ref poly_copper_B);
+                            rc = edit_local_value(context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", displayIds, displayIds, 0, "poly_copper_B", ref poly_copper_B);
                             if (rc != 0)
                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             if (Math.Abs(poly_copper_B) < float.Epsilon)
                             {
-                                rc = get_acknowledgement(context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", add, sub, 0);
+                                rc = get_acknowledgement(context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", displayIds, displayMembers, 0);
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }
                         while (Math.Abs(poly_copper_B) < float.Epsilon);
                         // C has no range check.
-                        rc = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", add, add, 0, "poly_copper_C", ref poly_copper_C);
+                        rc = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", displayIds, displayIds, 0, "poly_copper_C", ref poly_copper_C);
                         if (rc != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
@@ -307,18 +307,18 @@ namespace DeviceDriver.DDMethods
                     if (abort == 0)
                     {
                         // Neither range bound is checked, and min is not compared against max.
-                        rc = edit_local_value(context, "\r\n        Enter measurement range minimum value:\r\n        ", add, add, 0, "meas_range_minimum", ref meas_range_minimum);
+                        rc = edit_local_value(context, "\r\n        Enter measurement range minimum value:\r\n        ", displayIds, displayIds, 0, "meas_range_minimum", ref meas_range_minimum);
                         if (rc != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        rc = edit_local_value(context, "\r\n        Enter measurement range maximum value:\r\n        ", add, add, 0, "meas_range_maximum", ref meas_range_maximum);
+                        rc = edit_local_value(context, "\r\n        Enter measurement range maximum value:\r\n        ", displayIds, displayIds, 0, "meas_range_maximum", ref meas_range_maximum);
                         if (rc != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // The summary lists maximum before minimum. 1 is Yes (write the values), 2
                         // is No, which sets abort.
-                        rc = select_from_menu(context, "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(poly_copper_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(poly_copper_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(poly_copper_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(poly_copper_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum, "") + "\r\n        Do you want to write this data to the device?\r\n        ", attributeID, memberID, 0, "Yes;No", ref modeActual);
+                        rc = select_from_menu(context, "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(poly_copper_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(poly_copper_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(poly_copper_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(poly_copper_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum, "") + "\r\n        Do you want to write this data to the device?\r\n        ", attributeID, memberID, 0, "Yes;No", ref selection);
                         if (rc != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        switch (modeActual)
+                        switch (selection)
                         {
                             case 1:
                                 // All six floats are put into the cache first and then sent
@@ -359,7 +359,7 @@ namespace DeviceDriver.DDMethods
                                 rc = send_all_values(context);
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                rc = display_message(context, "All data has been sent to the device.", add, sub, 0);
+                                rc = display_message(context, "All data has been sent to the device.", displayIds, displayMembers, 0);
                                 break;
                             case 2:
                                 abort = 1;
@@ -370,40 +370,40 @@ namespace DeviceDriver.DDMethods
                         if (abort == 0)
                         {
                             // The Auto restore is offered only when this run made the user confirm
-                            // OOS (wasAutomatic is 1).
-                            if (wasAutomatic != 0)
+                            // OOS (restoreAuto is 1).
+                            if (restoreAuto != 0)
                             {
-                                rc = select_from_menu(context, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", add, sub, 0, "Yes;No", ref modeActual);
+                                rc = select_from_menu(context, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref selection);
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 // 1 restores Auto mode. 2 leaves the block in its current mode
                                 // without further action.
-                                switch (modeActual)
+                                switch (selection)
                                 {
                                     case 1:
-                                        rc = display_message(context, "\r\n        Reading actual mode....\r\n        ", add, sub, 0);
+                                        rc = display_message(context, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                                         if (rc != 0)
                                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         attributeID[0] = __ddc__item_id(174); /* -ITEM_ID_H_MAIN_BLOCK_MODE */
                                         memberID[0] = __ddc__member_id(eUsedMemberIds.ACTUAL); /* -MEMBER_ID_UFL_ACTUAL */
                                         // Reads the mode again so that a block already at 8 is not
                                         // rewritten.
-                                        rc = get_unsigned_value(context, attributeID[0], memberID[0], ref modeActual);
+                                        rc = get_unsigned_value(context, attributeID[0], memberID[0], ref selection);
                                         if (rc != 0)
                                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         // bitfield/enum casting!
-                                        modeActual &= 255;
+                                        selection &= 255;
                                         if (rc != 0)
                                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                        if (modeActual != 8)
+                                        if (selection != 8)
                                         {
                                             attributeID[0] = __ddc__item_id(174); /* -ITEM_ID_H_MAIN_BLOCK_MODE */
                                             memberID[0] = __ddc__member_id(eUsedMemberIds.TARGET); /* -MEMBER_ID_UFL_TARGET */
                                             rc = put_unsigned_value(context, attributeID[0], memberID[0], 8u);
                                             if (rc != 0)
                                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                            rc = display_message(context, "\r\n        Sending Auto Mode to device...\r\n        ", add, sub, 0);
+                                            rc = display_message(context, "\r\n        Sending Auto Mode to device...\r\n        ", displayIds, displayMembers, 0);
                                             if (rc != 0)
                                                 method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             rc = send_value(context, attributeID[0], memberID[0]);
@@ -420,19 +420,19 @@ namespace DeviceDriver.DDMethods
                                                 rc = read_value(context, attributeID[0], memberID[0]);
                                                 if (rc != 0)
                                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                                rc = get_unsigned_value(context, attributeID[0], memberID[0], ref blockingValue);
+                                                rc = get_unsigned_value(context, attributeID[0], memberID[0], ref actualMode);
                                                 if (rc != 0)
                                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 // bitfield/enum casting
-                                                blockingValue &= 255;
-                                                rc = delayfor(context, 1, "Checking device...\r\n        ", add, sub, 0);
+                                                actualMode &= 255;
+                                                rc = delayfor(context, 1, "Checking device...\r\n        ", displayIds, displayMembers, 0);
                                                 if (rc != 0)
                                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
-                                            while ((blockingValue != 8) && (count < 15));
+                                            while ((actualMode != 8) && (count < 15));
                                             if (count == 15)
                                             {
-                                                rc = get_acknowledgement(context, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", add, sub, 0);
+                                                rc = get_acknowledgement(context, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                                                 if (rc != 0)
                                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 // Setting abort here after a successful write shows
@@ -442,14 +442,14 @@ namespace DeviceDriver.DDMethods
                                             }
                                             else
                                             {
-                                                rc = get_acknowledgement(context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", add, sub, 0);
+                                                rc = get_acknowledgement(context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                                                 if (rc != 0)
                                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                         }
                                         else
                                         {
-                                            rc = get_acknowledgement(context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", add, sub, 0);
+                                            rc = get_acknowledgement(context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                                         }
                                         break;
                                     case 2:
@@ -462,7 +462,7 @@ namespace DeviceDriver.DDMethods
                             // Auto step.
                             if (abort == 0)
                             {
-                                rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", add, sub, 0);
+                                rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -470,7 +470,7 @@ namespace DeviceDriver.DDMethods
                             {
                                 // Clearing abort keeps this branch out of the discard block below.
                                 abort = 0;
-                                rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", add, sub, 0);
+                                rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -488,43 +488,43 @@ namespace DeviceDriver.DDMethods
                     discard_on_exit(context);
                     if (rc != 0)
                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", add, sub, 0);
+                    rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
                     if (rc != 0)
                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // The same Auto restore offer as on the success path, so a block taken out of
                     // service is not left there silently after an abort.
-                    if (wasAutomatic != 0)
+                    if (restoreAuto != 0)
                     {
-                        rc = select_from_menu(context, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", add, sub, 0, "Yes;No", ref modeActual);
+                        rc = select_from_menu(context, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref selection);
                         if (rc != 0)
                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        switch (modeActual)
+                        switch (selection)
                         {
                             case 1:
-                                rc = display_message(context, "\r\n        Reading actual mode....\r\n        ", add, sub, 0);
+                                rc = display_message(context, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 attributeID[0] = __ddc__item_id(174); /* -ITEM_ID_H_MAIN_BLOCK_MODE */
                                 memberID[0] = __ddc__member_id(eUsedMemberIds.ACTUAL); /* -MEMBER_ID_UFL_ACTUAL */
                                 // Reads the mode again before writing Auto, so a block already at
                                 // 8 is left untouched.
-                                rc = get_unsigned_value(context, attributeID[0], memberID[0], ref modeActual);
+                                rc = get_unsigned_value(context, attributeID[0], memberID[0], ref selection);
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 // bitfield/enum casting!
-                                modeActual &= 255;
+                                selection &= 255;
                                 if (rc != 0)
                                     method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                if (modeActual != 8)
+                                if (selection != 8)
                                 {
                                     attributeID[0] = __ddc__item_id(174); /* -ITEM_ID_H_MAIN_BLOCK_MODE */
                                     memberID[0] = __ddc__member_id(eUsedMemberIds.TARGET); /* -MEMBER_ID_UFL_TARGET */
                                     rc = put_unsigned_value(context, attributeID[0], memberID[0], 8u);
                                     if (rc != 0)
                                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    rc = display_message(context, "\r\n        Sending Auto Mode to device...\r\n        ", add, sub, 0);
+                                    rc = display_message(context, "\r\n        Sending Auto Mode to device...\r\n        ", displayIds, displayMembers, 0);
                                     if (rc != 0)
                                         method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     rc = send_value(context, attributeID[0], memberID[0]);
@@ -541,26 +541,26 @@ namespace DeviceDriver.DDMethods
                                         rc = read_value(context, attributeID[0], memberID[0]);
                                         if (rc != 0)
                                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        rc = get_unsigned_value(context, attributeID[0], memberID[0], ref blockingValue);
+                                        rc = get_unsigned_value(context, attributeID[0], memberID[0], ref actualMode);
                                         if (rc != 0)
                                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         // bitfield/enum casting
-                                        blockingValue &= 255;
-                                        rc = delayfor(context, 1, "Checking device...\r\n        ", add, sub, 0);
+                                        actualMode &= 255;
+                                        rc = delayfor(context, 1, "Checking device...\r\n        ", displayIds, displayMembers, 0);
                                         if (rc != 0)
                                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    while ((blockingValue != 8) && (count < 15));
+                                    while ((actualMode != 8) && (count < 15));
                                     if (count == 15)
                                     {
-                                        rc = get_acknowledgement(context, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", add, sub, 0);
+                                        rc = get_acknowledgement(context, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                                         if (rc != 0)
                                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         abort = 1;
                                     }
                                     else
                                     {
-                                        rc = get_acknowledgement(context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", add, sub, 0);
+                                        rc = get_acknowledgement(context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                                         if (rc != 0)
                                             method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -568,7 +568,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else
                                 {
-                                    rc = get_acknowledgement(context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", add, sub, 0);
+                                    rc = get_acknowledgement(context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                                 }
 
                                 break;

@@ -59,24 +59,24 @@ namespace DeviceDriver.DDMethods
 				// rounded to two decimal places. Other units keep the °C value.
 				Func<double, double> ConvertFromCelsius = delegate(double celsius)
 				{
-					float KelVal	= (float)celsius;
-					int   valPrior	= 0;
+					float unitValue	= (float)celsius;
+					int   scaled	= 0;
 
 					// Only K, °F and °R are converted; °C, percent and any other unit return the
 					// °C value unchanged and unrounded.
 					switch (SensorUnit)
 					{
 						case UNIT_KELVIN:
-							KelVal += 273.15F;
+							unitValue += 273.15F;
 							break;
 
 						case UNIT_DEG_F:
-							KelVal = KelVal*1.8F + 32.0F;
+							unitValue = unitValue*1.8F + 32.0F;
 							break;
 
 						case UNIT_DEG_R:
 							// Example: -200 °C gives (73.15)*1.8 = 131.67 °R.
-							KelVal = (KelVal + 273.15F)*1.8F;
+							unitValue = (unitValue + 273.15F)*1.8F;
 							break;
 
 						default:
@@ -85,19 +85,19 @@ namespace DeviceDriver.DDMethods
 
 					// Rounds half away from zero to two decimals, giving symmetric results for
 					// negative values, e.g. -200 °C in °F is -328.0 and 850 °C in K is 1123.15.
-					if (KelVal >= 0)
+					if (unitValue >= 0)
 					{
-						KelVal *= 100;
-						valPrior = (int)(KelVal + 0.5F);
-						KelVal = valPrior/100.0F;
+						unitValue *= 100;
+						scaled = (int)(unitValue + 0.5F);
+						unitValue = scaled/100.0F;
 					}
 					else
 					{
-						KelVal *= 100;
-						valPrior = (int)(KelVal - 0.5F);
-						KelVal = valPrior/100.0F;
+						unitValue *= 100;
+						scaled = (int)(unitValue - 0.5F);
+						unitValue = scaled/100.0F;
 					}
-					return KelVal;
+					return unitValue;
 				};
 
 				// Sensor types measured as a temperature

@@ -33,110 +33,110 @@ namespace DeviceDriver.DDMethods
 			/*--------- local variables definition --------*/
 
 			/* Local variables -----------------*/
-			byte	 actmode = 0;
+			byte	 selection = 0;
 			int	 res;
 			byte	 abortion_flag;
-			short	 timeout;
-			byte	 wasAutoMode;
-			uint[]	 from = new uint [1];
-			uint[]	 to = new uint [1];
-			uint[]	 param_offsets = new uint [1];
-			uint[]	 ids = new uint [1];
+			short	 retries;
+			byte	 restoreAuto;
+			uint[]	 displayIds = new uint [1];
+			uint[]	 displayMembers = new uint [1];
+			uint[]	 itemIds = new uint [1];
+			uint[]	 memberIds = new uint [1];
 			uint	 actual_value = 0;
 			/*--------- setting external variables -----*/
 
-			from[0] = 0;
-			to[0] = 0;
+			displayIds[0] = 0;
+			displayMembers[0] = 0;
 			/*--------- setting default values -----*/
 
-			wasAutoMode = 0;
+			restoreAuto = 0;
 			abortion_flag = 0;
 			// Item 174 is the block's mode parameter; its Actual member holds the current mode as
 			// a one-byte bit enum.
-			param_offsets[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
-			ids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
-			res = get_unsigned_value(methodContext, param_offsets[0],ids[0], ref actmode); 	/* reading bit enumeration of parameter ACTUALMODE */
+			itemIds[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
+			memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
+			res = get_unsigned_value(methodContext, itemIds[0],memberIds[0], ref selection); 	/* reading bit enumeration of parameter ACTUALMODE */
 			if (res != 0) {
 				method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
             }
 			// The mask keeps only the low byte that holds the mode bits; for a byte it never
 			// changes the value.
-			actmode &= 0xff; /* set length of the enum */
+			selection &= 0xff; /* set length of the enum */
 			if (res != 0) {
 				method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
             }
 			// 0x80 is the Out Of Service bit of the mode enum; only a block not already in OOS
 			// gets asked to switch, so a block already in OOS skips the prompt and keeps
-			// wasAutoMode at 0.
-			if ( actmode != 0x80 ) /* blocks can still be in oss mode */
+			// restoreAuto at 0.
+			if ( selection != 0x80 ) /* blocks can still be in oss mode */
 			{
 				res = select_from_menu(methodContext, 
-"During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", from, to, 0, "Yes;No" , ref actmode ); 	/* select 1 of 2 from menu PARAM_OOS_QUEST  */
+"During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", displayIds, displayMembers, 0, "Yes;No" , ref selection ); 	/* select 1 of 2 from menu PARAM_OOS_QUEST  */
 				if (res != 0) {
 					method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 				}
-				// The menu result overwrites actmode: 1 is Yes and 2 is No. Any other value leaves
+				// The menu result overwrites selection: 1 is Yes and 2 is No. Any other value leaves
 				// abortion_flag at 0 and the method goes on without touching the mode.
-				switch (actmode) /* Method selection has effect on local variable "abortion_flag". */
+				switch (selection) /* Method selection has effect on local variable "abortion_flag". */
 				{
 					case 1: /* Selection of case: Yes */
 					res = display_message(methodContext, 
-"\r\n        Reading actual mode....\r\n        " ,from, to, 0); 	/* displaying text */
+"\r\n        Reading actual mode....\r\n        " ,displayIds, displayMembers, 0); 	/* displaying text */
 					if (res != 0) {
 						method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					}
-					param_offsets[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
-					ids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
-					res = get_unsigned_value(methodContext, param_offsets[0],ids[0], ref actmode); 	/* reading bit enumeration of parameter ACTUALMODE */
+					itemIds[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
+					memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
+					res = get_unsigned_value(methodContext, itemIds[0],memberIds[0], ref selection); 	/* reading bit enumeration of parameter ACTUALMODE */
 					if (res != 0) {
 						method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                     }
-					actmode &= 0xff; /* set length of the enum */
+					selection &= 0xff; /* set length of the enum */
 					if (res != 0) {
 						method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                     }
-					if ( actmode != 0x80)
+					if ( selection != 0x80)
 					{
-						param_offsets[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
-						ids[0] = __ddc__member_id(eUsedMemberIds.TARGET);	/* member "Target" out of transducer bock parameter ACTUALMODE */
+						itemIds[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
+						memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);	/* member "Target" out of transducer bock parameter ACTUALMODE */
 						// Writing the Target member only stages the value; it reaches the device
 						// with send_value below.
-						res = put_unsigned_value(methodContext, param_offsets[0],ids[0], 0x0080);	/* changing block to Out of Service */
+						res = put_unsigned_value(methodContext, itemIds[0],memberIds[0], 0x0080);	/* changing block to Out of Service */
 						if (res != 0) {
 							method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 						}
 						res = display_message(methodContext, 
-"Sending OOS Mode to device...\r\n        " ,from, to, 0); 	/* displaying text */
+"Sending OOS Mode to device...\r\n        " ,displayIds, displayMembers, 0); 	/* displaying text */
 						if (res != 0) {
 							method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 						}
-						res = send_value(methodContext, param_offsets[0],ids[0]); 	/* sending selected value */
+						res = send_value(methodContext, itemIds[0],memberIds[0]); 	/* sending selected value */
 						if (res != 0) {
 							method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 						}
-						timeout = 0;
+						retries = 0;
 						// Polls the actual mode about once per second for up to fifteen rounds, so
 						// the device gets roughly fifteen seconds to enter OOS (0x80).
 						do
 						{
-							timeout ++;
-							param_offsets[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
-							ids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
-							res = read_value(methodContext, param_offsets[0],ids[0]); 	/* reading value */
+							retries ++;
+							itemIds[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
+							memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
+							res = read_value(methodContext, itemIds[0],memberIds[0]); 	/* reading value */
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 							}
-							res = get_unsigned_value(methodContext, param_offsets[0],ids[0],ref actual_value); 	/* reading unsigned value */
+							res = get_unsigned_value(methodContext, itemIds[0],memberIds[0],ref actual_value); 	/* reading unsigned value */
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -145,19 +145,19 @@ namespace DeviceDriver.DDMethods
 							// before it is compared with 0x80.
 							actual_value &= 0xff; /* set length of the enum */
 							res = delayfor(methodContext, 1,
-"Checking device...\r\n        " , from, to, 0); 	/* execute a delay */
+"Checking device...\r\n        " , displayIds, displayMembers, 0); 	/* execute a delay */
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 							}
-						}while(actual_value != 0x80 && timeout < 15);
-						// The loop exits with timeout == 15 either because fifteen polls passed
+						}while(actual_value != 0x80 && retries < 15);
+						// The loop exits with retries == 15 either because fifteen polls passed
 						// without OOS or because OOS arrived on the fifteenth poll; in the second
 						// case this branch still reports failure.
-						if (timeout == 15)  /* block didn't changed to OOS */
+						if (retries == 15)  /* block didn't changed to OOS */
 						{
 							res = get_acknowledgement(methodContext, 
-"Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", from, to, 0);
+"Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -167,7 +167,7 @@ namespace DeviceDriver.DDMethods
 						else
 						{
 							res = get_acknowledgement(methodContext, 
-"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", from, to, 0);
+"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0);
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -177,11 +177,11 @@ namespace DeviceDriver.DDMethods
 					else
 					{
 						res = get_acknowledgement(methodContext, 
-"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", from, to, 0);
+"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0);
 					}
 					// Set whenever the operator chose Yes, even if the block was already in OOS,
 					// so the later prompt to return to Auto is offered in both cases.
-					wasAutoMode = 1;
+					restoreAuto = 1;
 					break;
 					case 2:
 					abortion_flag = 1;
@@ -195,14 +195,14 @@ namespace DeviceDriver.DDMethods
 			if ( abortion_flag == 0 )
 			{
 				res = select_from_menu(methodContext, 
-"This Method will restore the factory trim settings.\r\n        ", from, to, 0, "Yes;No" , ref actmode ); 	/* select 1 of 2 from menu  */
+"This Method will restore the factory trim settings.\r\n        ", displayIds, displayMembers, 0, "Yes;No" , ref selection ); 	/* select 1 of 2 from menu  */
 				if (res != 0) {
 					method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 				}
 				// As with the first menu, only 2 aborts; any value other than 1 or 2 also lets the
 				// reset go ahead.
-				switch (actmode) /* Method selection has effect on local variable "abortion_flag". */
+				switch (selection) /* Method selection has effect on local variable "abortion_flag". */
 				{
 					case 1: /* Selection of case: Yes */
 					break;
@@ -217,9 +217,9 @@ namespace DeviceDriver.DDMethods
 			{
 				// The reset is requested by writing 0x67 into element 0 of the DIAGNOSTICS
 				// parameter and then sending every pending value, not just this one.
-				param_offsets[0] = __ddc__item_id(508);	/* M.SENSOR_TRANSDUCER_1_BLOCK_2.DIAGNOSTICS */
-				ids[0] = 0; /* element (out of enum. "UINT") DIAG_SIMULATION_ACTIVE2 out of parameter DIAGNOSTICS */
-				res = put_unsigned_value(methodContext, param_offsets[0],ids[0], 0x67);	/* changing element DIAG_SIMULATION_ACTIVE2 */
+				itemIds[0] = __ddc__item_id(508);	/* M.SENSOR_TRANSDUCER_1_BLOCK_2.DIAGNOSTICS */
+				memberIds[0] = 0; /* element (out of enum. "UINT") DIAG_SIMULATION_ACTIVE2 out of parameter DIAGNOSTICS */
+				res = put_unsigned_value(methodContext, itemIds[0],memberIds[0], 0x67);	/* changing element DIAG_SIMULATION_ACTIVE2 */
 				if (res != 0) {
 					method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -234,77 +234,77 @@ namespace DeviceDriver.DDMethods
 				// A fixed ten-second wait gives the device time to apply the reset; the result is
 				// never read back.
 				res = delayfor(methodContext, 10,
-"\r\n        Restoring factory trim. Wait...\r\n        \r\n        " , from, to, 0); 	/* execute a delay */
+"\r\n        Restoring factory trim. Wait...\r\n        \r\n        " , displayIds, displayMembers, 0); 	/* execute a delay */
 				if (res != 0) {
 					method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 				}
 				// Only offered when the operator earlier agreed to the OOS switch.
-				if (wasAutoMode != 0 )
+				if (restoreAuto != 0 )
 				{
 					res = select_from_menu(methodContext, 
-"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", from, to, 0, "Yes;No" , ref actmode ); 	/* select 1 of 2 from menu  */
+"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, 0, "Yes;No" , ref selection ); 	/* select 1 of 2 from menu  */
 					if (res != 0) {
 						method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					}
-					switch (actmode) /* Method selection has effect on local variable "abortion_flag". */
+					switch (selection) /* Method selection has effect on local variable "abortion_flag". */
 					{
 						case 1: /* Selection of case: Yes */
 						res = display_message(methodContext, 
-"\r\n        Reading actual mode....\r\n        " ,from, to, 0); 	/* displaying text */
+"\r\n        Reading actual mode....\r\n        " ,displayIds, displayMembers, 0); 	/* displaying text */
 						if (res != 0) {
 							method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 						}
-						param_offsets[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
-						ids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
-						res = get_unsigned_value(methodContext, param_offsets[0],ids[0], ref actmode); 	/* reading bit enumeration of parameter ACTUALMODE */
+						itemIds[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
+						memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
+						res = get_unsigned_value(methodContext, itemIds[0],memberIds[0], ref selection); 	/* reading bit enumeration of parameter ACTUALMODE */
 						if (res != 0) {
 							method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         }
-						actmode &= 0xff; /* set length of the enum */
+						selection &= 0xff; /* set length of the enum */
 						if (res != 0) {
 							method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         }
 						// 0x08 is the Auto bit; the target is written only when the block is not
 						// yet in Auto.
-						if ( actmode != 0x08)
+						if ( selection != 0x08)
 						{
-							param_offsets[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
-							ids[0] = __ddc__member_id(eUsedMemberIds.TARGET);	/* member "Target" out of transducer bock parameter ACTUALMODE */
-							res = put_unsigned_value(methodContext, param_offsets[0],ids[0], 0x0008);	/* changing block back to Mode Auto */
+							itemIds[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
+							memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);	/* member "Target" out of transducer bock parameter ACTUALMODE */
+							res = put_unsigned_value(methodContext, itemIds[0],memberIds[0], 0x0008);	/* changing block back to Mode Auto */
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 							}
 							res = display_message(methodContext, 
-"\r\n        Sending Auto Mode to device...\r\n        " ,from, to, 0); 	/* displaying text */
+"\r\n        Sending Auto Mode to device...\r\n        " ,displayIds, displayMembers, 0); 	/* displaying text */
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 							}
-							res = send_value(methodContext, param_offsets[0],ids[0]); 	/* sending selected value */
+							res = send_value(methodContext, itemIds[0],memberIds[0]); 	/* sending selected value */
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 							}
-							timeout = 0;
+							retries = 0;
 							// Polls up to fifteen rounds with a one-second delay each, so the
 							// device gets roughly fifteen seconds to report Auto (0x08).
 							do
 							{
-								timeout ++;
-								param_offsets[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
-								ids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
-								res = read_value(methodContext, param_offsets[0],ids[0]); 	/* reading value */
+								retries ++;
+								itemIds[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
+								memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
+								res = read_value(methodContext, itemIds[0],memberIds[0]); 	/* reading value */
 								if (res != 0) {
 									method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 								}
-								res = get_unsigned_value(methodContext, param_offsets[0],ids[0],ref actual_value); 	/* reading unsigned value */
+								res = get_unsigned_value(methodContext, itemIds[0],memberIds[0],ref actual_value); 	/* reading unsigned value */
 								if (res != 0) {
 									method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -313,18 +313,18 @@ namespace DeviceDriver.DDMethods
 								// higher bits.
 								actual_value &= 0xff; /* set length of the enum */
 								res = delayfor(methodContext, 1,
-"Checking device...\r\n        " , from, to, 0); 	/* execute a delay */
+"Checking device...\r\n        " , displayIds, displayMembers, 0); 	/* execute a delay */
 								if (res != 0) {
 									method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 								}
-							}while(actual_value != 0x08 && timeout < 15);
+							}while(actual_value != 0x08 && retries < 15);
 							// Same rule as the OOS wait: reaching Auto on exactly the fifteenth
 							// poll still counts as a timeout here.
-							if (timeout == 15)  /* block didn't changed to Auto Mode */
+							if (retries == 15)  /* block didn't changed to Auto Mode */
 							{
 								res = get_acknowledgement(methodContext, 
-"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", from, to, 0);
+"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
 								if (res != 0) {
 									method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -334,7 +334,7 @@ namespace DeviceDriver.DDMethods
 							else
 							{
 								res = get_acknowledgement(methodContext, 
-"Completed:\r\n        Block is set to Auto Mode.\r\n        ", from, to, 0);
+"Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0);
 								if (res != 0) {
 									method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -344,7 +344,7 @@ namespace DeviceDriver.DDMethods
 						else
 						{
 							res = get_acknowledgement(methodContext, 
-"Completed:\r\n        Block was already in Auto Mode.\r\n        ", from, to, 0);
+"Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, 0);
 						}
 						break;
 						case 2:
@@ -356,7 +356,7 @@ namespace DeviceDriver.DDMethods
 				if ( abortion_flag == 0 )
 				{
 					res = get_acknowledgement(methodContext, 
-"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", from, to, 0);
+"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
 					if (res != 0) {
 						method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -368,7 +368,7 @@ namespace DeviceDriver.DDMethods
 					// this path.
 					abortion_flag = 0;
 					res = get_acknowledgement(methodContext, 
-"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", from, to, 0);
+"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
 					if (res != 0) {
 						method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -387,96 +387,96 @@ namespace DeviceDriver.DDMethods
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 				}
 				res = get_acknowledgement(methodContext, 
-"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", from, to, 0);
+"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
 				if (res != 0) {
 					method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 				}
 				// On this path the block may have been left in OOS (timeout) or never switched
 				// (No), and the operator can still try to restore Auto.
-				if (wasAutoMode != 0 )
+				if (restoreAuto != 0 )
 				{
 					res = select_from_menu(methodContext, 
-"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", from, to, 0, "Yes;No" , ref actmode ); 	/* select 1 of 2 from menu  */
+"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, 0, "Yes;No" , ref selection ); 	/* select 1 of 2 from menu  */
 					if (res != 0) {
 						method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					}
 					// No default case here; any value other than 1 falls through without changing
 					// the mode.
-					switch (actmode) /* Method selection has effect on local variable "abortion_flag". */
+					switch (selection) /* Method selection has effect on local variable "abortion_flag". */
 					{
 						case 1: /* Selection of case: Yes */
 						res = display_message(methodContext, 
-"\r\n        Reading actual mode....\r\n        " ,from, to, 0); 	/* displaying text */
+"\r\n        Reading actual mode....\r\n        " ,displayIds, displayMembers, 0); 	/* displaying text */
 						if (res != 0) {
 							method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 						}
-						param_offsets[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
-						ids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
-						res = get_unsigned_value(methodContext, param_offsets[0],ids[0], ref actmode); 	/* reading bit enumeration of parameter ACTUALMODE */
+						itemIds[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
+						memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
+						res = get_unsigned_value(methodContext, itemIds[0],memberIds[0], ref selection); 	/* reading bit enumeration of parameter ACTUALMODE */
 						if (res != 0) {
 							method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         }
-						actmode &= 0xff; /* set length of the enum */
+						selection &= 0xff; /* set length of the enum */
 						if (res != 0) {
 							method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         }
-						if ( actmode != 0x08)
+						if ( selection != 0x08)
 						{
-							param_offsets[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
-							ids[0] = __ddc__member_id(eUsedMemberIds.TARGET);	/* member "Target" out of transducer bock parameter ACTUALMODE */
-							res = put_unsigned_value(methodContext, param_offsets[0],ids[0], 0x0008);	/* changing block back to Mode Auto */
+							itemIds[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
+							memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);	/* member "Target" out of transducer bock parameter ACTUALMODE */
+							res = put_unsigned_value(methodContext, itemIds[0],memberIds[0], 0x0008);	/* changing block back to Mode Auto */
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 							}
 							res = display_message(methodContext, 
-"\r\n        Sending Auto Mode to device...\r\n        " ,from, to, 0); 	/* displaying text */
+"\r\n        Sending Auto Mode to device...\r\n        " ,displayIds, displayMembers, 0); 	/* displaying text */
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 							}
-							res = send_value(methodContext, param_offsets[0],ids[0]); 	/* sending selected value */
+							res = send_value(methodContext, itemIds[0],memberIds[0]); 	/* sending selected value */
 							if (res != 0) {
 								method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 							}
-							timeout = 0;
+							retries = 0;
 							// Same fifteen-round, roughly fifteen-second wait for Auto (0x08) as
 							// in the completion path.
 							do
 							{
-								timeout ++;
-								param_offsets[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
-								ids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
-								res = read_value(methodContext, param_offsets[0],ids[0]); 	/* reading value */
+								retries ++;
+								itemIds[0] = __ddc__item_id(174);	/* M.ACTUALMODE */
+								memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);	/* member "Actual" out of transducer bock parameter ACTUALMODE */
+								res = read_value(methodContext, itemIds[0],memberIds[0]); 	/* reading value */
 								if (res != 0) {
 									method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 								}
-								res = get_unsigned_value(methodContext, param_offsets[0],ids[0],ref actual_value); 	/* reading unsigned value */
+								res = get_unsigned_value(methodContext, itemIds[0],memberIds[0],ref actual_value); 	/* reading unsigned value */
 								if (res != 0) {
 									method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 								}
 								actual_value &= 0xff; /* set length of the enum */
 								res = delayfor(methodContext, 1,
-"Checking device...\r\n        " , from, to, 0); 	/* execute a delay */
+"Checking device...\r\n        " , displayIds, displayMembers, 0); 	/* execute a delay */
 								if (res != 0) {
 									method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 								}
-							}while(actual_value != 0x08 && timeout < 15);
+							}while(actual_value != 0x08 && retries < 15);
 							// Same rule as the OOS wait: reaching Auto on exactly the fifteenth
 							// poll still counts as a timeout here.
-							if (timeout == 15)  /* block didn't changed to Auto Mode */
+							if (retries == 15)  /* block didn't changed to Auto Mode */
 							{
 								res = get_acknowledgement(methodContext, 
-"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", from, to, 0);
+"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
 								if (res != 0) {
 									method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -486,7 +486,7 @@ namespace DeviceDriver.DDMethods
 							else
 							{
 								res = get_acknowledgement(methodContext, 
-"Completed:\r\n        Block is set to Auto Mode.\r\n        ", from, to, 0);
+"Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0);
 								if (res != 0) {
 									method_abort(methodContext, 
 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -496,7 +496,7 @@ namespace DeviceDriver.DDMethods
 						else
 						{
 							res = get_acknowledgement(methodContext, 
-"Completed:\r\n        Block was already in Auto Mode.\r\n        ", from, to, 0);
+"Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, 0);
 						}
 						break;
 						case 2:

@@ -19,17 +19,17 @@ namespace DeviceDriver.DDMethods
             try
             {
 
-                byte ret_value = 0;
+                byte selection = 0;
                 int ret = 0;
                 byte cancel = 0;
                 short cycle = 0;
                 byte restore_mode = 0;
 
-                UInt32 dummy;
+                UInt32 actualMode;
                 UInt32[] varid = new UInt32[1];
                 UInt32[] memberid = new UInt32[1];
-                UInt32[] cancel_response_code = new UInt32[1];
-                UInt32[] cancel_status_code = new UInt32[1];
+                UInt32[] displayIds = new UInt32[1];
+                UInt32[] displayMembers = new UInt32[1];
                 UInt32 ids;
                 UInt32 members;
                 UInt32[] consumer_types = new UInt32[2];
@@ -37,64 +37,64 @@ namespace DeviceDriver.DDMethods
                 UInt32 method_ids;
                 UInt32 attr_ids;
                 UInt32 host_ids;
-                UInt32 table_ids;
+                UInt32 unitsIndex;
                 float eu0 = 0.0F;
                 float eu100 = 0.0F;
                 sbyte[] unit = new sbyte[256];
                 float cal_value_low = 0.0F;
                 float cal_value_high = 0.0F;
                 float cal_min_span = 0.0F;
-                byte loop;
+                byte signalStatus;
                 byte read_again;
-                dummy = 0;
-                cancel_response_code[0] = 0;
-                cancel_status_code[0] = 0;
+                actualMode = 0;
+                displayIds[0] = 0;
+                displayMembers[0] = 0;
                 restore_mode = 0;
                 cancel = 0;
-                table_ids = 0;
+                unitsIndex = 0;
                 // Every builtin call returns 0 on success. Any other value ends the method through
                 // method_abort with the same message.
-                ret = get_acknowledgement(ddc, "Welcome to the Contoso iTemp TMT85 User Trim Wizard.  This Wizard will guide you through the trim process of the Sensor 1 Measurement.\r\n        ", cancel_response_code, cancel_status_code, 0);
+                ret = get_acknowledgement(ddc, "Welcome to the Contoso iTemp TMT85 User Trim Wizard.  This Wizard will guide you through the trim process of the Sensor 1 Measurement.\r\n        ", displayIds, displayMembers, 0);
                 if (ret != 0)
                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 varid[0] = __ddc__item_id(174);
                 memberid[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                ret = get_unsigned_value(ddc, varid[0], memberid[0], ref ret_value);
+                ret = get_unsigned_value(ddc, varid[0], memberid[0], ref selection);
                 if (ret != 0)
                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 // Masking to the low byte has no effect on a byte, and ret is checked again
                 // without having changed.
-                ret_value = (byte)(ret_value & 0xFF);
+                selection = (byte)(selection & 0xFF);
                 if (ret != 0)
                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 // If the block already reads 0x80, it is treated as out of service. Then no prompt
                 // is shown and restore_mode stays 0.
-                if (ret_value != 0x80)
+                if (selection != 0x80)
                 {
                     ret = select_from_menu(ddc, @"During the wizard execution the block should be in Out Of Service Mode.
          Would you like to set the block to Out Of Service Mode (OOS)?
          Otherwise the wizard execution will be canceled.
-        ", cancel_response_code, cancel_status_code,
-                        0, "Yes;No", ref ret_value);
+        ", displayIds, displayMembers,
+                        0, "Yes;No", ref selection);
                     if (ret != 0)
                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    switch (ret_value)
+                    switch (selection)
                     {
 
                         case 1:
 
-                            ret = display_message(ddc, "\r\n        Reading actual mode....\r\n        ", cancel_response_code, cancel_status_code, 0);
+                            ret = display_message(ddc, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             varid[0] = __ddc__item_id(174);
                             memberid[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                            ret = get_unsigned_value(ddc, varid[0], memberid[0], ref ret_value);
+                            ret = get_unsigned_value(ddc, varid[0], memberid[0], ref selection);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                            ret_value = (byte)(ret_value & 0xFF);
+                            selection = (byte)(selection & 0xFF);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                            if (ret_value != 0x80)
+                            if (selection != 0x80)
                             {
                                 varid[0] = __ddc__item_id(174);
                                 memberid[0] = __ddc__member_id(eUsedMemberIds.TARGET);
@@ -102,7 +102,7 @@ namespace DeviceDriver.DDMethods
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ret = display_message(ddc, @"Sending OOS Mode to device...
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ret = send_value(ddc, varid[0], memberid[0]);
@@ -120,22 +120,22 @@ namespace DeviceDriver.DDMethods
                                     ret = read_value(ddc, varid[0], memberid[0]);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    ret = get_unsigned_value(ddc, varid[0], memberid[0], ref dummy);
+                                    ret = get_unsigned_value(ddc, varid[0], memberid[0], ref actualMode);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    dummy = dummy & 0xFF;
+                                    actualMode = actualMode & 0xFF;
                                     ret = delayfor(ddc, 1, @"Checking device...
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                } while (dummy != 0x080 && cycle < 15);
+                                } while (actualMode != 0x080 && cycle < 15);
                                 // Reaching the limit cancels the wizard, which leads to the
                                 // factory-trim reset below.
                                 if (cycle == 15)
                                 {
                                     ret = get_acknowledgement(ddc, @"Error:
         Block does not change to Out Of Service Mode.
-        Routine will abort....", cancel_response_code, cancel_status_code, 0);
+        Routine will abort....", displayIds, displayMembers, 0);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     cancel = 1;
@@ -144,7 +144,7 @@ namespace DeviceDriver.DDMethods
                                 {
                                     ret = get_acknowledgement(ddc, @"Completed:
         Block is set to Out Of Service Mode.
-        ", cancel_response_code, cancel_status_code,
+        ", displayIds, displayMembers,
                                         0);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -153,7 +153,7 @@ namespace DeviceDriver.DDMethods
                             else
                                 ret = get_acknowledgement(ddc, @"Completed:
         Block was already in Out Of Service Mode.
-        ", cancel_response_code, cancel_status_code,
+        ", displayIds, displayMembers,
                                     0);
                             // restore_mode is set whether the block was switched here or was
                             // already out of service. So the later Auto prompt appears in both
@@ -174,11 +174,11 @@ namespace DeviceDriver.DDMethods
                     // method is aborted from this point on. Before this call nothing has been
                     // written to the trim data yet.
                     add_abort_method(ddc, __ddc__item_id(112));
-                    ret = select_from_menu(ddc, @"User sensor trim routine will be started. Are you sure?", cancel_response_code, cancel_status_code,
-                        0, "Yes;No", ref ret_value);
+                    ret = select_from_menu(ddc, @"User sensor trim routine will be started. Are you sure?", displayIds, displayMembers,
+                        0, "Yes;No", ref selection);
                     if (ret != 0)
                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    switch (ret_value)
+                    switch (selection)
                     {
 
                         case 1:
@@ -206,12 +206,12 @@ namespace DeviceDriver.DDMethods
                     // and the range checks. The unit buffer is filled up to 256 bytes.
                     varid[0] = __ddc__item_id(180);
                     memberid[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
-                    ret = get_unsigned_value(ddc, varid[0], memberid[0], ref table_ids);
+                    ret = get_unsigned_value(ddc, varid[0], memberid[0], ref unitsIndex);
                     if (ret != 0)
                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     ids = __ddc__item_id(180);
                     members = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
-                    ret = get_status_string(ddc, ids, members, table_ids, unit, 256);
+                    ret = get_status_string(ddc, ids, members, unitsIndex, unit, 256);
                     if (ret != 0)
                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     varid[0] = __ddc__item_id(180);
@@ -233,14 +233,14 @@ namespace DeviceDriver.DDMethods
                     // and is then offered as the default in the edit dialog.
                     cal_value_low = (float) -10000.0;
                     read_again = 0;
-                    loop = 0;
+                    signalStatus = 0;
                     do
                     {
 
                         ret = get_acknowledgement(ddc, @"
         Connect the low trim reference input signal in the range " + __ddc__ToString(eu0, "") + " to " + __ddc__ToString(eu100, "") + @" " + __ddc__ToString(unit, "") + @":
         Press NEXT when connected...
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                         if (ret != 0)
                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         varid[0] = __ddc__item_id(505);
@@ -252,7 +252,7 @@ namespace DeviceDriver.DDMethods
                         ret = edit_local_value(ddc, @"
         Enter low trim reference input value in the range
          " + __ddc__ToString(eu0, "") + " to " + __ddc__ToString(eu100, "") + @" " + __ddc__ToString(unit, "") + @":
-        ", cancel_response_code, cancel_response_code, 0, "cal_value_low", ref cal_value_low);
+        ", displayIds, displayIds, 0, "cal_value_low", ref cal_value_low);
                         if (ret != 0)
                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // The low point is only checked against EU_0 here. A low value above
@@ -262,11 +262,11 @@ namespace DeviceDriver.DDMethods
                         {
                             ret = select_from_menu(ddc, @"
         Value is below the lower sensor range limit. Try again?
-        ", cancel_response_code, cancel_status_code,
-                                0, "Yes;No", ref ret_value);
+        ", displayIds, displayMembers,
+                                0, "Yes;No", ref selection);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                            switch (ret_value)
+                            switch (selection)
                             {
 
                                 case 1:
@@ -285,12 +285,12 @@ namespace DeviceDriver.DDMethods
                             read_again = 0;
                             ret = display_message(ddc, @"
         Detecting input signal on Sensor 1 Terminals...
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             ret = delayfor(ddc, 10, @"System is working, please wait...
         
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             varid[0] = __ddc__item_id(179);
@@ -298,29 +298,29 @@ namespace DeviceDriver.DDMethods
                             ret = read_value(ddc, varid[0], memberid[0]);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                            ret = delayfor(ddc, 1, " ", cancel_response_code, cancel_status_code, 0);
+                            ret = delayfor(ddc, 1, " ", displayIds, displayMembers, 0);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             varid[0] = __ddc__item_id(179);
                             memberid[0] = __ddc__member_id(eUsedMemberIds.STATUS);
-                            ret = get_unsigned_value(ddc, varid[0], memberid[0], ref loop);
+                            ret = get_unsigned_value(ddc, varid[0], memberid[0], ref signalStatus);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             // The status byte is folded to a flag: 0x80 and above counts as a
                             // valid input signal, anything below does not. For example, 0xC0 gives
                             // 1 and 0x40 gives 0.
-                            if (loop >= 0x80)
-                                loop = 1;
+                            if (signalStatus >= 0x80)
+                                signalStatus = 1;
                             else
-                                loop = 0;
-                            if (loop == 0)
+                                signalStatus = 0;
+                            if (signalStatus == 0)
                             {
                                 ret = select_from_menu(ddc, @"
         No valid reference input signal detected on the sensor terminals. Try again?
-        ", cancel_response_code, cancel_status_code, 0, "Yes;No", ref ret_value);
+        ", displayIds, displayMembers, 0, "Yes;No", ref selection);
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                switch (ret_value)
+                                switch (selection)
                                 {
 
                                     case 1:
@@ -344,14 +344,14 @@ namespace DeviceDriver.DDMethods
                                 ret = put_float_value(ddc, varid[0], memberid[0], cal_value_low);
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                ret = delayfor(ddc, 5, " ", cancel_response_code, cancel_status_code, 0);
+                                ret = delayfor(ddc, 5, " ", displayIds, displayMembers, 0);
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ret = send_all_values(ddc);
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ret = get_acknowledgement(ddc, @"Low trim point completed...
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 read_again = 0;
@@ -370,14 +370,14 @@ namespace DeviceDriver.DDMethods
                         // fails. In that case method_abort stops the method anyway.
                         cal_value_high = (float) 10000.0;
                         read_again = 0;
-                        loop = 0;
+                        signalStatus = 0;
                         do
                         {
 
                             ret = get_acknowledgement(ddc, @"
         Connect the high trim reference input signal in the range " + __ddc__ToString(eu0, "") + " to " + __ddc__ToString(eu100, "") + @" " + __ddc__ToString(unit, "") + @":
         Press NEXT when connected...
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             varid[0] = __ddc__item_id(504);
@@ -388,7 +388,7 @@ namespace DeviceDriver.DDMethods
                             ret = edit_local_value(ddc, @"
         Enter high trim reference input value in the range
          " + __ddc__ToString(eu0, "") + " to " + __ddc__ToString(eu100, "") + @" " + __ddc__ToString(unit, "") + @":
-        ", cancel_response_code, cancel_response_code, 0, "cal_value_high", ref cal_value_high);
+        ", displayIds, displayIds, 0, "cal_value_high", ref cal_value_high);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             // The span test runs before the range test. It is written as a
@@ -399,11 +399,11 @@ namespace DeviceDriver.DDMethods
                             {
                                 ret = select_from_menu(ddc, @"
         The span between the calibration poins is too low. Try again?
-        ", cancel_response_code, cancel_status_code,
-                                    0, "Yes;No", ref ret_value);
+        ", displayIds, displayMembers,
+                                    0, "Yes;No", ref selection);
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                switch (ret_value)
+                                switch (selection)
                                 {
 
                                     case 1:
@@ -424,11 +424,11 @@ namespace DeviceDriver.DDMethods
                                 {
                                     ret = select_from_menu(ddc, @"
         Value is above the higher sensor range limit. Try again?
-        ", cancel_response_code, cancel_status_code,
-                                        0, "Yes;No", ref ret_value);
+        ", displayIds, displayMembers,
+                                        0, "Yes;No", ref selection);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    switch (ret_value)
+                                    switch (selection)
                                     {
 
                                         case 1:
@@ -447,13 +447,13 @@ namespace DeviceDriver.DDMethods
                                     read_again = 0;
                                     ret = display_message(ddc, @"
         Detecting input signal on Sensor 1 Terminals...
-        ", cancel_response_code,
-                                        cancel_status_code, 0);
+        ", displayIds,
+                                        displayMembers, 0);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     ret = delayfor(ddc, 10, @"System is working, please wait...
         
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     varid[0] = __ddc__item_id(179);
@@ -461,27 +461,27 @@ namespace DeviceDriver.DDMethods
                                     ret = read_value(ddc, varid[0], memberid[0]);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    ret = delayfor(ddc, 1, " ", cancel_response_code, cancel_status_code, 0);
+                                    ret = delayfor(ddc, 1, " ", displayIds, displayMembers, 0);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     varid[0] = __ddc__item_id(179);
                                     memberid[0] = __ddc__member_id(eUsedMemberIds.STATUS);
-                                    ret = get_unsigned_value(ddc, varid[0], memberid[0], ref loop);
+                                    ret = get_unsigned_value(ddc, varid[0], memberid[0], ref signalStatus);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    if (loop >= 0x80)
-                                        loop = 1;
+                                    if (signalStatus >= 0x80)
+                                        signalStatus = 1;
                                     else
-                                        loop = 0;
-                                    if (loop == 0)
+                                        signalStatus = 0;
+                                    if (signalStatus == 0)
                                     {
                                         ret = select_from_menu(ddc, @"
         No valid reference input signal detected on the sensor terminals. Try again?
-        ", cancel_response_code, cancel_status_code,
-                                            0, "Yes;No", ref ret_value);
+        ", displayIds, displayMembers,
+                                            0, "Yes;No", ref selection);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        switch (ret_value)
+                                        switch (selection)
                                         {
 
                                             case 1:
@@ -502,14 +502,14 @@ namespace DeviceDriver.DDMethods
                                         ret = put_float_value(ddc, varid[0], memberid[0], cal_value_high);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        ret = delayfor(ddc, 5, " ", cancel_response_code, cancel_status_code, 0);
+                                        ret = delayfor(ddc, 5, " ", displayIds, displayMembers, 0);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         ret = send_all_values(ddc);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         ret = get_acknowledgement(ddc, @"High trim point completed...
-        ", cancel_response_code, cancel_status_code,
+        ", displayIds, displayMembers,
                                             0);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -552,36 +552,36 @@ namespace DeviceDriver.DDMethods
                         ret = get_acknowledgement(ddc, @"
         The sensor trim is completed.
         Please disconnect your reference signal.
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                         if (restore_mode != 0)
                         {
                             ret = select_from_menu(ddc, @"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?
-        ", cancel_response_code, cancel_status_code,
-                                0, "Yes;No", ref ret_value);
+        ", displayIds, displayMembers,
+                                0, "Yes;No", ref selection);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                            switch (ret_value)
+                            switch (selection)
                             {
 
                                 case 1:
 
                                     ret = display_message(ddc, @"
         Reading actual mode....
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     varid[0] = __ddc__item_id(174);
                                     memberid[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                                    ret = get_unsigned_value(ddc, varid[0], memberid[0], ref ret_value);
+                                    ret = get_unsigned_value(ddc, varid[0], memberid[0], ref selection);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    ret_value = (byte)(ret_value & 0xFF);
+                                    selection = (byte)(selection & 0xFF);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     // Auto mode is the value 8 in the mode's ACTUAL and TARGET
                                     // members. It is written to TARGET, and ACTUAL is polled until
                                     // it matches.
-                                    if (ret_value != 8)
+                                    if (selection != 8)
                                     {
                                         varid[0] = __ddc__item_id(174);
                                         memberid[0] = __ddc__member_id(eUsedMemberIds.TARGET);
@@ -590,8 +590,8 @@ namespace DeviceDriver.DDMethods
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         ret = display_message(ddc, @"
         Sending Auto Mode to device...
-        ", cancel_response_code,
-                                            cancel_status_code, 0);
+        ", displayIds,
+                                            displayMembers, 0);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         ret = send_value(ddc, varid[0], memberid[0]);
@@ -606,15 +606,15 @@ namespace DeviceDriver.DDMethods
                                             ret = read_value(ddc, varid[0], memberid[0]);
                                             if (ret != 0)
                                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                            ret = get_unsigned_value(ddc, varid[0], memberid[0], ref dummy);
+                                            ret = get_unsigned_value(ddc, varid[0], memberid[0], ref actualMode);
                                             if (ret != 0)
                                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                            dummy = dummy & 0xFF;
+                                            actualMode = actualMode & 0xFF;
                                             ret = delayfor(ddc, 1, @"Checking device...
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                                             if (ret != 0)
                                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        } while (dummy != 0x008 && cycle < 15);
+                                        } while (actualMode != 0x008 && cycle < 15);
                                         // As with the change to Out Of Service, a match on the
                                         // 15th read still counts as a timeout. This sets cancel,
                                         // which is then reported as completed with errors.
@@ -622,7 +622,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                             ret = get_acknowledgement(ddc, @"Error:
         Block does not change to Auto Mode.
-        Routine will abort....", cancel_response_code, cancel_status_code, 0);
+        Routine will abort....", displayIds, displayMembers, 0);
                                             if (ret != 0)
                                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             cancel = 1;
@@ -631,8 +631,8 @@ namespace DeviceDriver.DDMethods
                                         {
                                             ret = get_acknowledgement(ddc, @"Completed:
         Block is set to Auto Mode.
-        ", cancel_response_code,
-                                                cancel_status_code, 0);
+        ", displayIds,
+                                                displayMembers, 0);
                                             if (ret != 0)
                                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
@@ -640,7 +640,7 @@ namespace DeviceDriver.DDMethods
                                     else
                                         ret = get_acknowledgement(ddc, @"Completed:
         Block was already in Auto Mode.
-        ", cancel_response_code, cancel_status_code,
+        ", displayIds, displayMembers,
                                             0);
                                     break;
 
@@ -653,7 +653,7 @@ namespace DeviceDriver.DDMethods
                             ret = get_acknowledgement(ddc, @"------------------------------------------------------------
          Method successfully completed!
         ------------------------------------------------------------
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -667,7 +667,7 @@ namespace DeviceDriver.DDMethods
          Method completed with errors!
          Device did not chance to Auto Mode
         ------------------------------------------------------------
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                             if (ret != 0)
                                 method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -691,7 +691,7 @@ namespace DeviceDriver.DDMethods
                     ret = get_acknowledgement(ddc, @"------------------------------------------------------------
          Method aborted! The Data has been reset to factory trim.
         ------------------------------------------------------------
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                     if (ret != 0)
                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // The same Auto restore runs after a cancel, because the block may have been
@@ -699,29 +699,29 @@ namespace DeviceDriver.DDMethods
                     if (restore_mode != 0)
                     {
                         ret = select_from_menu(ddc, @"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?
-        ", cancel_response_code, cancel_status_code,
-                            0, "Yes;No", ref ret_value);
+        ", displayIds, displayMembers,
+                            0, "Yes;No", ref selection);
                         if (ret != 0)
                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        switch (ret_value)
+                        switch (selection)
                         {
 
                             case 1:
 
                                 ret = display_message(ddc, @"
         Reading actual mode....
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 varid[0] = __ddc__item_id(174);
                                 memberid[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                                ret = get_unsigned_value(ddc, varid[0], memberid[0], ref ret_value);
+                                ret = get_unsigned_value(ddc, varid[0], memberid[0], ref selection);
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                ret_value = (byte)(ret_value & 0xFF);
+                                selection = (byte)(selection & 0xFF);
                                 if (ret != 0)
                                     method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                if (ret_value != 8)
+                                if (selection != 8)
                                 {
                                     varid[0] = __ddc__item_id(174);
                                     memberid[0] = __ddc__member_id(eUsedMemberIds.TARGET);
@@ -730,8 +730,8 @@ namespace DeviceDriver.DDMethods
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     ret = display_message(ddc, @"
         Sending Auto Mode to device...
-        ", cancel_response_code,
-                                        cancel_status_code, 0);
+        ", displayIds,
+                                        displayMembers, 0);
                                     if (ret != 0)
                                         method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     ret = send_value(ddc, varid[0], memberid[0]);
@@ -746,22 +746,22 @@ namespace DeviceDriver.DDMethods
                                         ret = read_value(ddc, varid[0], memberid[0]);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        ret = get_unsigned_value(ddc, varid[0], memberid[0], ref dummy);
+                                        ret = get_unsigned_value(ddc, varid[0], memberid[0], ref actualMode);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        dummy = dummy & 0xFF;
+                                        actualMode = actualMode & 0xFF;
                                         ret = delayfor(ddc, 1, @"Checking device...
-        ", cancel_response_code, cancel_status_code, 0);
+        ", displayIds, displayMembers, 0);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    } while (dummy != 0x008 && cycle < 15);
+                                    } while (actualMode != 0x008 && cycle < 15);
                                     // Here, setting cancel has no further effect, since the
                                     // factory-trim reset above has already run.
                                     if (cycle == 15)
                                     {
                                         ret = get_acknowledgement(ddc, @"Error:
         Block does not change to Auto Mode.
-        Routine will abort....", cancel_response_code, cancel_status_code, 0);
+        Routine will abort....", displayIds, displayMembers, 0);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         cancel = 1;
@@ -770,8 +770,8 @@ namespace DeviceDriver.DDMethods
                                     {
                                         ret = get_acknowledgement(ddc, @"Completed:
         Block is set to Auto Mode.
-        ", cancel_response_code,
-                                            cancel_status_code, 0);
+        ", displayIds,
+                                            displayMembers, 0);
                                         if (ret != 0)
                                             method_abort(ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -779,7 +779,7 @@ namespace DeviceDriver.DDMethods
                                 else
                                     ret = get_acknowledgement(ddc, @"Completed:
         Block was already in Auto Mode.
-        ", cancel_response_code, cancel_status_code,
+        ", displayIds, displayMembers,
                                         0);
                                 break;
 
@@ -789,19 +789,19 @@ namespace DeviceDriver.DDMethods
                     }
                 }
             }
-            catch (System.Threading.ThreadAbortException jc)
+            catch (System.Threading.ThreadAbortException exception)
             {
                 // ResetAbort stops a ThreadAbortException from being raised again at the end of
                 // this catch block. Without it the finally block and the rethrow below would be
                 // cut short.
                 System.Threading.Thread.ResetAbort();
                 ddc.m_Aborting = true;
-                me.DeviceInteraction.EmitError("abort DD-Method TMT85_SENSOR_TRANSDUCER_1.0.METHOD.METHOD_USER_SENSOR_TRIM:  " + jc.Message);
+                me.DeviceInteraction.EmitError("abort DD-Method TMT85_SENSOR_TRANSDUCER_1.0.METHOD.METHOD_USER_SENSOR_TRIM:  " + exception.Message);
             }
-            catch (System.Exception jc)
+            catch (System.Exception exception)
             {
                 ddc.m_Aborting = true;
-                me.DeviceInteraction.EmitError("abort DD-Method TMT85_SENSOR_TRANSDUCER_1.0.METHOD.METHOD_USER_SENSOR_TRIM:  " + jc.Message);
+                me.DeviceInteraction.EmitError("abort DD-Method TMT85_SENSOR_TRANSDUCER_1.0.METHOD.METHOD_USER_SENSOR_TRIM:  " + exception.Message);
             }
             finally
             {
