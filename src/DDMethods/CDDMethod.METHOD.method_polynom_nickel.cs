@@ -17,11 +17,11 @@ namespace DeviceDriver.DDMethods
 
       try
       {
-        byte xScratch_showOosNeeded = 0; Byte selectedMenu_ConfirmOutOfServiceMode = 0;
+        byte blockMode = 0; Byte selection = 0;
         int xScratchINT;
-        byte helpMode = 0;
+        byte restoreAuto = 0;
         short iRetry = 0;
-        byte nSkipExeption = 0;
+        byte abort = 0;
         uint actualMode = 0;
         ushort indexSensor = 0;
         ushort indexUnit = 0;
@@ -31,8 +31,8 @@ namespace DeviceDriver.DDMethods
         float default_C = 0.0f;
         float default_PV_Lo = 0.0f;
         float default_PV_Hi = 0.0f;
-        uint[] Blk0101_old_mode = new uint[1];
-        uint[] ref_localWindowCollapsed = new uint[1];
+        uint[] displayMembers = new uint[1];
+        uint[] displayIds = new uint[1];
         uint[] itemId = new uint[1];
         uint[] memberId = new uint[1];
         // Mode values are compared as single bytes. TargetMode is the mode written before
@@ -43,48 +43,48 @@ namespace DeviceDriver.DDMethods
         // agrees to change the type.
         const ushort PolynomNickelSensorType = 65532;
 
-        helpMode = 0;
-        nSkipExeption = 0;
+        restoreAuto = 0;
+        abort = 0;
 
-        ref_localWindowCollapsed[0] = 0;
-        Blk0101_old_mode[0] = 0;
+        displayIds[0] = 0;
+        displayMembers[0] = 0;
 
         default_B = 0.0f;
         default_R0 = 0.0f;
 
-        xScratchINT = get_acknowledgement(DD, "Welcome to the Landezo + Dradalio iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynom Nickel\" sensor type.\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+        xScratchINT = get_acknowledgement(DD, "Welcome to the Landezo + Dradalio iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynom Nickel\" sensor type.\r\n        ", displayIds, displayMembers, 0);
         // Every helper returns 0 on success. Any other value ends the method through method_abort.
         if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
         itemId[0] = __ddc__item_id(183);
         memberId[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-        xScratchINT = get_unsigned_value(DD, itemId[0], memberId[0], ref xScratch_showOosNeeded);
+        xScratchINT = get_unsigned_value(DD, itemId[0], memberId[0], ref blockMode);
         // Only the low byte of the mode value is compared against the mode constants, so any
         // higher bits are masked off.
-        xScratch_showOosNeeded &= 255;
+        blockMode &= 255;
         if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
         // The first read only decides whether to ask the user. After the user agrees, the mode is
         // read again, because it may have changed while the prompt was open.
-        if (TargetMode != xScratch_showOosNeeded)
+        if (TargetMode != blockMode)
         {
-          xScratchINT = select_from_menu(DD, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0, "Yes;No", ref selectedMenu_ConfirmOutOfServiceMode);
+          xScratchINT = select_from_menu(DD, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref selection);
           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-          switch (selectedMenu_ConfirmOutOfServiceMode)
+          switch (selection)
           {
             case 1:
               {
 
-                xScratchINT = display_message(DD, "\r\n        Reading actual mode....\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                xScratchINT = display_message(DD, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                 if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 itemId[0] = __ddc__item_id(183);
                 memberId[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                xScratchINT = get_unsigned_value(DD, itemId[0], memberId[0], ref xScratch_showOosNeeded);
-                xScratch_showOosNeeded &= 255;
+                xScratchINT = get_unsigned_value(DD, itemId[0], memberId[0], ref blockMode);
+                blockMode &= 255;
                 if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                if (TargetMode != xScratch_showOosNeeded)
+                if (TargetMode != blockMode)
                 {
                   itemId[0] = __ddc__item_id(183);
                   memberId[0] = __ddc__member_id(eUsedMemberIds.TARGET);
@@ -92,7 +92,7 @@ namespace DeviceDriver.DDMethods
                   // through the send_value call below, using the same item and member ids.
                   xScratchINT = put_unsigned_value(DD, itemId[0], memberId[0], TargetMode);
                   if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                  xScratchINT = display_message(DD, "Sending OOS Mode to device...\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                  xScratchINT = display_message(DD, "Sending OOS Mode to device...\r\n        ", displayIds, displayMembers, 0);
                   if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                   xScratchINT = send_value(DD, itemId[0], memberId[0]);
@@ -117,7 +117,7 @@ namespace DeviceDriver.DDMethods
                     // The mask keeps only the low byte, so this comparison matches the byte-wide
                     // checks made elsewhere.
                     actualMode = (actualMode & 0xFF);
-                    xScratchINT = delayfor(DD, 1, "Checking device...\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                    xScratchINT = delayfor(DD, 1, "Checking device...\r\n        ", displayIds, displayMembers, 0);
                     if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                   }
                   while ((actualMode != TargetMode) && (iRetry < 15));
@@ -126,39 +126,39 @@ namespace DeviceDriver.DDMethods
                   // well.
                   if (iRetry == 15)
                   {
-                    xScratchINT = get_acknowledgement(DD, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                    xScratchINT = get_acknowledgement(DD, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                     if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // Setting the skip flag sends the flow past the whole configuration to the
                     // discard and abort path further down.
-                    nSkipExeption = 1;
+                    abort = 1;
                   }
                   else
                   {
-                    xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                    xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0);
                     if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                   }
                 } //if mode needed to change
                 else
                 {
-                  xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                  xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0);
                 }
 
-                // helpMode records that this wizard took the block out of Auto. Only then are the
+                // restoreAuto records that this wizard took the block out of Auto. Only then are the
                 // closing steps offered to put it back into Auto Mode.
-                helpMode = 1;
+                restoreAuto = 1;
               }
               break;
             case 2:
               {
-                // Choosing No cancels the wizard. helpMode stays 0, so no return to Auto Mode is
+                // Choosing No cancels the wizard. restoreAuto stays 0, so no return to Auto Mode is
                 // offered later.
-                nSkipExeption = 1;
+                abort = 1;
               }
               break;
           }
         }
 
-        if (nSkipExeption == 0)
+        if (abort == 0)
         {
 
           //Start Configuration------------------------------------------------------------------------------------------------------
@@ -173,9 +173,9 @@ namespace DeviceDriver.DDMethods
           // together with the units.
           if (indexSensor != PolynomNickelSensorType)
           {
-            xScratchINT = select_from_menu(DD, "The selected sensor type is not \"RTD- Polynom Nickel\". Do you want to set the sensor type to \"RTD- Polynom Nickel\".\r\n        Otherwise the wizard will abort.\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0, "Yes;Abort wizard\r\n        ", ref selectedMenu_ConfirmOutOfServiceMode);
+            xScratchINT = select_from_menu(DD, "The selected sensor type is not \"RTD- Polynom Nickel\". Do you want to set the sensor type to \"RTD- Polynom Nickel\".\r\n        Otherwise the wizard will abort.\r\n        ", displayIds, displayMembers, 0, "Yes;Abort wizard\r\n        ", ref selection);
             if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-            switch (selectedMenu_ConfirmOutOfServiceMode)
+            switch (selection)
             {
               case 1:
                 indexSensor = PolynomNickelSensorType;
@@ -185,22 +185,22 @@ namespace DeviceDriver.DDMethods
                 xScratchINT = put_unsigned_value(DD, itemId[0], memberId[0], indexSensor);
                 break;
               case 2:
-                nSkipExeption = 1;
+                abort = 1;
                 break;
             }
           }
 
         }
-        if (nSkipExeption == 0)
+        if (abort == 0)
         {
 
           xScratchINT = select_from_menu(DD, "Select unit: (Primary Value Unit & Sensor Value Unit) \r\n        ",
-              itemId, memberId, 0, "Celsius (°C);Fahrenheit (°F);Rankine (°R);Kelvin (K);Abort wizard\r\n        ", ref selectedMenu_ConfirmOutOfServiceMode);
+              itemId, memberId, 0, "Celsius (°C);Fahrenheit (°F);Rankine (°R);Kelvin (K);Abort wizard\r\n        ", ref selection);
           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
           // Any menu choice other than the four units, including "Abort wizard", sets the skip
           // flag, which skips the unit writes and the coefficient prompts.
-          switch (selectedMenu_ConfirmOutOfServiceMode)
+          switch (selection)
           {
             case 1:
               //°C
@@ -220,13 +220,13 @@ namespace DeviceDriver.DDMethods
               break;
 
             default:
-              nSkipExeption = 1;
+              abort = 1;
               break;
           }
 
           // The same unit index goes to both the Primary Value units (item 189) and the Sensor
           // Value unit (item 573), so the two always agree.
-          if (nSkipExeption == 0)
+          if (abort == 0)
           {
           itemId[0] = __ddc__item_id(189);
           memberId[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);//Primary Value
@@ -252,7 +252,7 @@ namespace DeviceDriver.DDMethods
           do
           {
             xScratchINT = edit_local_value(DD, "\r\n        Enter polynom nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ",
-              ref_localWindowCollapsed, ref_localWindowCollapsed, 0, "poly_nickel_R0", ref default_R0);
+              displayIds, displayIds, 0, "poly_nickel_R0", ref default_R0);
 
             if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             // R0 must lie between 40 and 1050 Ohm inclusive. For example, 40 and 1050 are
@@ -260,7 +260,7 @@ namespace DeviceDriver.DDMethods
             // until the value is in range.
             if ((default_R0 < 40) || (default_R0 > 1050))
             {
-              xScratchINT = get_acknowledgement(DD, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+              xScratchINT = get_acknowledgement(DD, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", displayIds, displayMembers, 0);
               if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             }
           }
@@ -268,7 +268,7 @@ namespace DeviceDriver.DDMethods
                                                             //---------------------------
                                                             //Edit refNumber A:
           xScratchINT = edit_local_value(DD, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ",
-            ref_localWindowCollapsed, ref_localWindowCollapsed, 0, "poly_nickel_A", ref default_A);
+            displayIds, displayIds, 0, "poly_nickel_A", ref default_A);
           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
           //---------------------------
@@ -276,14 +276,14 @@ namespace DeviceDriver.DDMethods
           do
           {
             xScratchINT = edit_local_value(DD, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ",
-              ref_localWindowCollapsed, ref_localWindowCollapsed, 0, "poly_nickel_B", ref default_B);
+              displayIds, displayIds, 0, "poly_nickel_B", ref default_B);
 
             if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             // B is rejected only when it is exactly zero. Any other float, however small (for
             // example 1E-12), is accepted. A and C are not checked at all.
             if (default_B == 0.0)
             {
-              xScratchINT = get_acknowledgement(DD, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+              xScratchINT = get_acknowledgement(DD, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", displayIds, displayMembers, 0);
               if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             }
           }
@@ -291,20 +291,20 @@ namespace DeviceDriver.DDMethods
           //---------------------------
           //Edit refNumber C:
           xScratchINT = edit_local_value(DD, "\r\n        Enter coefficient C:\r\n        ",
-            ref_localWindowCollapsed, ref_localWindowCollapsed, 0, "poly_nickel_C", ref default_C);
+            displayIds, displayIds, 0, "poly_nickel_C", ref default_C);
           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
           }
 
           // The range and summary are reached only if no earlier step set the skip flag. That
           // covers a unit choice of "Abort wizard".
-          if (nSkipExeption == 0)
+          if (abort == 0)
           {
             xScratchINT = edit_local_value(DD, "\r\n        Enter measurement range minimum value:\r\n        ",
-              ref_localWindowCollapsed, ref_localWindowCollapsed, 0, "meas_range_minimum", ref default_PV_Lo);
+              displayIds, displayIds, 0, "meas_range_minimum", ref default_PV_Lo);
             if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             xScratchINT = edit_local_value(DD, "\r\n        Enter measurement range maximum value:\r\n        ",
-              ref_localWindowCollapsed, ref_localWindowCollapsed, 0, "meas_range_maximum", ref default_PV_Hi);
+              displayIds, displayIds, 0, "meas_range_maximum", ref default_PV_Hi);
             if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             // The summary shows the values that will be written, with the maximum listed before
@@ -316,10 +316,10 @@ namespace DeviceDriver.DDMethods
                                                                           "\r\n        Measurement range maximum value:   " + __ddc__ToString(default_PV_Hi, "") +
                                                                           "\r\n        Measurement range minimum value:   " + __ddc__ToString(default_PV_Lo, "") +
                                                                           "\r\n        Do you want to write this data to the device?\r\n        ",
-                                                                          itemId, memberId, 0, "Yes;No", ref selectedMenu_ConfirmOutOfServiceMode);
+                                                                          itemId, memberId, 0, "Yes;No", ref selection);
 
             if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-            switch (selectedMenu_ConfirmOutOfServiceMode)
+            switch (selection)
             {
               case 1:
                 {
@@ -358,47 +358,47 @@ namespace DeviceDriver.DDMethods
                   xScratchINT = send_all_values(DD);
                   if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                  xScratchINT = display_message(DD, "All data has been sent to the device.", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                  xScratchINT = display_message(DD, "All data has been sent to the device.", displayIds, displayMembers, 0);
 
                 }
                 break;
               case 2:
-                nSkipExeption = 1;
+                abort = 1;
                 break;
             } //sendData      
 
-            if (nSkipExeption == 0)
+            if (abort == 0)
             {
               // Returning to Auto Mode is offered only when this wizard itself switched the block
               // to Out Of Service.
-              if (helpMode != 0)
+              if (restoreAuto != 0)
               {
-                xScratchINT = select_from_menu(DD, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0, "Yes;No", ref selectedMenu_ConfirmOutOfServiceMode);
+                xScratchINT = select_from_menu(DD, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref selection);
                 if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                switch (selectedMenu_ConfirmOutOfServiceMode)
+                switch (selection)
                 {
                   case 1:
                     {
 
-                      xScratchINT = display_message(DD, "\r\n        Reading actual mode....\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                      xScratchINT = display_message(DD, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                       if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                       itemId[0] = __ddc__item_id(183);
                       memberId[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                      xScratchINT = get_unsigned_value(DD, itemId[0], memberId[0], ref xScratch_showOosNeeded);
-                      xScratch_showOosNeeded &= 255;
+                      xScratchINT = get_unsigned_value(DD, itemId[0], memberId[0], ref blockMode);
+                      blockMode &= 255;
                       if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                       // If the block already reports Auto, no write is made and the user only gets
                       // a confirmation.
-                      if (reqTargetMode != xScratch_showOosNeeded)
+                      if (reqTargetMode != blockMode)
                       {
                         itemId[0] = __ddc__item_id(183);
                         memberId[0] = __ddc__member_id(eUsedMemberIds.TARGET);
                         xScratchINT = put_unsigned_value(DD, itemId[0], memberId[0], reqTargetMode);
                         if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        xScratchINT = display_message(DD, "\r\n        Sending Auto Mode to device...\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                        xScratchINT = display_message(DD, "\r\n        Sending Auto Mode to device...\r\n        ", displayIds, displayMembers, 0);
                         if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         xScratchINT = send_value(DD, itemId[0], memberId[0]);
@@ -418,7 +418,7 @@ namespace DeviceDriver.DDMethods
                           xScratchINT = get_unsigned_value(DD, itemId[0], memberId[0], ref actualMode);
                           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                           actualMode = (actualMode & 0xFF);
-                          xScratchINT = delayfor(DD, 1, "Checking device...\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                          xScratchINT = delayfor(DD, 1, "Checking device...\r\n        ", displayIds, displayMembers, 0);
                           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         while ((actualMode != reqTargetMode) && (iRetry < 15));
@@ -426,19 +426,19 @@ namespace DeviceDriver.DDMethods
                         // Auto after fifteen one-second checks.
                         if (iRetry == 15)
                         {
-                          xScratchINT = get_acknowledgement(DD, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                          xScratchINT = get_acknowledgement(DD, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                          nSkipExeption = 1;
+                          abort = 1;
                         }
                         else
                         {
-                          xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                          xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                       } //if mode needed to change
                       else
                       {
-                        xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                        xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                       }
                     }
                     break;
@@ -448,12 +448,12 @@ namespace DeviceDriver.DDMethods
                 }
               }
 
-              if (nSkipExeption == 0)
+              if (abort == 0)
               {
                 xScratchINT = get_acknowledgement(DD, "------------------------------------------------------------" +
                                                   "\r\n         Method successfully completed!" +
                                                   "\r\n        ------------------------------------------------------------\r\n        "
-                                                  , ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                                                  , displayIds, displayMembers, 0);
                 if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               }
               else
@@ -461,13 +461,13 @@ namespace DeviceDriver.DDMethods
 
                 // This branch resets the skip flag, so the discard path below is skipped after this
                 // message.
-                nSkipExeption = 0;
+                abort = 0;
 
                 xScratchINT = get_acknowledgement(DD, "------------------------------------------------------------" +
                                                    "\r\n         Method completed with errors!" +
                                                    "\r\n         Device did not chance to Auto Mode" +
                                                    "\r\n        ------------------------------------------------------------\r\n        "
-                                                   , ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                                                   , displayIds, displayMembers, 0);
                 if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
               }
@@ -479,7 +479,7 @@ namespace DeviceDriver.DDMethods
 
         // Every cancellation or failed mode change ends here. Pending local edits are discarded
         // before the abort notice is shown.
-        if (nSkipExeption != 0)
+        if (abort != 0)
         {
           discard_on_exit(DD);
           // This checks the status left over from the previous call, because the result of
@@ -489,37 +489,37 @@ namespace DeviceDriver.DDMethods
           xScratchINT = get_acknowledgement(DD, "------------------------------------------------------------" +
                                               "\r\n         Method aborted! No data within the device was modified." +
                                               "\r\n        ------------------------------------------------------------\r\n        "
-                                              , ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                                              , displayIds, displayMembers, 0);
           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
           // Even after an abort, a block that this wizard took out of Auto can still be returned
           // to Auto Mode.
-          if (helpMode != 0)
+          if (restoreAuto != 0)
           {
-            xScratchINT = select_from_menu(DD, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0, "Yes;No", ref selectedMenu_ConfirmOutOfServiceMode);
+            xScratchINT = select_from_menu(DD, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref selection);
             if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-            switch (selectedMenu_ConfirmOutOfServiceMode)
+            switch (selection)
             {
               case 1:
                 {
 
-                  xScratchINT = display_message(DD, "\r\n        Reading actual mode....\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                  xScratchINT = display_message(DD, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                   if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                   itemId[0] = __ddc__item_id(183);
                   memberId[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                  xScratchINT = get_unsigned_value(DD, itemId[0], memberId[0], ref xScratch_showOosNeeded);
-                  xScratch_showOosNeeded &= 255;
+                  xScratchINT = get_unsigned_value(DD, itemId[0], memberId[0], ref blockMode);
+                  blockMode &= 255;
                   if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                  if (reqTargetMode != xScratch_showOosNeeded)
+                  if (reqTargetMode != blockMode)
                   {
                     itemId[0] = __ddc__item_id(183);
                     memberId[0] = __ddc__member_id(eUsedMemberIds.TARGET);
                     xScratchINT = put_unsigned_value(DD, itemId[0], memberId[0], reqTargetMode);
                     if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    xScratchINT = display_message(DD, "\r\n        Sending Auto Mode to device...\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                    xScratchINT = display_message(DD, "\r\n        Sending Auto Mode to device...\r\n        ", displayIds, displayMembers, 0);
                     if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     xScratchINT = send_value(DD, itemId[0], memberId[0]);
@@ -539,25 +539,25 @@ namespace DeviceDriver.DDMethods
                       xScratchINT = get_unsigned_value(DD, itemId[0], memberId[0], ref actualMode);
                       if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                       actualMode = (actualMode & 0xFF);
-                      xScratchINT = delayfor(DD, 1, "Checking device...\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                      xScratchINT = delayfor(DD, 1, "Checking device...\r\n        ", displayIds, displayMembers, 0);
                       if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     while ((actualMode != reqTargetMode) && (iRetry < 15));
                     if (iRetry == 15)
                     {
-                      xScratchINT = get_acknowledgement(DD, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                      xScratchINT = get_acknowledgement(DD, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                       if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                      nSkipExeption = 1;
+                      abort = 1;
                     }
                     else
                     {
-                      xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                      xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                       if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                   } //if mode needed to change
                   else
                   {
-                    xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", ref_localWindowCollapsed, Blk0101_old_mode, 0);
+                    xScratchINT = get_acknowledgement(DD, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                   }
                 }
                 break;

@@ -232,7 +232,7 @@ global::Types.eOnOfflineIdx OnOffl)
 	{
 
 int L_iReturnCode = 0;
-uint L_rVariable = 0U;
+uint L_unitsIndex = 0U;
 byte L_rConfig_Changed = 0;
 
 // The return codes in this method are stored but never tested, so a failed read or write does not
@@ -242,11 +242,11 @@ L_iReturnCode = get_unsigned_value(mme, __ddc__item_id(1403), 0U, ref L_rConfig_
 /* IF */ if (L_rConfig_Changed == 1)
 {
 
-L_iReturnCode = get_unsigned_value(mme, __ddc__item_id(573), 0U, ref L_rVariable);
+L_iReturnCode = get_unsigned_value(mme, __ddc__item_id(573), 0U, ref L_unitsIndex);
 
 // The stored unit value is copied into the UNITS_INDEX member of the related item and sent, and
 // save_on_exit is called only on this path.
-L_iReturnCode = put_unsigned_value(mme, __ddc__item_id(189), __ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX), L_rVariable);
+L_iReturnCode = put_unsigned_value(mme, __ddc__item_id(189), __ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX), L_unitsIndex);
 
 L_iReturnCode = send_value(mme, __ddc__item_id(189), __ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX));
 

@@ -17,7 +17,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         /// value type, the measurement type, the sensor, the unit, the connection and the
         /// coefficients, followed by the offset and the mains frequency. Values are staged and sent
         /// together only if the user confirms the download. Afterwards it offers to put the block
-        /// back in Auto (mode value 8). The flag single_device_mode_single_value works as the
+        /// back in Auto (mode value 8). The flag abort works as the
         /// single "stop asking" switch. Any abort choice or failed mode change sets it to 1, and
         /// every later step checks it before running.
         /// </summary>
@@ -28,9 +28,9 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
 
             /* Items defintion (type and number) - beginning */
             UINT_8 modeActive = 0;
-            // abort_method counts polling rounds while waiting for a mode change. inv_return holds
+            // retries counts polling rounds while waiting for a mode change. actualMode holds
             // the mode value read back from the device in each round.
-            System.UInt32 inv_return = 0, abort_method;
+            System.UInt32 actualMode = 0, retries;
 
             UINT_8 choice = 0;
             // One-element id arrays are passed to every dialog builtin as its item list. They are
@@ -43,7 +43,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
             System.UInt32 name_item, name_member;
 
             UINT_8 c_meas_type, c_sensor_type;
-            UINT_16 s_value_id, t_sensor_value, t_sensor_unit;
+            UINT_16 unitCode, t_sensor_value, t_sensor_unit;
             UINT_8 t_connection_type;
             UINT_32 u32_sensor_unit;
             UINT_16 u16_rtd_type;
@@ -59,22 +59,22 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
             try
             {
                 /* variables - beginning */
-                float unit_sensor_low_lim, unit_sensor_hi_lim, offset_low, two_wire_comp;
+                float unit_sensor_low_lim, unit_sensor_hi_lim, sensorOffset, two_wire_comp;
                 float flCalVanDusen_R0 = 0.0f, flCalVanDusen_A = 0.0f, flCalVanDusen_B = 0.0f;
                 float flCalVanDusen_C = 0.0f, flPolyCopper_R0 = 0.0f, flPolyCopper_A = 0.0f, flPolyCopper_B = 0.0f, flPolyCopper_C = 0.0f;
                 float flPolyNickel_R0 = 0.0f, flPolyNickel_A = 0.0f, flPolyNickel_B = 0.0f, flPolyNickel_C = 0.0f, flAlpha = 0.0f, flDelta = 0.0f, flBeta = 0.0f;
                 float MeasRangeMin = 0.0f, MeasRangeMax = 0.0f;
                 // A value of 0 means "continue". Any other value skips every remaining question
                 // and every write, and sends control to the discard path at the end.
-                int single_device_mode_single_value = 0;
+                int abort = 0;
 
-                UINT_8 bUserMode = 0;
+                UINT_8 sensorNumber = 0;
                 int iResult;
                 // This becomes 1 only when the user agreed to take the block to Out Of Service.
                 // The Auto-mode restore question is offered only in that case, whether the wizard
                 // succeeds or aborts.
-                UINT_16 autoTarget_backup;
-                INT_8 return_value;
+                UINT_16 restoreAuto;
+                INT_8 downloadConfirmed;
 
                 for (int i = 0; i < 1; i++)
                 {
@@ -82,34 +82,34 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                     member_id[i] = 0;
                 }
 
-                autoTarget_backup = 0;
+                restoreAuto = 0;
                 c_meas_type = 0;
                 c_sensor_type = 0;
                 // These defaults are what gets written if a branch never asks for a value. 1001 is
                 // the unit code the Celsius choice produces. u16_rtd_type starts at the Pt100 IEC
                 // code. The connection type starts at 3, the 3-wire code.
-                s_value_id = 1001;
+                unitCode = 1001;
                 t_sensor_value = 0;
                 u16_rtd_type = 128;
                 t_connection_type = 3;
-                offset_low = 0.0f;
+                sensorOffset = 0.0f;
                 two_wire_comp = 0.0f;
                 // Nothing is written to the device unless this becomes nonzero, which happens only
                 // when the user answers Yes to the download question.
-                return_value = 0;
+                downloadConfirmed = 0;
 
                 item = __ddc__item_id(618);
                 member = 0;
-                // bUserMode picks between two families of menus. When it is 1, the sensor-1 texts
+                // sensorNumber picks between two families of menus. When it is 1, the sensor-1 texts
                 // and the 4-wire option are offered. Any other value gets the sensor-2 texts
                 // without 4-wire. The value is also shown in the welcome text.
-                iResult = (get_unsigned_value(ctx,item, member, ref bUserMode));
+                iResult = (get_unsigned_value(ctx,item, member, ref sensorNumber));
                 if (iResult != BUILTIN_OK)
                     method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
 
-                iResult = (get_acknowledgement(ctx, "Welcome to the Landezo + Dradalio iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration process of the Sensor Transducer Block " + __ddc__ToString(bUserMode, "") + ".\r\n        ", id, member_id, 0));
+                iResult = (get_acknowledgement(ctx, "Welcome to the Landezo + Dradalio iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration process of the Sensor Transducer Block " + __ddc__ToString(sensorNumber, "") + ".\r\n        ", id, member_id, 0));
                 if (iResult != BUILTIN_OK)
                     method_abort(ctx, @"
         Buildin Error. Try to check write lock.
@@ -126,7 +126,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         ");
 
                 // Only the low byte of the mode is compared. On a UINT_8 this mask changes
-                // nothing, but it matches the masking applied to inv_return in the polling loops.
+                // nothing, but it matches the masking applied to actualMode in the polling loops.
                 modeActive = (UINT_8)(modeActive & 0xFF);
                 if (iResult != BUILTIN_OK)
                     method_abort(ctx, @"
@@ -135,7 +135,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
 
                 // 128 is the mode value this method writes and waits for when it sets Out Of
                 // Service. If the block is already at 128, no questions are asked and
-                // autoTarget_backup stays 0.
+                // restoreAuto stays 0.
                 if (modeActive != 128)
                 {
                     iResult = (select_from_menu(ctx, @"During the wizard execution the block should be in Out Of Service Mode.
@@ -203,7 +203,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
 
-                                abort_method = 0;
+                                retries = 0;
 
                                 // The device is polled at most 15 times, with a one-unit delayfor
                                 // between reads. read_value refreshes the cache before
@@ -211,7 +211,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                 // equals 128.
                                 do
                                 {
-                                    ++abort_method;
+                                    ++retries;
 
                                     item = __ddc__item_id(183);
                                     member = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -222,13 +222,13 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
 
-                                    iResult = (get_unsigned_value(ctx,item, member, ref inv_return));
+                                    iResult = (get_unsigned_value(ctx,item, member, ref actualMode));
                                     if (iResult != BUILTIN_OK)
                                         method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
 
-                                    inv_return = (UINT_32)(inv_return & 0xFF);
+                                    actualMode = (UINT_32)(actualMode & 0xFF);
                                     iResult = (delayfor(ctx, 1, @"Checking device...
         ", id, member_id, 0));
                                     if (iResult != BUILTIN_OK)
@@ -236,11 +236,11 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
                                 }
-                                while (inv_return != 128 && abort_method < 15);
+                                while (actualMode != 128 && retries < 15);
 
                                 // When the counter reaches the limit of 15, the mode change is
                                 // treated as failed, and the wizard moves to the abort path.
-                                if (abort_method == 15)
+                                if (retries == 15)
                                 {
                                     iResult = (get_acknowledgement(ctx, @"Error:
         Block does not change to Out Of Service Mode.
@@ -250,7 +250,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
 
-                                    single_device_mode_single_value = 1;
+                                    abort = 1;
                                 }
                                 else
                                 {
@@ -272,11 +272,11 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                             // This is set on both the "switched" and "already OOS" routes, and
                             // also when the switch fails. The restore-to-Auto question is
                             // therefore offered in all of those cases.
-                            autoTarget_backup = 1;
+                            restoreAuto = 1;
                             break;
                         case 2:
 
-                            single_device_mode_single_value = 1;
+                            abort = 1;
                             break;
                     }
                 }
@@ -285,7 +285,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                 /* Type of measurement - beginning  */
                 /* s_measurement_type               */
 
-                if (single_device_mode_single_value == 0)
+                if (abort == 0)
                 {
                     // Menu positions are one-based. The meas type codes 1 to 4 are Temperature,
                     // Millivolt, Resistance and No Sensor. Choice 5, and any value outside 1 to 5,
@@ -318,7 +318,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                             break;
 
                         case 5:
-                            single_device_mode_single_value = 1;
+                            abort = 1;
                             break;
                     }
                 }
@@ -327,9 +327,9 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                 /***********************************/
                 /* s_sensor_selection - beginning  */
 
-                if (single_device_mode_single_value == 0 && c_meas_type != 4)
+                if (abort == 0 && c_meas_type != 4)
                 {
-                    if (bUserMode == 1)
+                    if (sensorNumber == 1)
                         iResult = (select_from_menu(ctx, @"
         Select Primary Value Type:
         ", id, member_id, 0, @"PV = Sensor Value 1 (SV1);PV = Sensor Value 2 (SV2);PV = Sensor Value 1 - Sensor Value 2 (SV1-SV2);PV = 0.5 x (SV1 + SV2);PV = 0.5 x (SV1 + SV2) Redundancy;PV = Sensor Value 1 (OR Sensor Value 2);PV = Sensor Value 1 (Sensor Value 2 IF (Sensor Value 1 > Threshold) );Abort wizard
@@ -348,7 +348,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                     // The two menus list the sensors in opposite order, but they map to the same
                     // codes. Choice 1 always gives 0 and choice 2 always gives 1, whatever the
                     // labels say. In both menus, choice 8 aborts.
-                    if (bUserMode == 1)
+                    if (sensorNumber == 1)
                     {
                         switch (choice)
                         {
@@ -381,7 +381,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                 break;
 
                             case 8:
-                                single_device_mode_single_value = 1;
+                                abort = 1;
                                 break;
                         }
                     }
@@ -418,7 +418,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                 break;
 
                             case 8:
-                                single_device_mode_single_value = 1;
+                                abort = 1;
                                 break;
                         }
                     }
@@ -427,7 +427,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                 // Code 222 is the threshold-switching PV type. Only that type needs the switching
                 // threshold, and it is edited directly on device item 574 rather than on a local
                 // value.
-                if (t_sensor_value == 222 && single_device_mode_single_value == 0)
+                if (t_sensor_value == 222 && abort == 0)
                 {
                     item = __ddc__item_id(574);
                     member = 0;
@@ -448,7 +448,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                 /**********************************/
                 /* Sensor set-up - beginning */
 
-                if (single_device_mode_single_value == 0)
+                if (abort == 0)
                 {
                     if (c_meas_type == 1)                                  /* TEMPERATURE */
                     {
@@ -464,32 +464,32 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                         switch (choice)
                         {
                             case 1:
-                                s_value_id = 1001;
+                                unitCode = 1001;
                                 break;
 
                             case 2:
-                                s_value_id = 1002;
+                                unitCode = 1002;
                                 break;
 
                             case 3:
-                                s_value_id = 1003;
+                                unitCode = 1003;
                                 break;
 
                             case 4:
-                                s_value_id = 1000;
+                                unitCode = 1000;
                                 break;
 
                             case 5:
-                                s_value_id = 1342;
+                                unitCode = 1342;
                                 break;
 
                             default:
-                                single_device_mode_single_value = 1;
+                                abort = 1;
                                 break;
 
                         }
 
-                        if (single_device_mode_single_value == 0)
+                        if (abort == 0)
                         {
                             iResult = (select_from_menu(ctx, @"Select type of sensor:
         ", id, member_id, 0, @"Resistance Temperature Detector (RTD);Thermocouple (TC);Abort wizard
@@ -510,7 +510,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                     break;
 
                                 default:
-                                    single_device_mode_single_value = 1;
+                                    abort = 1;
                                     break;
                             }
                         }
@@ -520,7 +520,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                         // branches are skipped.
                         if (c_sensor_type == 1)         /* RTD */
                         {
-                            if (bUserMode == 1)
+                            if (sensorNumber == 1)
                             {
                                 iResult = (select_from_menu(ctx, @"Select type of sensor connection:
         ", id, member_id, 0, @"2-wire;3-wire;4-wire;Abort wizard
@@ -545,13 +545,13 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                         break;
 
                                     default:
-                                        single_device_mode_single_value = 1;
+                                        abort = 1;
                                         break;
                                 }
                                 // A 4-wire connection on sensor 1 clashes with a resistive sensor
                                 // on sensor 2, so the user must acknowledge a warning before the
                                 // wizard continues.
-                                if (t_connection_type == 4 && single_device_mode_single_value != 1)
+                                if (t_connection_type == 4 && abort != 1)
                                 {
                                     iResult = (get_acknowledgement(ctx, @"
         
@@ -587,7 +587,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                         break;
 
                                     default:
-                                        single_device_mode_single_value = 1;
+                                        abort = 1;
                                         break;
                                 }
                                 // In the other user mode, this warning is shown unconditionally,
@@ -609,7 +609,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                             // Compensation is asked for only with a 2-wire connection. The other
                             // connection types keep two_wire_comp at 0.0, and that 0.0 is still
                             // written later.
-                            if (single_device_mode_single_value == 0 && t_connection_type == 2)
+                            if (abort == 0 && t_connection_type == 2)
                             {
                                 do
                                 {
@@ -639,7 +639,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                             }
 
 
-                            if (single_device_mode_single_value == 0)
+                            if (abort == 0)
                             {
                                 iResult = (select_from_menu(ctx, @"
         Select type of RTD:
@@ -741,7 +741,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                         break;
 
                                     default:
-                                        single_device_mode_single_value = 1;
+                                        abort = 1;
                                         break;
                                 }
                             }
@@ -915,11 +915,11 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                         break;
 
                                     case 3:
-                                        single_device_mode_single_value = 1;
+                                        abort = 1;
                                         break;
                                 }
 
-                                if (single_device_mode_single_value == 0)
+                                if (abort == 0)
                                 {
                                     // The range minimum and maximum are not checked against each
                                     // other here.
@@ -1404,7 +1404,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                     break;
 
                                 default:
-                                    single_device_mode_single_value = 1;
+                                    abort = 1;
                                     break;
 
                             }
@@ -1427,19 +1427,19 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                         switch (choice)
                         {
                             case 1:
-                                s_value_id = 1243;
+                                unitCode = 1243;
                                 break;
 
                             case 2:
-                                s_value_id = 1342;
+                                unitCode = 1342;
                                 break;
 
                             case 3:
-                                single_device_mode_single_value = 1;
+                                abort = 1;
                                 break;
                         }
                     }
-                    else if (c_meas_type == 3 && single_device_mode_single_value == 0)        /* RESISTANCE */
+                    else if (c_meas_type == 3 && abort == 0)        /* RESISTANCE */
                     {
                         iResult = (select_from_menu(ctx, @"Select unit:
         ", id, member_id, 0, @"Resistance (Ohm);Percentage (%);Abort wizard
@@ -1452,19 +1452,19 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                         switch (choice)
                         {
                             case 1:
-                                s_value_id = 1281;
+                                unitCode = 1281;
                                 break;
 
                             case 2:
-                                s_value_id = 1342;
+                                unitCode = 1342;
                                 break;
 
                             case 3:
-                                single_device_mode_single_value = 1;
+                                abort = 1;
                                 break;
                         }
 
-                        if (single_device_mode_single_value == 0)
+                        if (abort == 0)
                         {
                             // The two resistance ranges map to codes 104 and 65528. The connection
                             // menu then follows the same user-mode split and warnings as the RTD
@@ -1488,15 +1488,15 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                     break;
 
                                 case 3:
-                                    single_device_mode_single_value = 1;
+                                    abort = 1;
                                     break;
                             }
                         }
 
 
-                        if (single_device_mode_single_value == 0)
+                        if (abort == 0)
                         {
-                            if (bUserMode == 1)
+                            if (sensorNumber == 1)
                             {
                                 iResult = (select_from_menu(ctx, @"Select type of sensor connection:
         ", id, member_id, 0, @"2-wire;3-wire;4-wire;Abort wizard
@@ -1521,10 +1521,10 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                         break;
 
                                     default:
-                                        single_device_mode_single_value = 1;
+                                        abort = 1;
                                         break;
                                 }
-                                if (t_connection_type == 4 && single_device_mode_single_value != 1)
+                                if (t_connection_type == 4 && abort != 1)
                                 {
                                     iResult = (get_acknowledgement(ctx, @"
         
@@ -1560,10 +1560,10 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                                         break;
 
                                     default:
-                                        single_device_mode_single_value = 1;
+                                        abort = 1;
                                         break;
                                 }
-                                if (single_device_mode_single_value == 0)
+                                if (abort == 0)
                                 {
                                     iResult = (get_acknowledgement(ctx, @"
         
@@ -1606,7 +1606,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                             }
                         }
                     }
-                    else if (c_meas_type == 4 && single_device_mode_single_value == 0)       /* NO SENSOR */
+                    else if (c_meas_type == 4 && abort == 0)       /* NO SENSOR */
                     {
                         // No Sensor writes only sensor code 127. The unit, the connection, the PV
                         // type, the offset and the compensation are all skipped, both when asking
@@ -1620,14 +1620,14 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                 /*******************************************/
                 // Routines in order to send to the device - beginning */
 
-                if (single_device_mode_single_value == 0)
+                if (abort == 0)
                 {
                     // The unit questions are skipped for No Sensor, but the download confirmation
                     // below is still asked.
                     if (c_meas_type != 4)
                     {
                         //Get unit type index string
-                        u32_sensor_unit = s_value_id;
+                        u32_sensor_unit = unitCode;
                         name_item = __ddc__item_id(189);
                         name_member = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
                         // The unit name is looked up from the units-index enumeration of item 189.
@@ -1642,7 +1642,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                         // Fahrenheit and Rankine allow ±18, and every other unit allows ±10. These
                         // are the same offset limits in units whose degree is 1.8 times smaller:
                         // 10 × 1.8 = 18.
-                        if ((s_value_id == 1003) || (s_value_id == 1002))
+                        if ((unitCode == 1003) || (unitCode == 1002))
                         {
                             unit_sensor_low_lim = -18.0f;
                             unit_sensor_hi_lim = 18.0f;
@@ -1662,13 +1662,13 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                             item = __ddc__item_id(585);
                             member = 0;
                             iResult = (edit_local_value(ctx, "Enter sensor offset (Min: " + __ddc__ToString(unit_sensor_low_lim, "") + " Max: " + __ddc__ToString(unit_sensor_hi_lim, "") + " " + __ddc__ToString(name, "") + @"):
-        ", id, id, 0, "offset", ref offset_low));
+        ", id, id, 0, "offset", ref sensorOffset));
                             if (iResult != BUILTIN_OK)
                                 method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
 
-                            if ((offset_low < unit_sensor_low_lim) || (offset_low > unit_sensor_hi_lim))
+                            if ((sensorOffset < unit_sensor_low_lim) || (sensorOffset > unit_sensor_hi_lim))
                             {
                                 iResult = (get_acknowledgement(ctx, @"
         Error:
@@ -1682,7 +1682,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                             }
 
                         }
-                        while ((offset_low < unit_sensor_low_lim) || (offset_low > unit_sensor_hi_lim));
+                        while ((sensorOffset < unit_sensor_low_lim) || (sensorOffset > unit_sensor_hi_lim));
 
                         item = __ddc__item_id(590);
                         member = 0;
@@ -1707,24 +1707,24 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
 
-                    // Yes sets return_value, which allows the writes. No routes to the abort path.
+                    // Yes sets downloadConfirmed, which allows the writes. No routes to the abort path.
                     // Any other value does neither, so no data is written, and the wizard still
                     // goes on to the restore step and reports success.
                     switch (choice)
                     {
                         case 1:
 
-                            return_value = 1;
+                            downloadConfirmed = 1;
                             break;
 
                         case 2:
 
-                            return_value = 0;
-                            single_device_mode_single_value = 1;
+                            downloadConfirmed = 0;
+                            abort = 1;
                             break;
                     }
 
-                    if (return_value != 0)
+                    if (downloadConfirmed != 0)
                     {
                         item = __ddc__item_id(579);
                         member = 0;
@@ -1749,7 +1749,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
 
                             // The unit code is written twice, once to the block's units index and
                             // once to item 573, so that both carry the same unit.
-                            t_sensor_unit = s_value_id;
+                            t_sensor_unit = unitCode;
 
                             item = __ddc__item_id(189);
                             member = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
@@ -1761,7 +1761,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
 
                             item = __ddc__item_id(573);
                             member = 0;
-                            iResult = (put_unsigned_value(ctx,item, member, s_value_id));
+                            iResult = (put_unsigned_value(ctx,item, member, unitCode));
                             if (iResult != BUILTIN_OK)
                                 method_abort(ctx, @"
         Buildin Error. Try to check write lock.
@@ -1777,7 +1777,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
 
                             item = __ddc__item_id(585);
                             member = 0;
-                            iResult = (put_float_value(ctx,item, member, offset_low));
+                            iResult = (put_float_value(ctx,item, member, sensorOffset));
                             if (iResult != BUILTIN_OK)
                                 method_abort(ctx, @"
         Buildin Error. Try to check write lock.
@@ -1812,9 +1812,9 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                     // This is the success path. A failure to reach Auto here sets the flag again,
                     // and that produces the "completed with errors" message instead of the success
                     // message.
-                    if (single_device_mode_single_value == 0)
+                    if (abort == 0)
                     {
-                        if (autoTarget_backup != 0)
+                        if (restoreAuto != 0)
                         {
                             iResult = (select_from_menu(ctx, @"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?
         ", id, member_id, 0, @"Yes;No", ref choice));
@@ -1875,13 +1875,13 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
 
-                                        abort_method = 0;
+                                        retries = 0;
                                         // This uses the same bounded poll as for Out Of Service:
                                         // up to 15 reads, each followed by a one-unit delay, until
                                         // ACTUAL equals 8.
                                         do
                                         {
-                                            ++abort_method;
+                                            ++retries;
 
                                             item = __ddc__item_id(183);
                                             member = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -1892,13 +1892,13 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
 
-                                            iResult = (get_unsigned_value(ctx,item, member, ref inv_return));
+                                            iResult = (get_unsigned_value(ctx,item, member, ref actualMode));
                                             if (iResult != BUILTIN_OK)
                                                 method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
 
-                                            inv_return = (UINT_32)(inv_return & 0xFF);
+                                            actualMode = (UINT_32)(actualMode & 0xFF);
                                             iResult = (delayfor(ctx, 1, @"Checking device...
         ", id, member_id, 0));
                                             if (iResult != BUILTIN_OK)
@@ -1906,9 +1906,9 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
                                         }
-                                        while (inv_return != 8 && abort_method < 15);
+                                        while (actualMode != 8 && retries < 15);
 
-                                        if (abort_method == 15)
+                                        if (retries == 15)
                                         {
                                             iResult = (get_acknowledgement(ctx, @"Error:
         Block does not change to Auto Mode.
@@ -1918,7 +1918,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
 
-                                            single_device_mode_single_value = 1;
+                                            abort = 1;
                                         }
                                         else
                                         {
@@ -1944,7 +1944,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                             }
                         }
 
-                        if (single_device_mode_single_value == 0)
+                        if (abort == 0)
                         {
                             iResult = (get_acknowledgement(ctx, @"------------------------------------------------------------
          Method successfully completed!
@@ -1960,7 +1960,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
                             // The flag is cleared before the error message. Otherwise the abort
                             // block below would also run, discarding values that were already sent
                             // and asking to restore Auto a second time.
-                            single_device_mode_single_value = 0;
+                            abort = 0;
 
                             iResult = (get_acknowledgement(ctx, @"------------------------------------------------------------
          Method completed with errors!
@@ -1977,7 +1977,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
 
                 //Other jumps - beginning
 
-                if (single_device_mode_single_value != 0)
+                if (abort != 0)
                 {
                     // Staged but unsent edits are dropped, including the values edited directly on
                     // the device. This is why the message can say no device data was modified. A
@@ -2001,7 +2001,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
 
                     // Even after an abort, a block that this wizard took out of Auto is offered a
                     // return to Auto. The sequence is the same as on the success path.
-                    if (autoTarget_backup != 0)
+                    if (restoreAuto != 0)
                     {
                         iResult = (select_from_menu(ctx, @"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?
         ", id, member_id, 0, @"Yes;No", ref choice));
@@ -2060,10 +2060,10 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
 
-                                    abort_method = 0;
+                                    retries = 0;
                                     do
                                     {
-                                        ++abort_method;
+                                        ++retries;
 
                                         item = __ddc__item_id(183);
                                         member = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -2074,13 +2074,13 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
 
-                                        iResult = (get_unsigned_value(ctx,item, member, ref inv_return));
+                                        iResult = (get_unsigned_value(ctx,item, member, ref actualMode));
                                         if (iResult != BUILTIN_OK)
                                             method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
 
-                                        inv_return = (UINT_32)(inv_return & 0xFF);
+                                        actualMode = (UINT_32)(actualMode & 0xFF);
                                         iResult = (delayfor(ctx, 1, @"Checking device...
         ", id, member_id, 0));
                                         if (iResult != BUILTIN_OK)
@@ -2088,9 +2088,9 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
                                     }
-                                    while (inv_return != 8 && abort_method < 15);
+                                    while (actualMode != 8 && retries < 15);
 
-                                    if (abort_method == 15)
+                                    if (retries == 15)
                                     {
                                         iResult = (get_acknowledgement(ctx, @"Error:
         Block does not change to Auto Mode.
@@ -2100,7 +2100,7 @@ namespace DeviceDriver.DDMethods {//DDS-Device Description System
         Buildin Error. Try to check write lock.
         ");
 
-                                        single_device_mode_single_value = 1;
+                                        abort = 1;
                                     }
                                     else
                                     {

@@ -37,12 +37,12 @@ namespace DeviceDriver.DDMethods
 				// out of service.
 				byte      dd_oos_was_set         = 0;
 				uint      dd_sel_answer          = 0;
-				uint[]    dd_start_block         = new uint[1];
-				uint[]    dd_resp_codes          = new uint[1];
+				uint[]    displayIds         = new uint[1];
+				uint[]    displayMembers          = new uint[1];
 				uint[]    dd_temp_item_id        = new uint[1];
 				uint[]    dd_temp_member_id      = new uint[1];
 				uint      dd_var_uint            = 0;
-				uint      dd_var_string          = 0;
+				uint      actualMode          = 0;
 				uint[]    dd_resp_code           = new uint[2];
 				uint[]    dd_resp_string         = new uint[2];
 				uint      dd_temp_has_manu       = 0;
@@ -50,8 +50,8 @@ namespace DeviceDriver.DDMethods
 				uint      dd_temp_direct_port_b  = 0;
 
 				// initialize local variables
-				dd_start_block[0]                                                   = 0;
-				dd_resp_codes[0]                                                    = 0;
+				displayIds[0]                                                   = 0;
+				displayMembers[0]                                                    = 0;
 				dd_oos_was_set                                                      = 0;
 				dd_abort_flag                                                       = 0;
 
@@ -84,8 +84,8 @@ namespace DeviceDriver.DDMethods
 					select_from_menu(
 						dd_method_context,
 						"During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ",
-						dd_start_block,
-						dd_resp_codes,
+						displayIds,
+						displayMembers,
 						0,
 						"Yes;No",
 						ref dd_block_mode
@@ -106,8 +106,8 @@ namespace DeviceDriver.DDMethods
 							display_message(
 								dd_method_context,
 								"\r\n        Reading actual mode....\r\n        ",
-								dd_start_block,
-								dd_resp_codes,
+								displayIds,
+								displayMembers,
 								0
 							);
 							if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -151,8 +151,8 @@ namespace DeviceDriver.DDMethods
 					display_message(
 						dd_method_context,
 						"Sending OOS Mode to device...\r\n        ",
-						dd_start_block,
-						dd_resp_codes,
+						displayIds,
+						displayMembers,
 						0
 					);
 								if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -194,12 +194,12 @@ namespace DeviceDriver.DDMethods
 						dd_method_context, 
 						dd_temp_item_id[0],
 						dd_temp_member_id[0],
-						ref dd_var_string
+						ref actualMode
 					);
 									if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									// Only the low byte is compared. Any higher bits in the
 									// returned mode are ignored.
-									dd_var_string                                                       = (uint)(dd_var_string & 0x000000FF);
+									actualMode                                                       = (uint)(actualMode & 0x000000FF);
 				//--------------------------------------
 				// display messagebox
 					dd_func_return =
@@ -207,12 +207,12 @@ namespace DeviceDriver.DDMethods
 						dd_method_context,
 						1,
 						"Checking device...\r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 									if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								} // End of do loop
-								while ((dd_var_string != 0x00000080) && (dd_number_of_runs < 0xF));
+								while ((actualMode != 0x00000080) && (dd_number_of_runs < 0xF));
 				// block does not change to oos 
 								if (dd_number_of_runs == 0xF)
 								{
@@ -222,8 +222,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 									if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									// The flag makes every later step skip the trim and take the
@@ -238,8 +238,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 									if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								}
@@ -253,8 +253,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 							}
 
@@ -284,8 +284,8 @@ namespace DeviceDriver.DDMethods
 					select_from_menu(
 						dd_method_context,
 						"This Method will restore the factory trim settings.\r\n        ",
-						dd_start_block,
-						dd_resp_codes,
+						displayIds,
+						displayMembers,
 						0,
 						"Yes;No",
 						ref dd_block_mode
@@ -337,8 +337,8 @@ namespace DeviceDriver.DDMethods
 						dd_method_context,
 						10,
 						"\r\n        Restoring factory trim. Wait...\r\n        \r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 					if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				// Independent from restoring the factory trim, we try to restore the blocks auto mode as well
@@ -350,8 +350,8 @@ namespace DeviceDriver.DDMethods
 					select_from_menu(
 						dd_method_context,
 						"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",
-						dd_start_block,
-						dd_resp_codes,
+						displayIds,
+						displayMembers,
 						0,
 						"Yes;No",
 						ref dd_block_mode
@@ -367,8 +367,8 @@ namespace DeviceDriver.DDMethods
 					display_message(
 						dd_method_context,
 						"\r\n        Reading actual mode....\r\n        ",
-						dd_start_block,
-						dd_resp_codes,
+						displayIds,
+						displayMembers,
 						0
 					);
 								if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -411,8 +411,8 @@ namespace DeviceDriver.DDMethods
 					display_message(
 						dd_method_context,
 						"\r\n        Sending Auto Mode to device...\r\n        ",
-						dd_start_block,
-						dd_resp_codes,
+						displayIds,
+						displayMembers,
 						0
 					);
 									if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -450,10 +450,10 @@ namespace DeviceDriver.DDMethods
 							dd_method_context, 
 							dd_temp_item_id[0],
 							dd_temp_member_id[0],
-							ref dd_var_string
+							ref actualMode
 						);
 										if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-										dd_var_string                                                       = (uint)(dd_var_string & 0x000000FF);
+										actualMode                                                       = (uint)(actualMode & 0x000000FF);
 					//--------------------------------------
 					// display messagebox
 						dd_func_return =
@@ -461,12 +461,12 @@ namespace DeviceDriver.DDMethods
 							dd_method_context,
 							1,
 							"Checking device...\r\n        ",
-							dd_start_block,
-							dd_resp_codes, 0
+							displayIds,
+							displayMembers, 0
 						);
 										if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									} // End of do loop
-									while ((dd_var_string != 0x00000008) && (dd_number_of_runs < 0xF));
+									while ((actualMode != 0x00000008) && (dd_number_of_runs < 0xF));
 					// block does not change to Auto
 									if (dd_number_of_runs == 0xF)
 									{
@@ -476,8 +476,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 										if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										// At this point the flag only selects the "completed with
@@ -492,8 +492,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"Completed:\r\n        Block is set to Auto Mode.\r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 										if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									}
@@ -507,8 +507,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"Completed:\r\n        Block was already in Auto Mode.\r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 								}
 								break;
@@ -528,8 +528,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 						if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
@@ -544,8 +544,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 					if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				}
@@ -562,8 +562,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 					if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					// Even after an abort, a block that this run handled for out-of-service is
@@ -576,8 +576,8 @@ namespace DeviceDriver.DDMethods
 					select_from_menu(
 						dd_method_context,
 						"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",
-						dd_start_block,
-						dd_resp_codes,
+						displayIds,
+						displayMembers,
 						0,
 						"Yes;No",
 						ref dd_block_mode
@@ -595,8 +595,8 @@ namespace DeviceDriver.DDMethods
 					display_message(
 						dd_method_context,
 						"\r\n        Reading actual mode....\r\n        ",
-						dd_start_block,
-						dd_resp_codes,
+						displayIds,
+						displayMembers,
 						0
 					);
 								if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -636,8 +636,8 @@ namespace DeviceDriver.DDMethods
 					display_message(
 						dd_method_context,
 						"\r\n        Sending Auto Mode to device...\r\n        ",
-						dd_start_block,
-						dd_resp_codes,
+						displayIds,
+						displayMembers,
 						0
 					);
 									if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -673,10 +673,10 @@ namespace DeviceDriver.DDMethods
 							dd_method_context, 
 							dd_temp_item_id[0],
 							dd_temp_member_id[0],
-							ref dd_var_string
+							ref actualMode
 						);
 										if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-										dd_var_string                                                       = (uint)(dd_var_string & 0x000000FF);
+										actualMode                                                       = (uint)(actualMode & 0x000000FF);
 					//--------------------------------------
 					// display messagebox
 						dd_func_return =
@@ -684,12 +684,12 @@ namespace DeviceDriver.DDMethods
 							dd_method_context,
 							1,
 							"Checking device...\r\n        ",
-							dd_start_block,
-							dd_resp_codes, 0
+							displayIds,
+							displayMembers, 0
 						);
 										if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									} // End of do loop
-									while ((dd_var_string != 0x00000008) && (dd_number_of_runs < 0xF));
+									while ((actualMode != 0x00000008) && (dd_number_of_runs < 0xF));
 					// block does not change to Auto
 									if (dd_number_of_runs == 0xF)
 									{
@@ -699,8 +699,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 										if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										// The flag is set here but not read afterwards in this
@@ -715,8 +715,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"Completed:\r\n        Block is set to Auto Mode.\r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 										if(dd_func_return != 0) method_abort(dd_method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									}
@@ -730,8 +730,8 @@ namespace DeviceDriver.DDMethods
 					get_acknowledgement(
 						dd_method_context,
 						"Completed:\r\n        Block was already in Auto Mode.\r\n        ",
-						dd_start_block,
-						dd_resp_codes, 0
+						displayIds,
+						displayMembers, 0
 					);
 								}
 								break;

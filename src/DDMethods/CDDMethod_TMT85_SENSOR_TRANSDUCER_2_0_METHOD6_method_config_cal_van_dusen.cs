@@ -7,7 +7,7 @@ namespace DeviceDriver.DDMethods
 		/// <summary>
 		/// Wizard that sets a transducer block to a Callendar-Van Dusen RTD: it brings the block
 		/// out of service, sets sensor type and unit, collects R0/A/B/C and the range, writes them,
-		/// and offers a return to Auto. BlockModeNotOOS is the single abort flag: once set to 1,
+		/// and offers a return to Auto. abort is the single abort flag: once set to 1,
 		/// every later stage is skipped and the tail discards pending edits.
 		/// </summary>
 		internal static void DDMethod_attrIdx_TMT85_sensor_transducer_2_0_METHOD6_method_config_cal_van_dusen_cil_method_definition_attr(DeviceDriver.AttributeComputation.CAttributeComputation me,DeviceDriver.Types.eAttributeIdx attr,global::Types.eOnOfflineIdx OnOffl)
@@ -18,15 +18,15 @@ namespace DeviceDriver.DDMethods
 			{
 				Byte parmACTUAL = 0;
 				int retVal = 0;
-				Byte BlockModeNotOOS = 0;
-				Int16 ParmCount = 0;
-				Byte BlockAktMode = 0;
-				UInt32[] obj_id_Logon_Panel_NUM = new UInt32[1];
-				UInt32[] obj_id_Logon_Panel = new UInt32[1];
+				Byte abort = 0;
+				Int16 retries = 0;
+				Byte restoreAuto = 0;
+				UInt32[] displayIds = new UInt32[1];
+				UInt32[] displayMembers = new UInt32[1];
 				UInt32[] item_id = new UInt32[1];
 				UInt32[] member_id = new UInt32[1];
 				UInt32 ParmACTUAL = 0;
-				UInt32 Parm = 0;
+				UInt32 selection = 0;
 				ushort ParmSensorType = 0;
 				ushort ParmUnit = 0;
 				float ParmCoefficientR0 = 0;
@@ -38,16 +38,16 @@ namespace DeviceDriver.DDMethods
 				float ParmCoefficientBeta = 0;
 				float ParmMeasRangeMax = 0;
 				float ParmMeasRangeMin = 0;
-				sbyte Par20 = 0;
-				obj_id_Logon_Panel_NUM[0] = 0;
-				obj_id_Logon_Panel[0] = 0;
-				BlockAktMode = 0;
-				BlockModeNotOOS = 0;
+				sbyte coefficientType = 0;
+				displayIds[0] = 0;
+				displayMembers[0] = 0;
+				restoreAuto = 0;
+				abort = 0;
 				ParmCoefficientB = 0;
 				ParmCoefficientR0 = 0;
-				Par20 = 3;
+				coefficientType = 3;
 				retVal = get_acknowledgement(C,@"Welcome to the Contoso iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the Callendar Van Dusen sensor type.
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -73,19 +73,19 @@ namespace DeviceDriver.DDMethods
 @"During the wizard execution the block should be in Out Of Service Mode.
          Would you like to set the block to Out Of Service Mode (OOS)?
          Otherwise the wizard execution will be canceled.
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0
+        ",displayIds,displayMembers,0
 		,@"Yes;No",ref parmACTUAL);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-		Parm = parmACTUAL;
-		switch(Parm)
+		selection = parmACTUAL;
+		switch(selection)
 			{
 			case 1:
 				retVal = display_message(C,
 @"
         Reading actual mode....
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -110,7 +110,7 @@ namespace DeviceDriver.DDMethods
         ");
 		retVal = display_message(C,
 @"Sending OOS Mode to device...
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -118,13 +118,13 @@ namespace DeviceDriver.DDMethods
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-		ParmCount = 0;
+		retries = 0;
 		// The block is polled about once a second for up to 15 reads. read_value refreshes the
 		// cached ACTUAL before get_unsigned_value picks it up. If the mode has not changed after
 		// 15 tries, the loop gives up.
 		do
 			{
-		ParmCount = (short) (ParmCount + 1);
+		retries = (short) (retries + 1);
 		item_id[0]=__ddc__item_id(183);
 		member_id[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
 		retVal = read_value(C,item_id[0],member_id[0]);
@@ -136,31 +136,31 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
 		ParmACTUAL &= 255;
-		retVal = delayfor(C,1,"Checking device...\r\n        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+		retVal = delayfor(C,1,"Checking device...\r\n        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-			}while(!(ParmACTUAL == 128 || ParmCount >= 15));
-		// This runs after the loop ends. ParmCount reaching 15 means the poll timed out, unless
+			}while(!(ParmACTUAL == 128 || retries >= 15));
+		// This runs after the loop ends. retries reaching 15 means the poll timed out, unless
 		// OOS arrived on exactly the fifteenth read; in that case it is still reported as a
 		// failure.
-		if(ParmCount == 15)
+		if(retries == 15)
 			{
 			retVal = get_acknowledgement(C,
 @"Error:
         Block does not change to Out Of Service Mode.
-        Routine will abort....",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        Routine will abort....",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-			BlockModeNotOOS = 1;
+			abort = 1;
 			}		//end if;
 		else
 			{
 			retVal = get_acknowledgement(C,
 @"Completed:
         Block is set to Out Of Service Mode.
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -171,15 +171,15 @@ namespace DeviceDriver.DDMethods
 		retVal = get_acknowledgement(C,
 @"Completed:
         Block was already in Out Of Service Mode.
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 		}		//end else;
 	// Recorded even when the block was already OOS, so Auto is offered at the end whenever the
 	// user accepted the OOS step. It does not depend on the block's mode before the wizard
 	// started.
-	BlockAktMode = 1;
+	restoreAuto = 1;
 	break;
 	case 2:
-	BlockModeNotOOS = 1;
+	abort = 1;
 	break;
 	// A menu answer other than 1 or 2 leaves both flags at 0, so the wizard continues without
 	// having changed the mode.
@@ -189,7 +189,7 @@ namespace DeviceDriver.DDMethods
 	}		//end switch;
 		}	//end if;
 
-		if(BlockModeNotOOS == 0)
+		if(abort == 0)
 		{
 		item_id[0]=__ddc__item_id(579);
 		member_id[0]= 0;
@@ -205,14 +205,14 @@ namespace DeviceDriver.DDMethods
 				retVal = select_from_menu(C,
 @"The selected sensor type is not ""RTD- Callendar-Van Dusen"". Do you want to set the sensor type to ""RTD- Callendar-Van Dusen"".
         Otherwise the wizard will abort.
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0
+        ",displayIds,displayMembers,0
 			,@"Yes;Abort wizard
         ",ref parmACTUAL);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-			Parm = parmACTUAL;
-			switch(Parm)
+			selection = parmACTUAL;
+			switch(selection)
 				{
 				case 1:
 				// 65531 is the unsigned form of -5. The put result is not checked here; the value
@@ -223,7 +223,7 @@ namespace DeviceDriver.DDMethods
 		retVal = put_unsigned_value(C,item_id[0],member_id[0],ParmSensorType);
 		break;
 				case 2:
-				BlockModeNotOOS = 1;
+				abort = 1;
 			break;
 				default:
 				//empty case
@@ -233,7 +233,7 @@ namespace DeviceDriver.DDMethods
 		}		//end if;
 
 
-		if(BlockModeNotOOS == 0)
+		if(abort == 0)
 		{
 				retVal = select_from_menu(C,
 @"Select unit: (Primary Value Unit & Sensor Value Unit) 
@@ -243,8 +243,8 @@ namespace DeviceDriver.DDMethods
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-		Parm = parmACTUAL;
-		switch(Parm)
+		selection = parmACTUAL;
+		switch(selection)
 			{
 			case 1:
 			ParmUnit = (ushort) 1001;
@@ -259,10 +259,10 @@ namespace DeviceDriver.DDMethods
 			ParmUnit = (ushort) 1000;
 			break;
 			default:
-			BlockModeNotOOS = 1;
+			abort = 1;
 			break;
 			}		//end switch;
-		if(BlockModeNotOOS == 0)
+		if(abort == 0)
 		{
 		item_id[0]=__ddc__item_id(189);
 		member_id[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX);
@@ -287,10 +287,10 @@ namespace DeviceDriver.DDMethods
 		}		//end if;
 
 
-		// Par20 starts at 3. A menu answer outside 1..3 therefore matches neither coefficient
+		// coefficientType starts at 3. A menu answer outside 1..3 therefore matches neither coefficient
 		// branch, but the wizard still goes on to the range prompts and writes whatever
 		// coefficients it holds.
-		if(BlockModeNotOOS == 0)
+		if(abort == 0)
 		{
 				retVal = select_from_menu(C,
 @"Select Coefficient Type:
@@ -300,22 +300,22 @@ namespace DeviceDriver.DDMethods
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-		Parm = parmACTUAL;
-		switch(Parm)
+		selection = parmACTUAL;
+		switch(selection)
 			{
 			case 1:
-			Par20 = 1;
+			coefficientType = 1;
 			break;
 			case 2:
-			Par20 = 2;
+			coefficientType = 2;
 			break;
 			case 3:
-			BlockModeNotOOS = 1;
+			abort = 1;
 			break;
 			}		//end switch;
 
 
-		if(unchecked((int) ((short) Par20)) == 1)
+		if(unchecked((int) ((short) coefficientType)) == 1)
 			{
 			// R0 is re-asked until it falls within 40..1050 Ohm. Both ends are inclusive.
 			do
@@ -323,7 +323,7 @@ namespace DeviceDriver.DDMethods
 				retVal = edit_local_value(C,
 @"
         Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel_NUM,0,"cal_van_dusen_R0",ref ParmCoefficientR0);
+        ",displayIds,displayIds,0,"cal_van_dusen_R0",ref ParmCoefficientR0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -333,7 +333,7 @@ namespace DeviceDriver.DDMethods
 @"
         Error:
         Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -343,7 +343,7 @@ namespace DeviceDriver.DDMethods
 @"
         Enter Callendar Van Dusen coefficient A:
         (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel_NUM,0,"cal_van_dusen_A",ref ParmCoefficientA);
+        ",displayIds,displayIds,0,"cal_van_dusen_A",ref ParmCoefficientA);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -355,7 +355,7 @@ namespace DeviceDriver.DDMethods
 @"
         Enter Callendar Van Dusen coefficient B:
          (do not enter zero):
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel_NUM,0,"cal_van_dusen_B",ref ParmCoefficientB);
+        ",displayIds,displayIds,0,"cal_van_dusen_B",ref ParmCoefficientB);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -364,7 +364,7 @@ namespace DeviceDriver.DDMethods
 				retVal = get_acknowledgement(C,@"
         Error:
         Input invalid! Try again!
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -373,21 +373,21 @@ namespace DeviceDriver.DDMethods
 			retVal = edit_local_value(C,
 @"
         Enter Callendar Van Dusen coefficient C:
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel_NUM,0,"cal_van_dusen_C",ref ParmCoefficientC);
+        ",displayIds,displayIds,0,"cal_van_dusen_C",ref ParmCoefficientC);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
 			}		//end if
 
 
-			else if(((int) ((short) Par20)) == 2)
+			else if(((int) ((short) coefficientType)) == 2)
 			{
 			do
 				{
 				retVal = edit_local_value(C,
 @"
         Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel_NUM,0,"cal_van_dusen_R0",ref ParmCoefficientR0);
+        ",displayIds,displayIds,0,"cal_van_dusen_R0",ref ParmCoefficientR0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -397,7 +397,7 @@ namespace DeviceDriver.DDMethods
 @"
         Error:
         Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -406,14 +406,14 @@ namespace DeviceDriver.DDMethods
 			retVal = edit_local_value(C,
 @"Enter coefficient Alpha:
         (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel_NUM,0,"flAlpha",ref ParmCoefficientAlpha);
+        ",displayIds,displayIds,0,"flAlpha",ref ParmCoefficientAlpha);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
 			retVal = edit_local_value(C,
 @"
         Enter coefficient Delta:
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel_NUM,0,"flDelta",ref ParmCoefficientDelta);
+        ",displayIds,displayIds,0,"flDelta",ref ParmCoefficientDelta);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -422,7 +422,7 @@ namespace DeviceDriver.DDMethods
 				retVal = edit_local_value(C,
 @"
         Enter coefficient Beta: (do not enter zero)
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel_NUM,0,"flBeta",ref ParmCoefficientBeta);
+        ",displayIds,displayIds,0,"flBeta",ref ParmCoefficientBeta);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -430,7 +430,7 @@ namespace DeviceDriver.DDMethods
 				{
 				retVal = get_acknowledgement(C,@"
         You entered an invalid value (you entered zero)
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -449,19 +449,19 @@ namespace DeviceDriver.DDMethods
 
 			// Reached only if no earlier step set the abort flag. The range is taken as entered;
 			// minimum and maximum are not compared against each other.
-			if(BlockModeNotOOS == 0)
+			if(abort == 0)
 			{
 				retVal = edit_local_value(C,
 @"
         Enter measurement range minimum value:
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel_NUM,0,"meas_range_minimum",ref ParmMeasRangeMin);
+        ",displayIds,displayIds,0,"meas_range_minimum",ref ParmMeasRangeMin);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
 				retVal = edit_local_value(C,
 @"
         Enter measurement range maximum value:
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel_NUM,0,"meas_range_maximum",ref ParmMeasRangeMax);
+        ",displayIds,displayIds,0,"meas_range_maximum",ref ParmMeasRangeMax);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -486,8 +486,8 @@ namespace DeviceDriver.DDMethods
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-				Parm = parmACTUAL;
-				switch(Parm)
+				selection = parmACTUAL;
+				switch(selection)
 			{
 			// The six float parameters are written locally first, and a single send_all_values
 			// then transfers them. Choosing No at the confirmation instead sets the abort flag,
@@ -540,10 +540,10 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
 			retVal = display_message(C,
-@"All data has been sent to the device.", obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+@"All data has been sent to the device.", displayIds,displayMembers,0);
 			break;
 			case 2:
-				BlockModeNotOOS = 1;
+				abort = 1;
 			break;
 			}		//end switch;
 
@@ -551,25 +551,25 @@ namespace DeviceDriver.DDMethods
 
 				// When the flag is still 0 here, every write has been sent. The Auto prompt
 				// appears only if the block was taken through the OOS step at the start.
-				if(BlockModeNotOOS == 0)
+				if(abort == 0)
 				{
-				if(BlockAktMode != 0)
+				if(restoreAuto != 0)
 				{
 				retVal = select_from_menu(C,
 @"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0
+        ",displayIds,displayMembers,0
 		,@"Yes;No",ref parmACTUAL);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-				Parm = parmACTUAL;
-				switch(Parm)
+				selection = parmACTUAL;
+				switch(selection)
 			{
 			case 1:
 				retVal = display_message(C,
 @"
         Reading actual mode....
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -597,7 +597,7 @@ namespace DeviceDriver.DDMethods
 		retVal = display_message(C,
 @"
         Sending Auto Mode to device...
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -605,10 +605,10 @@ namespace DeviceDriver.DDMethods
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-		ParmCount = 0;
+		retries = 0;
 		do
 			{
-		ParmCount = (short) (ParmCount + 1);
+		retries = (short) (retries + 1);
 		item_id[0]=__ddc__item_id(183);
 		member_id[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
 		retVal = read_value(C,item_id[0],member_id[0]);
@@ -620,30 +620,30 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
 		ParmACTUAL &= 255;
-		retVal = delayfor(C,1,"Checking device...\r\n        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+		retVal = delayfor(C,1,"Checking device...\r\n        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-			}while(!(ParmACTUAL == 8 || ParmCount >= 15));
+			}while(!(ParmACTUAL == 8 || retries >= 15));
 		// An Auto timeout sets the abort flag after the data has already been sent, which shows
 		// the error banner below in place of the success banner.
-		if(ParmCount == 15)
+		if(retries == 15)
 			{
 			retVal = get_acknowledgement(C,
 @"Error:
         Block does not change to Auto Mode.
-        Routine will abort....",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        Routine will abort....",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-			BlockModeNotOOS = 1;
+			abort = 1;
 			}		//end if;
 		else
 			{
 			retVal = get_acknowledgement(C,
 @"Completed:
         Block is set to Auto Mode.
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -654,7 +654,7 @@ namespace DeviceDriver.DDMethods
 		retVal = get_acknowledgement(C,
 @"Completed:
         Block was already in Auto Mode.
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 		}		//end else;
 			break;
 			case 2:
@@ -663,13 +663,13 @@ namespace DeviceDriver.DDMethods
 			}		//end if;
 
 
-			if(BlockModeNotOOS == 0)
+			if(abort == 0)
 			{
 			retVal = get_acknowledgement(C,
 @"------------------------------------------------------------
          Method successfully completed!
         ------------------------------------------------------------
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -678,13 +678,13 @@ namespace DeviceDriver.DDMethods
 			{
 			// This branch is reached when the block did not return to Auto after the data was
 			// sent. Clearing the flag skips the discard-and-abort tail.
-			BlockModeNotOOS = 0;
+			abort = 0;
 				retVal = get_acknowledgement(C,
 @"------------------------------------------------------------
          Method completed with errors!
          Device did not chance to Auto Mode
         ------------------------------------------------------------
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -696,7 +696,7 @@ namespace DeviceDriver.DDMethods
 
 		// A common exit for every abort path, including refusing OOS and a wrong sensor type.
 		// discard_on_exit drops the local edits that have not been sent.
-		if(BlockModeNotOOS != 0)
+		if(abort != 0)
 		{
 		discard_on_exit(C);
 				if(retVal != 0 ) method_abort(C,@"
@@ -706,29 +706,29 @@ namespace DeviceDriver.DDMethods
 @"------------------------------------------------------------
          Method aborted! No data within the device was modified.
         ------------------------------------------------------------
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-			// BlockAktMode is set only after the OOS step, so Auto is offered here only when the
+			// restoreAuto is set only after the OOS step, so Auto is offered here only when the
 			// user agreed to OOS earlier.
-			if(BlockAktMode != 0)
+			if(restoreAuto != 0)
 			{
 				retVal = select_from_menu(C,
 @"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0
+        ",displayIds,displayMembers,0
 			,@"Yes;No",ref parmACTUAL);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-			Parm = parmACTUAL;
-			switch(Parm)
+			selection = parmACTUAL;
+			switch(selection)
 			{
 			case 1:
 			retVal = display_message(C,
 @"
         Reading actual mode....
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -754,7 +754,7 @@ namespace DeviceDriver.DDMethods
 				retVal = display_message(C,
 @"
         Sending Auto Mode to device...
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -762,10 +762,10 @@ namespace DeviceDriver.DDMethods
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-				ParmCount = 0;
+				retries = 0;
 				do
 				{
-				ParmCount = (short) (ParmCount + 1);
+				retries = (short) (retries + 1);
 				item_id[0]=__ddc__item_id(183);
 				member_id[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
 				retVal = read_value(C,item_id[0],member_id[0]);
@@ -777,28 +777,28 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
 				ParmACTUAL &= 255;
-				retVal = delayfor(C,1,"Checking device...\r\n        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+				retVal = delayfor(C,1,"Checking device...\r\n        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-			}while(!(ParmACTUAL == 8 || ParmCount >= 15));
-			if(ParmCount == 15)
+			}while(!(ParmACTUAL == 8 || retries >= 15));
+			if(retries == 15)
 			{
 				retVal = get_acknowledgement(C,
 @"Error:
         Block does not change to Auto Mode.
-        Routine will abort....",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        Routine will abort....",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
-				BlockModeNotOOS = 1;
+				abort = 1;
 			}		//end if;
 		else
 			{
 				retVal = get_acknowledgement(C,
 @"Completed:
         Block is set to Auto Mode.
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 				if(retVal != 0 ) method_abort(C,@"
         Buildin Error. Try to check write lock.
         ");
@@ -809,7 +809,7 @@ namespace DeviceDriver.DDMethods
 				retVal = get_acknowledgement(C,
 @"Completed:
         Block was already in Auto Mode.
-        ",obj_id_Logon_Panel_NUM,obj_id_Logon_Panel,0);
+        ",displayIds,displayMembers,0);
 			}		//end else;
 			break;
 			case 2:

@@ -58,9 +58,9 @@ namespace DeviceDriver.DDMethods
                 // Preset to 0, so item 714 is converted only when item 618 reads exactly 1. Any
                 // other value, including other non-zero ones, leaves 714 as it was.
                 byte bLocalDisplayAvailable = 0;
-                uint dev_var_index = 0;
+                uint newUnit = 0;
                 // The unit code currently in item 547 chooses the source formula. After all values
-                // are converted, 547 is overwritten with dev_var_index. A second run with an
+                // are converted, 547 is overwritten with newUnit. A second run with an
                 // unchanged selection then finds both codes equal and converts nothing.
                 uint TransducerPbVUnit = 0;
                 // Preset to 0, which is also the value that lets the conversion run.
@@ -77,7 +77,7 @@ namespace DeviceDriver.DDMethods
                     i4Result = get_unsigned_value(l_Context, __ddc__item_id(618), (uint)0, ref bLocalDisplayAvailable); 
 
 
-                    i4Result = get_unsigned_value(l_Context, __ddc__item_id(573), (uint)0, ref dev_var_index);
+                    i4Result = get_unsigned_value(l_Context, __ddc__item_id(573), (uint)0, ref newUnit);
                     // Both codes must be read before any value is touched, because 547 is both the
                     // source unit and the place the new unit is stored. If the two codes are
                     // equal, no value changes, but 547 is still written with the same code.
@@ -86,7 +86,7 @@ namespace DeviceDriver.DDMethods
                     //------------------------------------------------------------------------------------------------------------------------------------
                     /// Conversion necessary
 
-                    if(TransducerPbVUnit != dev_var_index)
+                    if(TransducerPbVUnit != newUnit)
                     {
                         /// Convert from K to ......
                         if(TransducerPbVUnit == 1000) 
@@ -94,7 +94,7 @@ namespace DeviceDriver.DDMethods
                             // A selected code with no case here leaves every value as read. 547 is
                             // still overwritten with that code below, so the stored numbers keep
                             // their Kelvin values while 547 takes the new code.
-                            switch(dev_var_index)
+                            switch(newUnit)
                             {
 
                                 //------------------------------------------------------------------------------------------------------------------------------------
@@ -722,7 +722,7 @@ namespace DeviceDriver.DDMethods
 
 
                                     break;
-                            } //switch(dev_var_index)
+                            } //switch(newUnit)
                         }
                         /// Convert from °C to ......
                         else if(TransducerPbVUnit == 1001 || TransducerPbVUnit == 1342)
@@ -731,7 +731,7 @@ namespace DeviceDriver.DDMethods
                             // In this block only 1000, 1002 and 1003 have cases. A change between
                             // 1001 and 1342 passes the inequality above but matches nothing here.
                             // Values stay as read and 547 simply takes the other Celsius code.
-                            switch(dev_var_index)
+                            switch(newUnit)
                             {
 
                                 //------------------------------------------------------------------------------------------------------------------------------------
@@ -1321,7 +1321,7 @@ namespace DeviceDriver.DDMethods
                         {
                             // Targets 1000, 1001 or 1342, and 1003 convert. Any other selected
                             // code leaves the values as read while 547 still takes that code.
-                            switch(dev_var_index)
+                            switch(newUnit)
                             {
 
                                 //------------------------------------------------------------------------------------------------------------------------------------
@@ -1933,7 +1933,7 @@ namespace DeviceDriver.DDMethods
                         {
                             // Targets 1000, 1001 or 1342, and 1002 convert. Any other selected
                             // code leaves the values as read while 547 still takes that code.
-                            switch(dev_var_index)
+                            switch(newUnit)
                             {
 
                                 //------------------------------------------------------------------------------------------------------------------------------------
@@ -2533,7 +2533,7 @@ namespace DeviceDriver.DDMethods
                            // Only the local copy changes, so item 573 keeps its selection. If that
                            // selection is 1000, 1002 or 1003, a later run sees 547 = 1001 and
                            // converts the stored values from Celsius to it.
-                           dev_var_index = 1001; 
+                           newUnit = 1001; 
                         }
                         
                         //------------------------------------------------------------------------------------------------------------------------------------
@@ -2543,13 +2543,13 @@ namespace DeviceDriver.DDMethods
                            // Same handling for source code 1243: values stay as read, 547 receives
                            // 1001, and a later run may then convert from Celsius to the unchanged
                            // selection in item 573.
-                           dev_var_index = 1001; 
+                           newUnit = 1001; 
                         }
                     }
 
                     ///Write the variable back device
 
-                    i4Result = put_unsigned_value(l_Context, __ddc__item_id(547), 0, dev_var_index);
+                    i4Result = put_unsigned_value(l_Context, __ddc__item_id(547), 0, newUnit);
 
                     // Runs after 547 has been written with its final code, so the save request
                     // covers the new unit together with the converted values. It is not reached

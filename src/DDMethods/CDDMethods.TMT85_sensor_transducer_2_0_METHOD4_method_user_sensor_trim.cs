@@ -23,19 +23,19 @@ namespace DeviceDriver.DDMethods
 				byte selection = 0;
 				int ret_code = 0;
 				byte revert = 0;
-				Int16 ireturn = 0;
+				Int16 retries = 0;
 				byte bSet_auto = 0;
 
-		// Single-element arrays are passed to the builtins as response code and command number
+		// Single-element arrays are passed to the dialog builtins as their id and member index
 		// buffers.
-		uint[]				ulResponseCodes = new uint[1];
-		uint[]				ulCmd_number = new uint[1];
+		uint[]				displayIds = new uint[1];
+		uint[]				displayMembers = new uint[1];
 
 		uint				t1_item_id = 0;
 		uint					t1_member_id = 0;
 
-		// Only New_Act[0] is used, and it holds the polled actual mode.
-		uint[]				New_Act = new uint[2];
+		// Only actualMode[0] is used, and it holds the polled actual mode.
+		uint[]				actualMode = new uint[2];
 		uint[]				ulItemId = new uint[1];
 		uint[]				ulMemberId = new uint[1];
 
@@ -46,16 +46,16 @@ namespace DeviceDriver.DDMethods
 		float				cal_value_low = 0;
 		float				cal_value_high = 0;
 		float				cal_span_low = 0;
-		byte				cal_band = 0;
+		byte				tryAgain = 0;
 		byte				signal_status = 0;
 		uint				units_index = 0;
 
-				ulResponseCodes[0] = 0;
-				ulCmd_number[0] = 0;
+				displayIds[0] = 0;
+				displayMembers[0] = 0;
 				bSet_auto = 0;
 				revert = 0;
 				units_index = 0;
-				ret_code = get_acknowledgement(context,"Welcome to the Examplix iTemp TMT85 User Trim Wizard.  This Wizard will guide you through the trim process of the Sensor 1 Measurement.\r\n        ",ulResponseCodes, ulCmd_number, 0);
+				ret_code = get_acknowledgement(context,"Welcome to the Examplix iTemp TMT85 User Trim Wizard.  This Wizard will guide you through the trim process of the Sensor 1 Measurement.\r\n        ",displayIds, displayMembers, 0);
 			    // A failure of the welcome acknowledgement aborts before anything is read from the
 			    // device.
 			    if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -71,13 +71,13 @@ namespace DeviceDriver.DDMethods
 				// switch.
 				if (selection != 128) 
 				{  // Mode is not OOS
-					ret_code = select_from_menu(context,"During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ",ulResponseCodes,ulCmd_number,0,"Yes;No", ref selection);
+					ret_code = select_from_menu(context,"During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ",displayIds,displayMembers,0,"Yes;No", ref selection);
 					if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					switch(selection)
 					{
 						case 1:
 						{
-							ret_code = display_message(context,"\r\n        Reading actual mode....\r\n        ",ulResponseCodes,ulCmd_number, 0);
+							ret_code = display_message(context,"\r\n        Reading actual mode....\r\n        ",displayIds,displayMembers, 0);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 							ulItemId[0] = __ddc__item_id(183);
@@ -97,54 +97,54 @@ namespace DeviceDriver.DDMethods
 								// below writes it to the device.
 								ret_code = put_unsigned_value(context,ulItemId[0], ulMemberId[0],128);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-								ret_code = display_message(context,"Sending OOS Mode to device...\r\n        ",ulResponseCodes,ulCmd_number, 0);
+								ret_code = display_message(context,"Sending OOS Mode to device...\r\n        ",displayIds,displayMembers, 0);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								
 								ret_code = send_value(context,ulItemId[0],ulMemberId[0]);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-						ireturn = 0;
+						retries = 0;
 
 						// Polls the actual mode until it reports 128 (OOS), as the TARGET write
 						// alone does not show that the block has switched.
 						do 
 						{
-							ireturn++;
+							retries++;
 							ulItemId[0] = __ddc__item_id(183);
 			    			ulMemberId[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 							ret_code = read_value(context,ulItemId[0],ulMemberId[0]);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				
-							ret_code= get_unsigned_value(context,ulItemId[0], ulMemberId[0],ref New_Act[0]);
+							ret_code= get_unsigned_value(context,ulItemId[0], ulMemberId[0],ref actualMode[0]);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							// Keeps only the low byte of the polled mode before comparing it with
 							// 128.
-							New_Act[0] = New_Act[0] & 0xff;
+							actualMode[0] = actualMode[0] & 0xff;
 					
 							// delay not to disturb the communication
-							ret_code = delayfor(context,1,"Checking device...\r\n        ",ulResponseCodes, ulCmd_number, 0);
+							ret_code = delayfor(context,1,"Checking device...\r\n        ",displayIds, displayMembers, 0);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
-						while ((New_Act[0] !=  128)&&(ireturn < 15));
+						while ((actualMode[0] !=  128)&&(retries < 15));
 
-						// ireturn reaching 15 is taken as the timeout. The loop polls at most 15
+						// retries reaching 15 is taken as the timeout. The loop polls at most 15
 						// times with a 1 s delay each, about 15 s in total.
-						if (ireturn == 15) 
+						if (retries == 15) 
 						{ // does not change to OOS  
 							ret_code = get_acknowledgement(context,"Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",
-								ulResponseCodes, ulCmd_number, 0);
+								displayIds, displayMembers, 0);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							revert = 1;
 						}
 						else
 						{
-							ret_code = get_acknowledgement(context,"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",ulResponseCodes,ulCmd_number, 0);
+							ret_code = get_acknowledgement(context,"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",displayIds,displayMembers, 0);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
 					}
 					else
 					{
-							ret_code = get_acknowledgement(context,"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",ulResponseCodes,ulCmd_number, 0);
+							ret_code = get_acknowledgement(context,"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",displayIds,displayMembers, 0);
 					}
 							// Set whenever the user agreed to leave the original mode, even if OOS
 							// then failed. This is why the abort path also offers a return to
@@ -176,7 +176,7 @@ namespace DeviceDriver.DDMethods
 					
 					// The abort method item is registered here, after mode handling and before any
 					// trim value is written.
-					ret_code = select_from_menu(context,"User sensor trim routine will be started. Are you sure?",ulResponseCodes, ulCmd_number,0, 
+					ret_code = select_from_menu(context,"User sensor trim routine will be started. Are you sure?",displayIds, displayMembers,0, 
 						"Yes;No", ref selection);
 					
 					if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -246,12 +246,12 @@ namespace DeviceDriver.DDMethods
 
 					//Low Point
 					cal_value_low = -10000;
-					cal_band = 0;
+					tryAgain = 0;
 					// signal_status starts at 0 and is only set from the device status.
 					signal_status = 0;
 					do
 					{
-						ret_code = get_acknowledgement(context,"\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(sensor_range_min,"") + " to " + __ddc__ToString(sensor_range_max,"") + " " + __ddc__ToString(sensor_units,"") + ":\r\n        Press NEXT when connected...\r\n        ",ulResponseCodes, ulCmd_number, 0);
+						ret_code = get_acknowledgement(context,"\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(sensor_range_min,"") + " to " + __ddc__ToString(sensor_range_max,"") + " " + __ddc__ToString(sensor_units,"") + ":\r\n        Press NEXT when connected...\r\n        ",displayIds, displayMembers, 0);
 						if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 						// Read the current *trim_value_low* as default for the entry
@@ -261,7 +261,7 @@ namespace DeviceDriver.DDMethods
 						ret_code = get_float_value(context,ulItemId[0], ulMemberId[0],ref cal_value_low);
 
 						// Accept Low input value from dialog box (NOT Yet set into transmitter)
-						ret_code = edit_local_value(context,"\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(sensor_range_min,"") + " to " + __ddc__ToString(sensor_range_max,"") + " " + __ddc__ToString(sensor_units,"") + ":\r\n        ",ulResponseCodes, ulResponseCodes,0, 
+						ret_code = edit_local_value(context,"\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(sensor_range_min,"") + " to " + __ddc__ToString(sensor_range_max,"") + " " + __ddc__ToString(sensor_units,"") + ":\r\n        ",displayIds, displayIds,0, 
 							"cal_value_low",ref cal_value_low);  
 						if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -269,20 +269,20 @@ namespace DeviceDriver.DDMethods
 						// enforced later through the span check against the high point.
 						if (cal_value_low < sensor_range_min)
 						{ // Check Range of Low Value with lower range value limit
-							ret_code = select_from_menu(context,"\r\n        Value is below the lower sensor range limit. Try again?\r\n        ",ulResponseCodes, ulCmd_number,
+							ret_code = select_from_menu(context,"\r\n        Value is below the lower sensor range limit. Try again?\r\n        ",displayIds, displayMembers,
 								0, "Yes;No", ref selection);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							// Any selection other than 1 or 2 leaves cal_band and revert
+							// Any selection other than 1 or 2 leaves tryAgain and revert
 							// unchanged, so the loop ends and the trim continues.
 							switch(selection)
 							{
 								case 1:  // Yes, try again
-									// cal_band = 1 repeats the low-point loop from the "connect"
+									// tryAgain = 1 repeats the low-point loop from the "connect"
 									// prompt.
-									cal_band = 1;
+									tryAgain = 1;
 									break;
 								case 2:  // No, Stop
-									cal_band = 0;
+									tryAgain = 0;
 									// Stopping here leaves revert set, so the high point is
 									// skipped and the factory reset runs.
 									revert = 1;
@@ -291,16 +291,16 @@ namespace DeviceDriver.DDMethods
 						}
 						else
 						{
-							// cal_band is cleared first, so a path that neither retries nor stops
+							// tryAgain is cleared first, so a path that neither retries nor stops
 							// leaves the loop.
-							cal_band = 0;
+							tryAgain = 0;
 
 							// Check input signal of Low calibration
-							ret_code = display_message(context,"\r\n        Detecting input signal on Sensor 1 Terminals...\r\n        ",ulResponseCodes,ulCmd_number, 0);
+							ret_code = display_message(context,"\r\n        Detecting input signal on Sensor 1 Terminals...\r\n        ",displayIds,displayMembers, 0);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							// Waits 10 s before reading the status so the newly connected
 							// reference signal can settle.
-							ret_code = delayfor(context,10,"System is working, please wait...\r\n        \r\n        ",ulResponseCodes, ulCmd_number, 0);
+							ret_code = delayfor(context,10,"System is working, please wait...\r\n        \r\n        ",displayIds, displayMembers, 0);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							ulItemId[0] = __ddc__item_id(188);
 							ulMemberId[0] = __ddc__member_id(eUsedMemberIds.STATUS);
@@ -310,7 +310,7 @@ namespace DeviceDriver.DDMethods
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 							// delay not to disturb the communication
-							ret_code = delayfor(context,1," ",ulResponseCodes,ulCmd_number, 0);
+							ret_code = delayfor(context,1," ",displayIds,displayMembers, 0);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 							ulItemId[0] = __ddc__item_id(188);
@@ -324,16 +324,16 @@ namespace DeviceDriver.DDMethods
 							if (signal_status >= 128) signal_status = 1; else signal_status = 0;
 							if (signal_status == 0)
 							{
-								ret_code = select_from_menu(context,"\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ",ulResponseCodes, ulCmd_number,
+								ret_code = select_from_menu(context,"\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ",displayIds, displayMembers,
 									0, "Yes;No", ref selection);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								switch(selection)
 								{
 									case 1:  // Yes, try again
-										cal_band = 1;
+										tryAgain = 1;
 										break;
 									case 2:  // No, Stop
-										cal_band = 0;
+										tryAgain = 0;
 										revert = 1;
 										break;
 								}
@@ -350,22 +350,22 @@ namespace DeviceDriver.DDMethods
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 								// delay not to disturb the communication
-								ret_code = delayfor(context,5," ",ulResponseCodes,ulCmd_number, 0);
+								ret_code = delayfor(context,5," ",displayIds,displayMembers, 0);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								// send_all_values commits the staged low point to the device.
 								ret_code = send_all_values(context);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								
-								ret_code = get_acknowledgement(context,"Low trim point completed...\r\n        ",ulResponseCodes, ulCmd_number, 0);
+								ret_code = get_acknowledgement(context,"Low trim point completed...\r\n        ",displayIds, displayMembers, 0);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 								// Success ends the low-point loop.
-								cal_band = 0;
+								tryAgain = 0;
 							}
 						}
 						if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
-					while (cal_band == 1);
+					while (tryAgain == 1);
 
 					// The high point is entered only when the low point was written, or when the
 					// low loop ended without a stop.
@@ -373,12 +373,12 @@ namespace DeviceDriver.DDMethods
 					{// Low Point OK, Goto High Point of trim
 						// This seed is overwritten by the device read below.
 						cal_value_high = 10000;
-						cal_band = 0;
+						tryAgain = 0;
 						signal_status = 0;
 						do 
 						{
 							
-							ret_code = get_acknowledgement(context,"\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(sensor_range_min,"") + " to " + __ddc__ToString(sensor_range_max,"") + " " + __ddc__ToString(sensor_units,"") + ":\r\n        Press NEXT when connected...\r\n        ",ulResponseCodes, ulCmd_number, 0);
+							ret_code = get_acknowledgement(context,"\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(sensor_range_min,"") + " to " + __ddc__ToString(sensor_range_max,"") + " " + __ddc__ToString(sensor_units,"") + ":\r\n        Press NEXT when connected...\r\n        ",displayIds, displayMembers, 0);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 							// Read the current *trim_value_high* as default for the entry
@@ -388,23 +388,23 @@ namespace DeviceDriver.DDMethods
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 							// Accept High input value from dialog box (NOT Yet set into transmitter)
-							ret_code = edit_local_value( context,"\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(sensor_range_min,"") + " to " + __ddc__ToString(sensor_range_max,"") + " " + __ddc__ToString(sensor_units,"") + ":\r\n        ",ulResponseCodes, ulResponseCodes,0,
+							ret_code = edit_local_value( context,"\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(sensor_range_min,"") + " to " + __ddc__ToString(sensor_range_max,"") + " " + __ddc__ToString(sensor_units,"") + ":\r\n        ",displayIds, displayIds,0,
 								"cal_value_high",ref cal_value_high);  
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 							// check if span between both calibration points is too low
 							if (!((cal_value_high - cal_value_low) >= cal_span_low))
 							{
-								ret_code = select_from_menu(context,"\r\n        The span between the calibration poins is too low. Try again?\r\n        ",ulResponseCodes, ulCmd_number,
+								ret_code = select_from_menu(context,"\r\n        The span between the calibration poins is too low. Try again?\r\n        ",displayIds, displayMembers,
 									0, "Yes;No", ref selection);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								switch(selection)
 								{
 									case 1:  // Yes, try again
-										cal_band = 1;
+										tryAgain = 1;
 										break;
 									case 2:  // No, Stop
-										cal_band = 0;
+										tryAgain = 0;
 										revert = 1;
 										break;
 								}
@@ -412,30 +412,30 @@ namespace DeviceDriver.DDMethods
 							else if (cal_value_high > sensor_range_max)  
 							{   
 								// Compare Upper Value with upper device limit
-								ret_code = select_from_menu(context,"\r\n        Value is above the higher sensor range limit. Try again?\r\n        ",ulResponseCodes, ulCmd_number,
+								ret_code = select_from_menu(context,"\r\n        Value is above the higher sensor range limit. Try again?\r\n        ",displayIds, displayMembers,
 									0, "Yes;No", ref selection);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								switch(selection)
 								{
 									case 1:  // Yes, try again
-										cal_band = 1;
+										tryAgain = 1;
 										break;
 									case 2:  // No, Stop
-										cal_band = 0;
+										tryAgain = 0;
 										revert = 1;
 										break;
 								}
 							}
 							else
 							{
-								// cal_band is cleared first so that only an explicit "Yes" repeats
+								// tryAgain is cleared first so that only an explicit "Yes" repeats
 								// the loop.
-								cal_band = 0;
+								tryAgain = 0;
 
 								// Check input signal of High calibration
-								ret_code = display_message(context,"\r\n        Detecting input signal on Sensor 1 Terminals...\r\n        ",ulResponseCodes,ulCmd_number, 0);
+								ret_code = display_message(context,"\r\n        Detecting input signal on Sensor 1 Terminals...\r\n        ",displayIds,displayMembers, 0);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-								ret_code = delayfor(context,10,"System is working, please wait...\r\n        \r\n        ",ulResponseCodes, ulCmd_number, 0);
+								ret_code = delayfor(context,10,"System is working, please wait...\r\n        \r\n        ",displayIds, displayMembers, 0);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								ulItemId[0] = __ddc__item_id(188);
 								ulMemberId[0] = __ddc__member_id(eUsedMemberIds.STATUS);
@@ -443,7 +443,7 @@ namespace DeviceDriver.DDMethods
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 								//delay not to disturb the communication
-								ret_code=delayfor(context,1," ",ulResponseCodes,ulCmd_number, 0);
+								ret_code=delayfor(context,1," ",displayIds,displayMembers, 0);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 								ulItemId[0] = __ddc__item_id(188);
@@ -460,16 +460,16 @@ namespace DeviceDriver.DDMethods
 
 								if (signal_status == 0)
 								{
-									ret_code = select_from_menu(context,"\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ",ulResponseCodes, ulCmd_number,
+									ret_code = select_from_menu(context,"\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ",displayIds, displayMembers,
 										0, "Yes;No", ref selection);
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									switch(selection)
 									{
 										case 1:  // Yes, try again
-											cal_band = 1;
+											tryAgain = 1;
 											break;
 										case 2:  // No, Stop
-											cal_band = 0;
+											tryAgain = 0;
 											revert = 1;
 											break;
 									}
@@ -485,22 +485,22 @@ namespace DeviceDriver.DDMethods
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 									// delay not to disturb the communication
-									ret_code = delayfor(context,5," ",ulResponseCodes,ulCmd_number, 0);
+									ret_code = delayfor(context,5," ",displayIds,displayMembers, 0);
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									// send_all_values commits the staged high point.
 									ret_code = send_all_values(context);
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-									ret_code = get_acknowledgement(context,"High trim point completed...\r\n        ",ulResponseCodes, ulCmd_number, 0);
+									ret_code = get_acknowledgement(context,"High trim point completed...\r\n        ",displayIds, displayMembers, 0);
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						
-									cal_band = 0;
+									tryAgain = 0;
 								}
 							}
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 						}
-						while (cal_band == 1);
+						while (tryAgain == 1);
 					
 						//High Trim Sucess
 						if (revert == 0)
@@ -533,18 +533,18 @@ namespace DeviceDriver.DDMethods
 							ret_code = send_all_values(context);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							ret_code = get_acknowledgement(context,"\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ",
-								ulResponseCodes, ulCmd_number, 0);
+								displayIds, displayMembers, 0);
 							// The Auto prompt appears only if this run moved the block out of its
 							// original mode.
 							if (bSet_auto != 0)
 							{
-							ret_code = select_from_menu(context,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",ulResponseCodes,ulCmd_number,0,"Yes;No", ref selection);
+							ret_code = select_from_menu(context,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",displayIds,displayMembers,0,"Yes;No", ref selection);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							switch(selection)
 							{
 								case 1:
 								{
-									ret_code = display_message(context,"\r\n        Reading actual mode....\r\n        ",ulResponseCodes,ulCmd_number, 0);
+									ret_code = display_message(context,"\r\n        Reading actual mode....\r\n        ",displayIds,displayMembers, 0);
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 									ulItemId[0] = __ddc__item_id(183);
@@ -562,38 +562,38 @@ namespace DeviceDriver.DDMethods
 										ulMemberId[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 										ret_code = put_unsigned_value(context,ulItemId[0], ulMemberId[0],8);
 										if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-										ret_code = display_message(context,"\r\n        Sending Auto Mode to device...\r\n        ",ulResponseCodes,ulCmd_number, 0);
+										ret_code = display_message(context,"\r\n        Sending Auto Mode to device...\r\n        ",displayIds,displayMembers, 0);
 										if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					
 										ret_code = send_value(context,ulItemId[0],ulMemberId[0]);
 										if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						
-										ireturn = 0;
+										retries = 0;
 
 										// Same polling rule as the OOS switch: at most 15 reads
 										// about 1 s apart, waiting for 8.
 										do 
 										{
-											ireturn++;
+											retries++;
 											ulItemId[0] = __ddc__item_id(183);
 											ulMemberId[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 											ret_code = read_value(context,ulItemId[0],ulMemberId[0]);
 											if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	
-											ret_code= get_unsigned_value(context,ulItemId[0], ulMemberId[0],ref New_Act[0]);
+											ret_code= get_unsigned_value(context,ulItemId[0], ulMemberId[0],ref actualMode[0]);
 											if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-											New_Act[0] = New_Act[0] & 0xff;
+											actualMode[0] = actualMode[0] & 0xff;
 		
 											// delay not to disturb the communication
-											ret_code = delayfor(context,1,"Checking device...\r\n        ",ulResponseCodes, ulCmd_number, 0);
+											ret_code = delayfor(context,1,"Checking device...\r\n        ",displayIds, displayMembers, 0);
 											if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										}
-										while ((New_Act[0] !=  8)&&(ireturn < 15));
+										while ((actualMode[0] !=  8)&&(retries < 15));
 
-										if (ireturn == 15) 
+										if (retries == 15) 
 										{ // does not change to Auto  
 											ret_code = get_acknowledgement(context,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",
-												ulResponseCodes, ulCmd_number, 0);
+												displayIds, displayMembers, 0);
 											if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 											// Marks the failed Auto switch, which leads to the
 											// "completed with errors" message below.
@@ -603,14 +603,14 @@ namespace DeviceDriver.DDMethods
 										else
 										{
 											ret_code = get_acknowledgement(context,"Completed:\r\n        Block is set to Auto Mode.\r\n        ",
-												ulResponseCodes, ulCmd_number, 0);
+												displayIds, displayMembers, 0);
 											if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										}
 									}
 									else
 									{
 										ret_code = get_acknowledgement(context,"Completed:\r\n        Block was already in Auto Mode.\r\n        ",
-											ulResponseCodes, ulCmd_number, 0);
+											displayIds, displayMembers, 0);
 									}
 									break;
 							}; // end switch case block = auto
@@ -633,7 +633,7 @@ namespace DeviceDriver.DDMethods
 								ret_code = get_acknowledgement(context,"------------------------------------------------------------\r\n" +
 									"         Method successfully completed!\r\n"+
 									"        ------------------------------------------------------------\r\n"+
-									"        ",ulResponseCodes, ulCmd_number, 0);
+									"        ",displayIds, displayMembers, 0);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}
 							else
@@ -646,7 +646,7 @@ namespace DeviceDriver.DDMethods
 									"         Method completed with errors!\r\n"+
 									"         Device did not chance to Auto Mode\r\n"+
 									"        ------------------------------------------------------------\r\n"+
-									"        ",ulResponseCodes, ulCmd_number, 0);
+									"        ",displayIds, displayMembers, 0);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}
 						
@@ -671,20 +671,20 @@ namespace DeviceDriver.DDMethods
 					ret_code = get_acknowledgement(context,"------------------------------------------------------------\r\n" +
 						"         Method aborted! The Data has been reset to factory trim.\r\n"+
 						"        ------------------------------------------------------------\r\n"+
-						"        ",ulResponseCodes, ulCmd_number, 0);
+						"        ",displayIds, displayMembers, 0);
 					if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					// After a reset the user is still offered Auto if this run had taken the block
 					// out of it.
 					if (bSet_auto != 0)
 					{
 					// Same Auto-restore sequence as after a successful trim.
-					ret_code = select_from_menu(context,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",ulResponseCodes,ulCmd_number,0,"Yes;No", ref selection);
+					ret_code = select_from_menu(context,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",displayIds,displayMembers,0,"Yes;No", ref selection);
 					if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					switch(selection)
 					{
 						case 1:
 						{
-							ret_code = display_message(context,"\r\n        Reading actual mode....\r\n        ",ulResponseCodes,ulCmd_number, 0);
+							ret_code = display_message(context,"\r\n        Reading actual mode....\r\n        ",displayIds,displayMembers, 0);
 							if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 							ulItemId[0] = __ddc__item_id(183);
@@ -700,39 +700,39 @@ namespace DeviceDriver.DDMethods
 								ulMemberId[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 								ret_code = put_unsigned_value(context,ulItemId[0], ulMemberId[0],8);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-								ret_code = display_message(context,"\r\n        Sending Auto Mode to device...\r\n        ",ulResponseCodes,ulCmd_number, 0);
+								ret_code = display_message(context,"\r\n        Sending Auto Mode to device...\r\n        ",displayIds,displayMembers, 0);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			
 								ret_code = send_value(context,ulItemId[0],ulMemberId[0]);
 								if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				
 								// The poll counter is reset before waiting for Auto.
-								ireturn = 0;
+								retries = 0;
 
 								do 
 								{
-									ireturn++;
+									retries++;
 									ulItemId[0] = __ddc__item_id(183);
 									ulMemberId[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 									ret_code = read_value(context,ulItemId[0],ulMemberId[0]);
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-									ret_code= get_unsigned_value(context,ulItemId[0], ulMemberId[0],ref New_Act[0]);
+									ret_code= get_unsigned_value(context,ulItemId[0], ulMemberId[0],ref actualMode[0]);
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-									New_Act[0] = New_Act[0] & 0xff;
+									actualMode[0] = actualMode[0] & 0xff;
 
 									// delay not to disturb the communication
-									ret_code = delayfor(context,1,"Checking device...\r\n        ",ulResponseCodes, ulCmd_number, 0);
+									ret_code = delayfor(context,1,"Checking device...\r\n        ",displayIds, displayMembers, 0);
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								}
-								while ((New_Act[0] !=  8)&&(ireturn < 15));
+								while ((actualMode[0] !=  8)&&(retries < 15));
 
 								// Here a timeout only changes the message shown. The factory reset
 								// has already been done.
-								if (ireturn == 15) 
+								if (retries == 15) 
 								{ // does not change to Auto  
 									ret_code = get_acknowledgement(context,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",
-										ulResponseCodes, ulCmd_number, 0);
+										displayIds, displayMembers, 0);
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									revert = 1;
 
@@ -740,14 +740,14 @@ namespace DeviceDriver.DDMethods
 								else
 								{
 									ret_code = get_acknowledgement(context,"Completed:\r\n        Block is set to Auto Mode.\r\n        ",
-										ulResponseCodes, ulCmd_number, 0);
+										displayIds, displayMembers, 0);
 									if (ret_code != 0) method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								}
 							}
 							else
 							{
 								ret_code = get_acknowledgement(context,"Completed:\r\n        Block was already in Auto Mode.\r\n        ",
-									ulResponseCodes, ulCmd_number, 0);
+									displayIds, displayMembers, 0);
 							}
 							break;
 					}; // end switch case block = auto

@@ -26,15 +26,15 @@ namespace DeviceDriver.DDMethods
                 byte act_mode = 0;
                 int rc = 0;
                 byte abort_calculation = 0;
-                short login_check = 0;
+                short retries = 0;
                 byte restore_mode = 0;
                 uint result = 0;
-                uint[] accept_value = new uint[1];
-                uint[] cancel_value = new uint[1];
-                uint[] waveform_id = new uint[1];
+                uint[] displayIds = new uint[1];
+                uint[] displayMembers = new uint[1];
+                uint[] itemIds = new uint[1];
                 uint[] member_id = new uint[1];
                 uint xfercnt = 0;
-                uint login_status = 0;
+                uint actualMode = 0;
                 uint[] items = new uint[2];
                 uint[] members = new uint[2];
                 uint mode = 0;
@@ -42,7 +42,7 @@ namespace DeviceDriver.DDMethods
                 uint delay = 0;
                 byte unit_system = 0;
                 byte material = 0;
-                float awg = 0;
+                float dimensionInput = 0;
                 float material_value = 0;
                 float wire_profile = 0;
                 float cable_diameter = 0;
@@ -58,12 +58,12 @@ namespace DeviceDriver.DDMethods
                 float resistivity = 0;
                 float conductivity = 0;
                 float mm2tomm = 0;
-                float mm2toin = 0;
+                float radius_mm = 0;
 		
-                // These single-element arrays are passed to every dialog call as the accept and
-                // cancel lists. They stay zeroed throughout the method.
-                accept_value[0] = 0;
-                cancel_value[0] = 0;
+                // These single-element arrays are passed to every dialog call as the id and
+                // member index lists. They stay zeroed throughout the method.
+                displayIds[0] = 0;
+                displayMembers[0] = 0;
 		
                 // restore_mode becomes 1 only once the user has agreed to take the block out of
                 // service. It controls whether the closing dialogs offer a return to Auto.
@@ -74,19 +74,19 @@ namespace DeviceDriver.DDMethods
 		
                 // Welcome screen. A non-zero return code here, as everywhere else, means the
                 // builtin failed rather than that the user declined.
-                rc = get_acknowledgement( _mc , "Welcome to the Landezo + Dradalio iTemp TMT85 wire resistance calculation wizard. This wizard helps you to rate the resistance of sensor wiring if you are using a two wire connection.\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                rc = get_acknowledgement( _mc , "Welcome to the Landezo + Dradalio iTemp TMT85 wire resistance calculation wizard. This wizard helps you to rate the resistance of sensor wiring if you are using a two wire connection.\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                 if ( rc != 0 )
                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
 
                 // Getting actual mode !
-                waveform_id[0] = __ddc__item_id (183);
+                itemIds[0] = __ddc__item_id (183);
                 // Item 183 is read through its ACTUAL member here and written through its TARGET
                 // member further down. Both members have to stay paired with the same item id.
                 member_id[0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
                 // This reads the cached value without a read_value first, so it may not reflect
                 // the device. The OOS branch below rereads the mode before acting on it.
-                rc = get_unsigned_value( _mc , waveform_id[0] , member_id[0] , ref act_mode );
+                rc = get_unsigned_value( _mc , itemIds[0] , member_id[0] , ref act_mode );
                 if ( rc != 0 )
                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                 // Only the low byte of the mode value is compared. 128 is treated as Out Of
@@ -102,7 +102,7 @@ namespace DeviceDriver.DDMethods
                     // act_mode is reused to hold the menu choice, 1 for Yes and 2 for No. Any
                     // other value falls through the switch and the wizard carries on without a
                     // mode change.
-                    rc = select_from_menu( _mc , "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        " , accept_value , cancel_value , 0  /* displ hook value */,"Yes;No" , ref act_mode );
+                    rc = select_from_menu( _mc , "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        " , displayIds , displayMembers , 0  /* displ hook value */,"Yes;No" , ref act_mode );
                     if ( rc != 0 )
                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 			
@@ -111,16 +111,16 @@ namespace DeviceDriver.DDMethods
                     switch ( act_mode )
                     {
                         case 1:
-                            rc = display_message( _mc , "\r\n        Reading actual mode....\r\n        " , accept_value , cancel_value , 0  /* displ hook value */);
+                            rc = display_message( _mc , "\r\n        Reading actual mode....\r\n        " , displayIds , displayMembers , 0  /* displ hook value */);
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 				
                             // Getting actual mode !
-                            waveform_id[0] = __ddc__item_id (183);
+                            itemIds[0] = __ddc__item_id (183);
                             member_id[0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
                             // Reread after the user confirms, because the mode may have changed
                             // while the menu was open.
-                            rc = get_unsigned_value( _mc , waveform_id[0] , member_id[0] , ref act_mode );
+                            rc = get_unsigned_value( _mc , itemIds[0] , member_id[0] , ref act_mode );
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                             act_mode &= 255;
@@ -131,59 +131,59 @@ namespace DeviceDriver.DDMethods
                             // Setting target value only if device mode is not already OOS !
                             if ( act_mode != 128 )
                             {
-                            waveform_id[0] = __ddc__item_id (183);
+                            itemIds[0] = __ddc__item_id (183);
                             member_id[0] = __ddc__member_id( eUsedMemberIds.TARGET );
                             // Staging the target value only changes the local copy. send_value
                             // below is what writes it to the device.
-                            rc = put_unsigned_value( _mc , waveform_id[0] , member_id [0] , 128 );//OOS to target
+                            rc = put_unsigned_value( _mc , itemIds[0] , member_id [0] , 128 );//OOS to target
 					
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                            rc = display_message( _mc , "Sending OOS Mode to device...\r\n        " , accept_value , cancel_value , 0  /* displ hook value */);
+                            rc = display_message( _mc , "Sending OOS Mode to device...\r\n        " , displayIds , displayMembers , 0  /* displ hook value */);
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                             // Only the TARGET member is sent, so other staged values are not
                             // written at this point.
-                            rc = send_value( _mc , waveform_id[0] , member_id [0] );//to target
+                            rc = send_value( _mc , itemIds[0] , member_id [0] );//to target
 					
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					
                             // Polls the actual mode about once a second until it reports OOS, for
                             // at most 15 passes.
-                            login_check = 0;
+                            retries = 0;
                             do
                             {
-                                login_check++;
+                                retries++;
 						
-                                waveform_id [0] = __ddc__item_id (183);
+                                itemIds [0] = __ddc__item_id (183);
                                 member_id [0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
 						
                                 // read_value pulls a fresh value from the device. Without it,
                                 // get_unsigned_value would keep returning the cached mode and the
                                 // loop would never see the change.
-                                rc = read_value ( _mc , waveform_id [0] , member_id [0] );
+                                rc = read_value ( _mc , itemIds [0] , member_id [0] );
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                // login_status is reused here to hold the polled mode.
-                                rc = get_unsigned_value ( _mc , waveform_id [0] , member_id [0] , ref login_status );
+                                // actualMode is reused here to hold the polled mode.
+                                rc = get_unsigned_value ( _mc , itemIds [0] , member_id [0] , ref actualMode );
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                login_status &= 255;
+                                actualMode &= 255;
 						
                                 // A one-second pause between polls, so 15 passes give the device
                                 // roughly 15 seconds to switch.
-                                rc = delayfor( _mc , 1 , "Checking device...\r\n        " , accept_value , cancel_value  , 0  /* displ hook value */);
+                                rc = delayfor( _mc , 1 , "Checking device...\r\n        " , displayIds , displayMembers  , 0  /* displ hook value */);
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                             }
-                            while ( ( login_status != 128 ) && ( login_check < 15 ) );
+                            while ( ( actualMode != 128 ) && ( retries < 15 ) );
 					
-                            // login_check reaches 15 only when the loop ran out of passes. If OOS
+                            // retries reaches 15 only when the loop ran out of passes. If OOS
                             // shows up on the 15th pass, this still counts as a timeout.
-                            if ( login_check == 15 )
+                            if ( retries == 15 )
                             {
-                                rc = get_acknowledgement( _mc , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , accept_value , cancel_value , 0 /* displ hook value */);
+                                rc = get_acknowledgement( _mc , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , displayIds , displayMembers , 0 /* displ hook value */);
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					
@@ -194,7 +194,7 @@ namespace DeviceDriver.DDMethods
                             }
                             else
                             {
-                                rc = get_acknowledgement( _mc , "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                                rc = get_acknowledgement( _mc , "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                             }
@@ -202,7 +202,7 @@ namespace DeviceDriver.DDMethods
                             } 
                             else
                             {
-                                rc = get_acknowledgement( _mc , "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                                rc = get_acknowledgement( _mc , "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                             }
 				
                             // Set whether the block was switched just now or was already OOS. This
@@ -222,7 +222,7 @@ namespace DeviceDriver.DDMethods
                 {
                     // act_mode now holds 1 for European units, 2 for US/UK units, or 3 to abort.
                     // Any other value leaves unit_system at 0, and no calculation branch runs.
-                    rc = select_from_menu( _mc , "\r\n        Select the unit system you want to use:\r\n        " , accept_value , cancel_value , 0  /* displ hook value */,"European (mm^2 , m);US and UK (in^2 , ft);Abort wizard\r\n        " , ref act_mode );
+                    rc = select_from_menu( _mc , "\r\n        Select the unit system you want to use:\r\n        " , displayIds , displayMembers , 0  /* displ hook value */,"European (mm^2 , m);US and UK (in^2 , ft);Abort wizard\r\n        " , ref act_mode );
                     if ( rc != 0 )
                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -249,7 +249,7 @@ namespace DeviceDriver.DDMethods
                     // The choices map 1:1 onto the material codes: 1 copper, 2 silver, 3 user
                     // resistivity, 4 user conductivity. A value of 0 later skips every resistance
                     // formula, leaving the resistance at 0.
-                    rc = select_from_menu( _mc , "Select wire material or kind of material constant:\r\n        " , accept_value , cancel_value , 0 /* displ hook value */,"Copper @ 20°C (68°F);Silver @ 20°C (68°F);Material resistivity value;Material conductivity value;Abort wizard\r\n        " , ref act_mode );
+                    rc = select_from_menu( _mc , "Select wire material or kind of material constant:\r\n        " , displayIds , displayMembers , 0 /* displ hook value */,"Copper @ 20°C (68°F);Silver @ 20°C (68°F);Material resistivity value;Material conductivity value;Abort wizard\r\n        " , ref act_mode );
                     if ( rc != 0 )
                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -282,24 +282,24 @@ namespace DeviceDriver.DDMethods
                 // Continue from above !		
                 if ( ( unit_system == 1 ) && ( abort_calculation == 0 ) )
                 {
-                    // awg is a float here used only as a selector: 1 for an AWG table entry, 2 for
+                    // dimensionInput is a float here used only as a selector: 1 for an AWG table entry, 2 for
                     // a cross-section, 3 for a diameter.
-                    rc = select_from_menu( _mc , "How do you want to input your cable dimension?\r\n        " , accept_value , cancel_value , 0  /* displ hook value */,"by AWG;by profile;by diameter;Abort wizard\r\n        " , ref act_mode );
+                    rc = select_from_menu( _mc , "How do you want to input your cable dimension?\r\n        " , displayIds , displayMembers , 0  /* displ hook value */,"by AWG;by profile;by diameter;Abort wizard\r\n        " , ref act_mode );
                     if ( rc != 0 )
                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
                     switch ( act_mode )
                     {
                         case 1:
-                            awg = 1;
+                            dimensionInput = 1;
                             break;
 					
                         case 2:
-                            awg = 2;
+                            dimensionInput = 2;
                             break;
 					
                         case 3:
-                            awg = 3;
+                            dimensionInput = 3;
                             break;
 					
                         case 4:
@@ -309,18 +309,18 @@ namespace DeviceDriver.DDMethods
                     }
 
 				
-                    if ( ( awg == 2 ) && ( abort_calculation == 0 ) )
+                    if ( ( dimensionInput == 2 ) && ( abort_calculation == 0 ) )
                     {
-                        // The accept list is passed in both the accept and cancel positions for
+                        // displayIds is passed in both the id and member index positions for
                         // these numeric edits.
-                        rc = edit_local_value( _mc , "\r\n        Enter the profile of the wires in [mm^2]:\r\n        " , accept_value , accept_value , 0  /* displ hook value */,"cable_area_metric", ref wire_profile );
+                        rc = edit_local_value( _mc , "\r\n        Enter the profile of the wires in [mm^2]:\r\n        " , displayIds , displayIds , 0  /* displ hook value */,"cable_area_metric", ref wire_profile );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         // A negative or zero area would make the resistance formula meaningless or
                         // divide by zero, so the wizard aborts.
                         if ( wire_profile <= 0 )
                         {
-                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as cable profile value. Calculation can not be done. Method will abort!\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as cable profile value. Calculation can not be done. Method will abort!\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -329,12 +329,12 @@ namespace DeviceDriver.DDMethods
                     }
                     else
                     {
-                        if ( ( awg == 1 ) && ( abort_calculation == 0 ) )
+                        if ( ( dimensionInput == 1 ) && ( abort_calculation == 0 ) )
                         {
                             // The table gives the cross-section in mm^2 directly, e.g. 20 AWG maps
                             // to 0.523 mm^2. A choice outside 1..6 leaves wire_profile at 0, which
                             // produces a zero divisor later.
-                            rc = select_from_menu( _mc , "\r\n        Select your cabel size from the AWT Table:\r\n        " , accept_value , cancel_value , 0  /* displ hook value */,"20 AWG (26 x 0.160 , 0.523mm^2);22 AWG (19 x 0.160 , 0.382mm^2);24 AWG (10 x 0.160 , 0.201mm^2);26 AWG (19 x 0.102 , 0.155mm^2);28 AWG ( 7 x 0.127 , 0.087mm^2);30 AWG ( 7 x 0.102 , 0.057mm^2)" , ref act_mode);
+                            rc = select_from_menu( _mc , "\r\n        Select your cabel size from the AWT Table:\r\n        " , displayIds , displayMembers , 0  /* displ hook value */,"20 AWG (26 x 0.160 , 0.523mm^2);22 AWG (19 x 0.160 , 0.382mm^2);24 AWG (10 x 0.160 , 0.201mm^2);26 AWG (19 x 0.102 , 0.155mm^2);28 AWG ( 7 x 0.127 , 0.087mm^2);30 AWG ( 7 x 0.102 , 0.057mm^2)" , ref act_mode);
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -363,15 +363,15 @@ namespace DeviceDriver.DDMethods
                         }
                     }
 
-                    if ( ( awg == 3 ) && ( abort_calculation == 0 ) )
+                    if ( ( dimensionInput == 3 ) && ( abort_calculation == 0 ) )
                     {
                         // The diameter is in mm and becomes the area of a solid round conductor.
-                        rc = edit_local_value( _mc , "\r\n        Enter the diameter of the wires in [mm]:\r\n        " , accept_value , accept_value , 0  /* displ hook value */,"cable_diameter_metric", ref cable_diameter );
+                        rc = edit_local_value( _mc , "\r\n        Enter the diameter of the wires in [mm]:\r\n        " , displayIds , displayIds , 0  /* displ hook value */,"cable_diameter_metric", ref cable_diameter );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         if ( cable_diameter <= 0 )
                         {
-                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as cable diameter value. Calculation can not be done. Method will abort!\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as cable diameter value. Calculation can not be done. Method will abort!\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -394,7 +394,7 @@ namespace DeviceDriver.DDMethods
                     {
                         // The length entered is one way only. The doubling for the return
                         // conductor happens after the unit branches.
-                        rc = edit_local_value( _mc , "\r\n        Enter the cable length in [m] (one way):\r\n        " , accept_value , accept_value , 0  /* displ hook value */,"cable_length_metric", ref cable_length );
+                        rc = edit_local_value( _mc , "\r\n        Enter the cable length in [m] (one way):\r\n        " , displayIds , displayIds , 0  /* displ hook value */,"cable_length_metric", ref cable_length );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                     }
@@ -406,7 +406,7 @@ namespace DeviceDriver.DDMethods
                         wire_resistance = cable_length * 0.016f / wire_profile;
                     else if ( ( material == 3 ) && ( abort_calculation == 0 ) )
                     {
-                        rc = edit_local_value( _mc , "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        " , accept_value , accept_value , 0  /* displ hook value */,"resistivity", ref resistivity );
+                        rc = edit_local_value( _mc , "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        " , displayIds , displayIds , 0  /* displ hook value */,"resistivity", ref resistivity );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         // No zero or sign check is made on the user's resistivity. A zero gives a
@@ -416,14 +416,14 @@ namespace DeviceDriver.DDMethods
                     }
                     else if ( ( material == 4 ) && ( abort_calculation == 0 ) )
                     {
-                        rc = edit_local_value( _mc , "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        " , accept_value , accept_value , 0  /* displ hook value */,"conductivity", ref conductivity );
+                        rc = edit_local_value( _mc , "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        " , displayIds , displayIds , 0  /* displ hook value */,"conductivity", ref conductivity );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         // Zero is checked because conductivity is a divisor. Negative values are
                         // not checked.
                         if ( conductivity == 0 )
                         {
-                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as conductivity value. Calculation can not be done. Method will abort!\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as conductivity value. Calculation can not be done. Method will abort!\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -443,22 +443,22 @@ namespace DeviceDriver.DDMethods
 
                     // US/UK path. All inputs end up converted to mm^2 and m, so the same metric
                     // material constants can be used.
-                    rc = select_from_menu( _mc , "How do you want to input your cable dimension?\r\n        " , accept_value , cancel_value , 0  /* displ hook value */,"by AWG;by profile;by diameter;Abort wizard\r\n        " , ref act_mode );
+                    rc = select_from_menu( _mc , "How do you want to input your cable dimension?\r\n        " , displayIds , displayMembers , 0  /* displ hook value */,"by AWG;by profile;by diameter;Abort wizard\r\n        " , ref act_mode );
                     if ( rc != 0 )
                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
                     switch ( act_mode )
                     {
                         case 1:
-                            awg = 1;
+                            dimensionInput = 1;
                             break;
 					
                         case 2:
-                            awg = 2;
+                            dimensionInput = 2;
                             break;
 					
                         case 3:
-                            awg = 3;
+                            dimensionInput = 3;
                             break;
 					
                         case 4:
@@ -468,14 +468,14 @@ namespace DeviceDriver.DDMethods
                     }
 
 				
-                    if ( ( awg == 2 ) && ( abort_calculation == 0 ) )
+                    if ( ( dimensionInput == 2 ) && ( abort_calculation == 0 ) )
                     {
-                        rc = edit_local_value( _mc , "\r\n        Enter the profile of the wires in [in^2]:\r\n        " , accept_value , accept_value , 0  /* displ hook value */,"cable_area_nautic", ref cable_profile_nautic );
+                        rc = edit_local_value( _mc , "\r\n        Enter the profile of the wires in [in^2]:\r\n        " , displayIds , displayIds , 0  /* displ hook value */,"cable_area_nautic", ref cable_profile_nautic );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         if ( cable_profile_nautic <= 0 )
                         {
-                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as cable profile value. Calculation can not be done. Method will abort!\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as cable profile value. Calculation can not be done. Method will abort!\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -489,10 +489,10 @@ namespace DeviceDriver.DDMethods
                             // conversion step below.
                             cable_profile = cable_profile_nautic/3.1415f;
                             cable_profile_root = 2;
-                            login_check = 0;
-                            // login_check is reused as the iteration counter. It runs 0..20, which
+                            retries = 0;
+                            // retries is reused as the iteration counter. It runs 0..20, which
                             // is 21 steps.
-                            for (;login_check <= 20;login_check++)
+                            for (;retries <= 20;retries++)
                                 cable_profile_root = 0.5f*(cable_profile/cable_profile_root+cable_profile_root);
 
                             // Worked example: 0.0005 in^2 / 3.1415 ≈ 0.000159, and its root is ≈
@@ -502,11 +502,11 @@ namespace DeviceDriver.DDMethods
                     }
                     else
                     {
-                        if ( ( awg == 1 ) && ( abort_calculation == 0 ) )
+                        if ( ( dimensionInput == 1 ) && ( abort_calculation == 0 ) )
                         {
                             // The AWG entries are already in mm^2, so this branch skips the
-                            // inch-to-mm conversion below (awg != 1).
-                            rc = select_from_menu( _mc , "\r\n        Select your cabel size from the AWT Table:\r\n        " , accept_value , cancel_value , 0  /* displ hook value */,"20 AWG (26 x 0.160 , 0.523mm^2);22 AWG (19 x 0.160 , 0.382mm^2);24 AWG (10 x 0.160 , 0.201mm^2);26 AWG (19 x 0.102 , 0.155mm^2);28 AWG ( 7 x 0.127 , 0.087mm^2);30 AWG ( 7 x 0.102 , 0.057mm^2)" , ref act_mode);
+                            // inch-to-mm conversion below (dimensionInput != 1).
+                            rc = select_from_menu( _mc , "\r\n        Select your cabel size from the AWT Table:\r\n        " , displayIds , displayMembers , 0  /* displ hook value */,"20 AWG (26 x 0.160 , 0.523mm^2);22 AWG (19 x 0.160 , 0.382mm^2);24 AWG (10 x 0.160 , 0.201mm^2);26 AWG (19 x 0.102 , 0.155mm^2);28 AWG ( 7 x 0.127 , 0.087mm^2);30 AWG ( 7 x 0.102 , 0.057mm^2)" , ref act_mode);
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -535,14 +535,14 @@ namespace DeviceDriver.DDMethods
                         }
                     }
 
-                    if ( ( awg == 3 ) && ( abort_calculation == 0 ) )
+                    if ( ( dimensionInput == 3 ) && ( abort_calculation == 0 ) )
                     {
-                        rc = edit_local_value( _mc , "\r\n        Enter the diameter of the wires in [in]:\r\n        " , accept_value , accept_value , 0  /* displ hook value */,"cable_diameter_nautic", ref cable_diameter_nautic );
+                        rc = edit_local_value( _mc , "\r\n        Enter the diameter of the wires in [in]:\r\n        " , displayIds , displayIds , 0  /* displ hook value */,"cable_diameter_nautic", ref cable_diameter_nautic );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         if ( cable_diameter_nautic <= 0 )
                         {
-                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as cable diameter value. Calculation can not be done. Method will abort!\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as cable diameter value. Calculation can not be done. Method will abort!\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -557,15 +557,15 @@ namespace DeviceDriver.DDMethods
                     // For profile or diameter input, cable_diameter holds a radius in inches at
                     // this point. It is turned into mm (*25.4) and then into the area pi*r^2 in
                     // mm^2. Example: r = 0.0126 in → 0.320 mm → ≈ 0.322 mm^2.
-                    if ( awg != 1 )
+                    if ( dimensionInput != 1 )
                     {
-                        mm2toin = cable_diameter*25.4f;
-                        wire_profile = mm2toin*mm2toin*3.1415f;
+                        radius_mm = cable_diameter*25.4f;
+                        wire_profile = radius_mm*radius_mm*3.1415f;
                     }
 			
                     if ( abort_calculation == 0 )
                     {
-                        rc = edit_local_value( _mc , "\r\n        Enter the cable length in [ft] (one way):\r\n        " , accept_value , accept_value , 0  /* displ hook value */,"cable_length_nautic", ref cable_length_nautic );
+                        rc = edit_local_value( _mc , "\r\n        Enter the cable length in [ft] (one way):\r\n        " , displayIds , displayIds , 0  /* displ hook value */,"cable_length_nautic", ref cable_length_nautic );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         // Feet to metres. Example: 100 ft * 0.3048 = 30.48 m.
@@ -579,7 +579,7 @@ namespace DeviceDriver.DDMethods
                         wire_resistance = cable_length * 0.016f / wire_profile;
                     else if ( ( material == 3 ) && ( abort_calculation == 0 ) )
                     {
-                        rc = edit_local_value( _mc , "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        " , accept_value , accept_value , 0  /* displ hook value */,"resistivity", ref resistivity );
+                        rc = edit_local_value( _mc , "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        " , displayIds , displayIds , 0  /* displ hook value */,"resistivity", ref resistivity );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         wire_resistance = cable_length * resistivity /wire_profile;
@@ -587,12 +587,12 @@ namespace DeviceDriver.DDMethods
                     }
                     else if ( ( material == 4 ) && ( abort_calculation == 0 ) )
                     {
-                        rc = edit_local_value( _mc , "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        " , accept_value , accept_value , 0  /* displ hook value */,"conductivity", ref conductivity );
+                        rc = edit_local_value( _mc , "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        " , displayIds , displayIds , 0  /* displ hook value */,"conductivity", ref conductivity );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                         if ( conductivity == 0 )
                         {
-                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as conductivity value. Calculation can not be done. Method will abort!\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                            rc = get_acknowledgement( _mc , "\r\n        You entered zero as conductivity value. Calculation can not be done. Method will abort!\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                             if ( rc != 0 )
                                 method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -617,13 +617,13 @@ namespace DeviceDriver.DDMethods
 				
                     // The return code of this acknowledgement is not checked before the limit
                     // test.
-                    rc = get_acknowledgement( _mc , "\r\n        The wire resistance is " + __ddc__ToString(wire_resistance , "") + " Ohm (for the loop).\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                    rc = get_acknowledgement( _mc , "\r\n        The wire resistance is " + __ddc__ToString(wire_resistance , "") + " Ohm (for the loop).\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
 
                     // 30 Ohm is the largest compensation value this wizard sends. Larger results
                     // are replaced by 30 if the user agrees.
                     if (wire_resistance <= 30)
                     {
-                        rc = select_from_menu( _mc , "\r\n        Do you like to send this value to the device as Two Wire Compensation Value?\r\n        " , accept_value , cancel_value , 0  /* displ hook value */,"Yes;No\r\n        " , ref act_mode );
+                        rc = select_from_menu( _mc , "\r\n        Do you like to send this value to the device as Two Wire Compensation Value?\r\n        " , displayIds , displayMembers , 0  /* displ hook value */,"Yes;No\r\n        " , ref act_mode );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					
@@ -632,9 +632,9 @@ namespace DeviceDriver.DDMethods
                             case 1:
                                 // Item 586 is written through member 0 and holds the two-wire
                                 // compensation value.
-                                waveform_id [0] = __ddc__item_id (586);
+                                itemIds [0] = __ddc__item_id (586);
                                 member_id [0] = 0;
-                                rc = put_float_value ( _mc , waveform_id [0] , member_id [0] , wire_resistance );
+                                rc = put_float_value ( _mc , itemIds [0] , member_id [0] , wire_resistance );
 						
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -653,7 +653,7 @@ namespace DeviceDriver.DDMethods
                     }
                     else
                     {
-                        rc = select_from_menu( _mc , "\r\n        The calculated wire resistance is more than 30 Ohm. We recomment to use a 4-wire connection. Do you like to download the maximum compensation value (30 Ohm) to the device?." , accept_value , cancel_value , 0  /* displ hook value */,"Yes;No\r\n        " , ref act_mode );
+                        rc = select_from_menu( _mc , "\r\n        The calculated wire resistance is more than 30 Ohm. We recomment to use a 4-wire connection. Do you like to download the maximum compensation value (30 Ohm) to the device?." , displayIds , displayMembers , 0  /* displ hook value */,"Yes;No\r\n        " , ref act_mode );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					
@@ -664,9 +664,9 @@ namespace DeviceDriver.DDMethods
                         switch ( act_mode )
                         {
                             case 1:
-                                waveform_id [0] = __ddc__item_id (586);
+                                itemIds [0] = __ddc__item_id (586);
                                 member_id [0] = 0;
-                                rc = put_float_value ( _mc , waveform_id [0] , member_id [0] , wire_resistance );
+                                rc = put_float_value ( _mc , itemIds [0] , member_id [0] , wire_resistance );
 						
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -686,23 +686,23 @@ namespace DeviceDriver.DDMethods
                     // must stay in step.
                     if ( restore_mode != 0 )
                     {
-                        rc = select_from_menu( _mc , "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        " , accept_value , cancel_value , 0  /* displ hook value */,"Yes;No" , ref act_mode );
+                        rc = select_from_menu( _mc , "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        " , displayIds , displayMembers , 0  /* displ hook value */,"Yes;No" , ref act_mode );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					
                         switch ( act_mode )
                         {
                             case 1:
-                                rc = display_message( _mc , "\r\n        Reading actual mode....\r\n        " , accept_value , cancel_value , 0  /* displ hook value */);
+                                rc = display_message( _mc , "\r\n        Reading actual mode....\r\n        " , displayIds , displayMembers , 0  /* displ hook value */);
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					
                                 // Getting actual mode !
-                                waveform_id[0] = __ddc__item_id (183);
+                                itemIds[0] = __ddc__item_id (183);
                                 member_id[0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
                                 // The mode is read from the cache without read_value. The polling
                                 // loop below does read from the device.
-                                rc = get_unsigned_value( _mc , waveform_id[0] , member_id[0] , ref act_mode );
+                                rc = get_unsigned_value( _mc , itemIds[0] , member_id[0] , ref act_mode );
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                                 act_mode &= 255;
@@ -713,49 +713,49 @@ namespace DeviceDriver.DDMethods
                                 // Setting target value only if device mode is not already Auto !
                                 if ( act_mode != 8 )
                                 {
-                                    waveform_id[0] = __ddc__item_id (183);
+                                    itemIds[0] = __ddc__item_id (183);
                                     member_id[0] = __ddc__member_id( eUsedMemberIds.TARGET );
-                                    rc = put_unsigned_value( _mc , waveform_id[0] , member_id [0] , 8 );//Auto to target
+                                    rc = put_unsigned_value( _mc , itemIds[0] , member_id [0] , 8 );//Auto to target
 						
                                     if ( rc != 0 )
                                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                    rc = display_message( _mc , "\r\n        Sending Auto Mode to device...\r\n        " , accept_value , cancel_value , 0  /* displ hook value */);
+                                    rc = display_message( _mc , "\r\n        Sending Auto Mode to device...\r\n        " , displayIds , displayMembers , 0  /* displ hook value */);
                                     if ( rc != 0 )
                                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                    rc = send_value( _mc , waveform_id[0] , member_id [0] );//to target
+                                    rc = send_value( _mc , itemIds[0] , member_id [0] );//to target
 						
                                     if ( rc != 0 )
                                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 						
                                     // Same 15-pass, about one-second poll as for OOS, this time
                                     // waiting for Auto.
-                                    login_check = 0;
+                                    retries = 0;
                                     do
                                     {
-                                        login_check++;
+                                        retries++;
 							
-                                        waveform_id [0] = __ddc__item_id (183);
+                                        itemIds [0] = __ddc__item_id (183);
                                         member_id [0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
 							
-                                        rc = read_value ( _mc , waveform_id [0] , member_id [0] );
+                                        rc = read_value ( _mc , itemIds [0] , member_id [0] );
                                         if ( rc != 0 )
                                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                        rc = get_unsigned_value ( _mc , waveform_id [0] , member_id [0] , ref login_status );
+                                        rc = get_unsigned_value ( _mc , itemIds [0] , member_id [0] , ref actualMode );
                                         if ( rc != 0 )
                                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                        login_status &= 255;
+                                        actualMode &= 255;
 							
-                                        rc = delayfor( _mc , 1 , "Checking device...\r\n        " , accept_value , cancel_value  , 0  /* displ hook value */);
+                                        rc = delayfor( _mc , 1 , "Checking device...\r\n        " , displayIds , displayMembers  , 0  /* displ hook value */);
                                         if ( rc != 0 )
                                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                                     }
-                                    while ( ( login_status != 8 ) && ( login_check < 15 ) );
+                                    while ( ( actualMode != 8 ) && ( retries < 15 ) );
 						
                                     // A timeout here sets abort_calculation, which sends control
                                     // into the error message below and not into the aborted path.
-                                    if ( login_check == 15 )
+                                    if ( retries == 15 )
                                     {
-                                        rc = get_acknowledgement( _mc , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , accept_value , cancel_value , 0 /* displ hook value */);
+                                        rc = get_acknowledgement( _mc , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , displayIds , displayMembers , 0 /* displ hook value */);
                                         if ( rc != 0 )
                                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 						
@@ -763,7 +763,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     else
                                     {
-                                        rc = get_acknowledgement( _mc , "Completed:\r\n        Block is set to Auto Mode.\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                                        rc = get_acknowledgement( _mc , "Completed:\r\n        Block is set to Auto Mode.\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                                         if ( rc != 0 )
                                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                                     }
@@ -771,7 +771,7 @@ namespace DeviceDriver.DDMethods
                                 } 
                                 else
                                 {
-                                    rc = get_acknowledgement( _mc , "Completed:\r\n        Block was already in Auto Mode.\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                                    rc = get_acknowledgement( _mc , "Completed:\r\n        Block was already in Auto Mode.\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                                 }
                                 break;
                             case 2:
@@ -782,7 +782,7 @@ namespace DeviceDriver.DDMethods
                     // come from the Auto timeout.
                     if ( abort_calculation == 0 )
                     {
-                        rc = get_acknowledgement( _mc , "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                        rc = get_acknowledgement( _mc , "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 
@@ -792,7 +792,7 @@ namespace DeviceDriver.DDMethods
                         // Cleared so that the aborted block below does not run as well, which
                         // would repeat the Auto prompt and discard the written value.
                         abort_calculation = 0;
-                        rc = get_acknowledgement( _mc , "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                        rc = get_acknowledgement( _mc , "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                     }
@@ -808,7 +808,7 @@ namespace DeviceDriver.DDMethods
                     discard_on_exit( _mc );
                     if ( rc != 0 )
                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                    rc = get_acknowledgement( _mc , "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                    rc = get_acknowledgement( _mc , "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                     if ( rc != 0 )
                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 				
@@ -816,23 +816,23 @@ namespace DeviceDriver.DDMethods
                     // block may have been switched at the start.
                     if ( restore_mode != 0 )
                     {
-                        rc = select_from_menu( _mc , "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        " , accept_value , cancel_value , 0  /* displ hook value */,"Yes;No" , ref act_mode );
+                        rc = select_from_menu( _mc , "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        " , displayIds , displayMembers , 0  /* displ hook value */,"Yes;No" , ref act_mode );
                         if ( rc != 0 )
                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					
                         switch ( act_mode )
                         {
                             case 1:
-                                rc = display_message( _mc , "\r\n        Reading actual mode....\r\n        " , accept_value , cancel_value , 0  /* displ hook value */);
+                                rc = display_message( _mc , "\r\n        Reading actual mode....\r\n        " , displayIds , displayMembers , 0  /* displ hook value */);
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 					
                                 // Getting actual mode !
-                                waveform_id[0] = __ddc__item_id (183);
+                                itemIds[0] = __ddc__item_id (183);
                                 member_id[0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
                                 // Reads the cached mode. The polling loop below refreshes it from
                                 // the device.
-                                rc = get_unsigned_value( _mc , waveform_id[0] , member_id[0] , ref act_mode );
+                                rc = get_unsigned_value( _mc , itemIds[0] , member_id[0] , ref act_mode );
                                 if ( rc != 0 )
                                     method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                                 act_mode &= 255;
@@ -843,47 +843,47 @@ namespace DeviceDriver.DDMethods
                                 // Setting target value only if device mode is not already Auto !
                                 if ( act_mode != 8 )
                                 {
-                                    waveform_id[0] = __ddc__item_id (183);
+                                    itemIds[0] = __ddc__item_id (183);
                                     member_id[0] = __ddc__member_id( eUsedMemberIds.TARGET );
-                                    rc = put_unsigned_value( _mc , waveform_id[0] , member_id [0] , 8 );//Auto to target
+                                    rc = put_unsigned_value( _mc , itemIds[0] , member_id [0] , 8 );//Auto to target
 						
                                     if ( rc != 0 )
                                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                    rc = display_message( _mc , "\r\n        Sending Auto Mode to device...\r\n        " , accept_value , cancel_value , 0  /* displ hook value */);
+                                    rc = display_message( _mc , "\r\n        Sending Auto Mode to device...\r\n        " , displayIds , displayMembers , 0  /* displ hook value */);
                                     if ( rc != 0 )
                                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                    rc = send_value( _mc , waveform_id[0] , member_id [0] );//to target
+                                    rc = send_value( _mc , itemIds[0] , member_id [0] );//to target
 						
                                     if ( rc != 0 )
                                         method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 						
                                     // Same Auto polling as on the success path. A timeout here
                                     // only sets the flag, and no further message follows.
-                                    login_check = 0;
+                                    retries = 0;
                                     do
                                     {
-                                        login_check++;
+                                        retries++;
 							
-                                        waveform_id [0] = __ddc__item_id (183);
+                                        itemIds [0] = __ddc__item_id (183);
                                         member_id [0] = __ddc__member_id( eUsedMemberIds.ACTUAL );
 							
-                                        rc = read_value ( _mc , waveform_id [0] , member_id [0] );
+                                        rc = read_value ( _mc , itemIds [0] , member_id [0] );
                                         if ( rc != 0 )
                                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                        rc = get_unsigned_value ( _mc , waveform_id [0] , member_id [0] , ref login_status );
+                                        rc = get_unsigned_value ( _mc , itemIds [0] , member_id [0] , ref actualMode );
                                         if ( rc != 0 )
                                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-                                        login_status &= 255;
+                                        actualMode &= 255;
 							
-                                        rc = delayfor( _mc , 1 , "Checking device...\r\n        " , accept_value , cancel_value  , 0  /* displ hook value */);
+                                        rc = delayfor( _mc , 1 , "Checking device...\r\n        " , displayIds , displayMembers  , 0  /* displ hook value */);
                                         if ( rc != 0 )
                                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                                     }
-                                    while ( ( login_status != 8 ) && ( login_check < 15 ) );
+                                    while ( ( actualMode != 8 ) && ( retries < 15 ) );
 						
-                                    if ( login_check == 15 )
+                                    if ( retries == 15 )
                                     {
-                                        rc = get_acknowledgement( _mc , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , accept_value , cancel_value , 0 /* displ hook value */);
+                                        rc = get_acknowledgement( _mc , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , displayIds , displayMembers , 0 /* displ hook value */);
                                         if ( rc != 0 )
                                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
 						
@@ -891,7 +891,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     else
                                     {
-                                        rc = get_acknowledgement( _mc , "Completed:\r\n        Block is set to Auto Mode.\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                                        rc = get_acknowledgement( _mc , "Completed:\r\n        Block is set to Auto Mode.\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                                         if ( rc != 0 )
                                             method_abort( _mc , "\r\n        Buildin Error. Try to check write lock.\r\n        " );
                                     }
@@ -899,7 +899,7 @@ namespace DeviceDriver.DDMethods
                                 } 
                                 else
                                 {
-                                    rc = get_acknowledgement( _mc , "Completed:\r\n        Block was already in Auto Mode.\r\n        " , accept_value , cancel_value , 0 /* displ hook value */);
+                                    rc = get_acknowledgement( _mc , "Completed:\r\n        Block was already in Auto Mode.\r\n        " , displayIds , displayMembers , 0 /* displ hook value */);
                                 }
                                 break;
                             case 2:

@@ -44,8 +44,8 @@ namespace DeviceDriver.DDMethods
 				 
 				byte _Actual = 0;
 				int _return = 0;
-				byte _abort = 0, _response_code = 0;
-				byte _wizard_mode = 0;
+				byte _abort = 0, selection = 0;
+				byte restoreAuto = 0;
 				
 				short _attempt = 0;
 
@@ -58,25 +58,25 @@ namespace DeviceDriver.DDMethods
 
 				// Single-element arrays, because the host calls take item and member ids as
 				// arrays. Index 0 is overwritten before each use.
-				UInt32[] item_id = new UInt32[1];
-				UInt32[] member_id = new UInt32[1];
+				UInt32[] displayIds = new UInt32[1];
+				UInt32[] displayMembers = new UInt32[1];
 				UInt32[] value_item_id = new UInt32[1];
 				UInt32[] value_member_id = new UInt32[1];
 
 
 
-				UInt32 _block_id = 0;
+				UInt32 actualMode = 0;
 				UInt16 _sensorType = 0;
 				UInt16 _pv_unit = 0;
 
 				//-------------------------------------------------------------------
-				item_id[0] = 0;
-				member_id[0] = 0;
+				displayIds[0] = 0;
+				displayMembers[0] = 0;
 
-				// These repeat the initial values above. The later logic relies on _wizard_mode
+				// These repeat the initial values above. The later logic relies on restoreAuto
 				// and _attempt starting at 0.
 				_Actual = 0;
-				_wizard_mode = 0;
+				restoreAuto = 0;
 				_attempt = 0;
 				_Range_max = 0.0f;
 				_comp_R0 = 0.0f;
@@ -85,7 +85,7 @@ namespace DeviceDriver.DDMethods
 				//-------------------------------------------------------------------
 				//	Welcome message to wizard user
 				//-------------------------------------------------------------------
-				_return = get_acknowledgement(ctx,"Welcome to the Landezo + Dradalio iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynom Copper\" sensor type.\r\n        " , item_id, member_id, 0);
+				_return = get_acknowledgement(ctx,"Welcome to the Landezo + Dradalio iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynom Copper\" sensor type.\r\n        " , displayIds, displayMembers, 0);
 
 				// Every host call in this method returns 0 on success. Any non-zero result ends
 				// the method through method_abort with the same message.
@@ -111,17 +111,17 @@ namespace DeviceDriver.DDMethods
 				// triggers the prompt to switch.
 				if(_Actual != 128)
 				{					
-					_return =  select_from_menu(ctx,"During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", item_id, member_id, 0, "Yes;No", ref  _response_code);		      
+					_return =  select_from_menu(ctx,"During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref  selection);		      
 					if(_return != 0) method_abort(ctx,
 						"\r\n        Buildin Error. Try to check write lock.\r\n        ");						
-					switch(_response_code)
+					switch(selection)
 					{
 						case 1:
 
                             //-------------------------------------------------------------------
                             //	Re-Read actual Block Mode infomration
                             //-------------------------------------------------------------------
-							_return =  display_message(ctx,"\r\n        Reading actual mode....\r\n        ", item_id, member_id, 0);
+							_return =  display_message(ctx,"\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
 							if(_return != 0) method_abort(ctx,
 								"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -153,7 +153,7 @@ namespace DeviceDriver.DDMethods
 								if(_return != 0) method_abort(ctx,
 									"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								
-								_return =  display_message(ctx,"Sending OOS Mode to device...\r\n        ", item_id, member_id, 0);
+								_return =  display_message(ctx,"Sending OOS Mode to device...\r\n        ", displayIds, displayMembers, 0);
 								if(_return != 0) method_abort(ctx,
 									"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -181,25 +181,25 @@ namespace DeviceDriver.DDMethods
 									if(_return != 0) method_abort(ctx,
 										"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-									_return = get_unsigned_value(ctx,(UInt32) value_item_id[0], (UInt32) value_member_id[0], ref _block_id);
+									_return = get_unsigned_value(ctx,(UInt32) value_item_id[0], (UInt32) value_member_id[0], ref actualMode);
 									if(_return != 0) method_abort(ctx,
 										"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 									// Only the low byte holds the mode. The upper bits are cleared
 									// before comparing with 128.
-									_block_id = _block_id & 0xff;
-									_return = delayfor(ctx,1,"Checking device...\r\n        ", item_id, member_id, 0);
+									actualMode = actualMode & 0xff;
+									_return = delayfor(ctx,1,"Checking device...\r\n        ", displayIds, displayMembers, 0);
 									if(_return != 0) method_abort(ctx,
 										"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				                    
-								}while(_block_id != 128 && _attempt < 15);
+								}while(actualMode != 128 && _attempt < 15);
 
 								// Timeout is detected by the counter, not by the mode value. If
 								// the mode reaches 128 on the fifteenth poll, _attempt is still 15
 								// and this branch reports failure anyway.
 								if(_attempt == 15)
 								{
-									_return =  get_acknowledgement(ctx,"Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", item_id, member_id, 0);
+									_return =  get_acknowledgement(ctx,"Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
 									if(_return != 0) method_abort(ctx,
 										"\r\n        Buildin Error. Try to check write lock.\r\n        ");							
 
@@ -207,25 +207,25 @@ namespace DeviceDriver.DDMethods
 								}
 								else
 								{
-									_return =  get_acknowledgement(ctx,"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", item_id, member_id, 0);
+									_return =  get_acknowledgement(ctx,"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0);
 									if(_return != 0) method_abort(ctx,
 										"\r\n        Buildin Error. Try to check write lock.\r\n        ");							
 								}
 							}
 							else
 							{
-								_return =  get_acknowledgement(ctx,"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", item_id, member_id, 0);
+								_return =  get_acknowledgement(ctx,"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", displayIds, displayMembers, 0);
 							}
 							// Marks that this wizard moved the block to Out Of Service. Only then
 							// does it later offer to return the block to Auto (8), on both the
-							// success path and the abort path. _wizard_mode is also set when the
+							// success path and the abort path. restoreAuto is also set when the
 							// block was already Out Of Service on the re-read.
-							_wizard_mode = 1;
+							restoreAuto = 1;
 							break;
 						case 2:
 							_abort = 1;
 							break;
-						// Any response other than 1 or 2 leaves _abort at 0 and _wizard_mode at 0,
+						// Any response other than 1 or 2 leaves _abort at 0 and restoreAuto at 0,
 						// so the wizard continues without changing the mode.
 						default:
 							break;
@@ -248,10 +248,10 @@ namespace DeviceDriver.DDMethods
 					// Copper".
 					if(_sensorType != 65533)
 					{
-						_return =  select_from_menu(ctx,"The selected sensor type is not \"RTD- Polynom Copper\". Do you want to set the sensor type to \"RTD- Polynom Copper\".\r\n        Otherwise the wizard will abort.\r\n        ", item_id, member_id, 0, "Yes;Abort wizard\r\n        ", ref _response_code);
+						_return =  select_from_menu(ctx,"The selected sensor type is not \"RTD- Polynom Copper\". Do you want to set the sensor type to \"RTD- Polynom Copper\".\r\n        Otherwise the wizard will abort.\r\n        ", displayIds, displayMembers, 0, "Yes;Abort wizard\r\n        ", ref selection);
 						if(_return != 0) method_abort(ctx,
 							"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						switch(_response_code)
+						switch(selection)
 						{
 							case 1:
 								_sensorType = 65533;
@@ -275,13 +275,13 @@ namespace DeviceDriver.DDMethods
 
 				if(_abort == 0)
 				{
-					_return =  select_from_menu(ctx,"Select unit: (Primary Value Unit & Sensor Value Unit) \r\n        ", value_item_id, value_member_id, 0, "Celsius (°C);Fahrenheit (°F);Rankine (°R);Kelvin (K);Abort wizard\r\n        ", ref _response_code);
+					_return =  select_from_menu(ctx,"Select unit: (Primary Value Unit & Sensor Value Unit) \r\n        ", value_item_id, value_member_id, 0, "Celsius (°C);Fahrenheit (°F);Rankine (°R);Kelvin (K);Abort wizard\r\n        ", ref selection);
 					if(_return != 0) method_abort(ctx,
 						"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					// Menu positions map to unit codes: 1 = Celsius -> 1001, 2 = Fahrenheit ->
 					// 1002, 3 = Rankine -> 1003, 4 = Kelvin -> 1000. Position 5, "Abort wizard",
 					// falls to default.
-					switch (_response_code)
+					switch (selection)
 					{
 						case 1:
 							_pv_unit = 1001;
@@ -330,13 +330,13 @@ namespace DeviceDriver.DDMethods
 					{
 						// Asks again until R0 is within 40.0 to 1050.0 Ohm, both ends inclusive.
 						// For example, 39.9 or 1050.1 is rejected and 40.0 is accepted.
-						_return =  edit_local_value(ctx,"\r\n        Enter polynom copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", item_id, item_id, 0, "poly_copper_R0", ref _comp_R0);
+						_return =  edit_local_value(ctx,"\r\n        Enter polynom copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", displayIds, displayIds, 0, "poly_copper_R0", ref _comp_R0);
 						if(_return != 0) method_abort(ctx,
 							"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 						if(_comp_R0 < 40.0f || _comp_R0 > 1050.0f)
 						{
-							_return =  get_acknowledgement(ctx,"\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", item_id, member_id, 0);
+							_return =  get_acknowledgement(ctx,"\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", displayIds, displayMembers, 0);
 							if(_return != 0) method_abort(ctx,
 								"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -346,7 +346,7 @@ namespace DeviceDriver.DDMethods
 
 					// Coefficient A is taken without any range check. Scientific notation such as
 					// -5.775E-07 is accepted by the editor.
-					_return =  edit_local_value(ctx,"\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", item_id, item_id, 0, "poly_copper_A", ref _comp_A);
+					_return =  edit_local_value(ctx,"\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", displayIds, displayIds, 0, "poly_copper_A", ref _comp_A);
 					if(_return != 0) method_abort(ctx,
 						"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -354,12 +354,12 @@ namespace DeviceDriver.DDMethods
 					{
 						// B is asked for again until it is non-zero. Only exact 0.0 is rejected,
 						// so a tiny value such as 1E-30 passes.
-						_return =  edit_local_value(ctx,"\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", item_id, item_id, 0, "poly_copper_B", ref _comp_B);
+						_return =  edit_local_value(ctx,"\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", displayIds, displayIds, 0, "poly_copper_B", ref _comp_B);
 						if(_return != 0) method_abort(ctx,
 							"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						if(_comp_B == (float)0.0f)
 						{
-							_return =  get_acknowledgement(ctx,"\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", item_id, member_id, 0);
+							_return =  get_acknowledgement(ctx,"\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", displayIds, displayMembers, 0);
 							if(_return != 0) method_abort(ctx,
 								"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
@@ -367,7 +367,7 @@ namespace DeviceDriver.DDMethods
 
 
 					// Coefficient C is taken without any range check.
-					_return =  edit_local_value(ctx,"\r\n        Enter coefficient C:\r\n        ", item_id, item_id, 0, "poly_copper_C", ref _comp_C);
+					_return =  edit_local_value(ctx,"\r\n        Enter coefficient C:\r\n        ", displayIds, displayIds, 0, "poly_copper_C", ref _comp_C);
 					if(_return != 0) method_abort(ctx,
 						"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
@@ -376,11 +376,11 @@ namespace DeviceDriver.DDMethods
 					{
 						// The minimum and maximum are not checked against each other, so min > max
 						// is passed on as entered.
-						_return =  edit_local_value(ctx,"\r\n        Enter measurement range minimum value:\r\n        ", item_id, item_id, 0, "meas_range_minimum", ref _Range_min);
+						_return =  edit_local_value(ctx,"\r\n        Enter measurement range minimum value:\r\n        ", displayIds, displayIds, 0, "meas_range_minimum", ref _Range_min);
 						if(_return != 0) method_abort(ctx,
 							"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-						_return =  edit_local_value(ctx,"\r\n        Enter measurement range maximum value:\r\n        ", item_id, item_id, 0, "meas_range_maximum", ref _Range_max);
+						_return =  edit_local_value(ctx,"\r\n        Enter measurement range maximum value:\r\n        ", displayIds, displayIds, 0, "meas_range_maximum", ref _Range_max);
 						if(_return != 0) method_abort(ctx,
 							"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -447,7 +447,7 @@ namespace DeviceDriver.DDMethods
 								if(_return != 0) method_abort(ctx,
 									"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-								_return =  display_message(ctx,"All data has been sent to the device.", item_id, member_id, 0);
+								_return =  display_message(ctx,"All data has been sent to the device.", displayIds, displayMembers, 0);
 								break;
 							// Declining to write sets _abort, which routes to the
 							// discard-and-restore path at the end.
@@ -465,19 +465,19 @@ namespace DeviceDriver.DDMethods
                         
                             // The offer to go back to Auto only appears when this wizard itself
                             // switched the block to Out Of Service.
-                            if (_wizard_mode == 1)
+                            if (restoreAuto == 1)
                             {
-                                _return = select_from_menu(ctx,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", item_id, member_id, 0, "Yes;No", ref _response_code);
+                                _return = select_from_menu(ctx,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref selection);
                                 if (_return != 0) method_abort(ctx,
                                     "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                switch (_response_code)
+                                switch (selection)
                                 {
                                     case 1:
 
                                        //-------------------------------------------------------------------
                                        //	Re-Read actual Block Mode infomration
                                        //-------------------------------------------------------------------
-                                        _return = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", item_id, member_id, 0);
+                                        _return = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
                                         if (_return != 0) method_abort(ctx,
                                             "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -506,7 +506,7 @@ namespace DeviceDriver.DDMethods
                                             if (_return != 0) method_abort(ctx,
                                                 "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                            _return = display_message(ctx, "\r\n        Sending Auto Mode to device...\r\n        ", item_id, member_id, 0);
+                                            _return = display_message(ctx, "\r\n        Sending Auto Mode to device...\r\n        ", displayIds, displayMembers, 0);
                                             if (_return != 0) method_abort(ctx,
                                                 "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             _return = send_value(ctx,(UInt32)value_item_id[0], (UInt32)value_member_id[0]);
@@ -527,22 +527,22 @@ namespace DeviceDriver.DDMethods
                                                 if (_return != 0) method_abort(ctx,
                                                     "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                                _return = get_unsigned_value(ctx,(UInt32)value_item_id[0], (UInt32)value_member_id[0], ref _block_id);
+                                                _return = get_unsigned_value(ctx,(UInt32)value_item_id[0], (UInt32)value_member_id[0], ref actualMode);
                                                 if (_return != 0) method_abort(ctx,
                                                     "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                                _block_id = _block_id & 0xff;
-                                                _return = delayfor(ctx,1, "Checking device...\r\n        ", item_id, member_id, 0);
+                                                actualMode = actualMode & 0xff;
+                                                _return = delayfor(ctx,1, "Checking device...\r\n        ", displayIds, displayMembers, 0);
                                                 if (_return != 0) method_abort(ctx,
                                                     "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                            } while (_block_id != 8 && _attempt < 15);
+                                            } while (actualMode != 8 && _attempt < 15);
 
                                             // As above, reaching the fifteenth attempt counts as
                                             // failure, even if mode 8 was seen on that last poll.
                                             if (_attempt == 15)
                                             {
-                                                _return = get_acknowledgement(ctx,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", item_id, member_id, 0);
+                                                _return = get_acknowledgement(ctx,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                                                 if (_return != 0) method_abort(ctx,
                                                     "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -553,14 +553,14 @@ namespace DeviceDriver.DDMethods
                                             }
                                             else
                                             {
-                                                _return = get_acknowledgement(ctx,"Completed:\r\n        Block is set to Auto Mode.\r\n        ", item_id, member_id, 0);
+                                                _return = get_acknowledgement(ctx,"Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                                                 if (_return != 0) method_abort(ctx,
                                                     "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                         }
                                         else
                                         {
-                                            _return = get_acknowledgement(ctx,"Completed:\r\n        Block was already in Auto Mode.\r\n        ", item_id, member_id, 0);
+                                            _return = get_acknowledgement(ctx,"Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, 0);
                                         }
                                         break;
                                     case 2:
@@ -571,14 +571,14 @@ namespace DeviceDriver.DDMethods
                             }
                             if (_abort == 0)
                             {
-                                _return = get_acknowledgement(ctx,"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", item_id, member_id, 0);
+                                _return = get_acknowledgement(ctx,"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
                                 if (_return != 0) method_abort(ctx,
                                     "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             else
                             {
                                 _abort = 0;
-                                _return = get_acknowledgement(ctx,"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", item_id, member_id, 0);
+                                _return = get_acknowledgement(ctx,"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
                                 if (_return != 0) method_abort(ctx,
                                     "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -600,7 +600,7 @@ namespace DeviceDriver.DDMethods
 					// not a result from discard_on_exit itself.
 					if(_return != 0) method_abort(ctx,
 						"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					_return =  get_acknowledgement(ctx,"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", item_id, member_id, 0);
+					_return =  get_acknowledgement(ctx,"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, 0);
 					if(_return != 0) method_abort(ctx,
 						"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -608,19 +608,19 @@ namespace DeviceDriver.DDMethods
 					//-------------------------------------------------------------------
 	                // 	Set block back to Auto Mode
 		            //-------------------------------------------------------------------
-					if (_wizard_mode == 1)
+					if (restoreAuto == 1)
 					{
-						_return = select_from_menu(ctx,  "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", item_id, member_id, 0, "Yes;No", ref  _response_code);
+						_return = select_from_menu(ctx,  "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, 0, "Yes;No", ref  selection);
 						if(_return != 0) method_abort(ctx,
 							"\r\n        Buildin Error. Try to check write lock.\r\n        ");							
-						switch(_response_code)
+						switch(selection)
 						{
 							case 1:
 
 				                //-------------------------------------------------------------------
 								//	Re-Read actual Block Mode infomration
 				                //-------------------------------------------------------------------
-								_return =  display_message(ctx,"\r\n        Reading actual mode....\r\n        ", item_id, member_id, 0);
+								_return =  display_message(ctx,"\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, 0);
 								if(_return != 0) method_abort(ctx,
 									"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -647,7 +647,7 @@ namespace DeviceDriver.DDMethods
 									if(_return != 0) method_abort(ctx,
 										"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-									_return =  display_message(ctx,"\r\n        Sending Auto Mode to device...\r\n        ", item_id, member_id, 0);
+									_return =  display_message(ctx,"\r\n        Sending Auto Mode to device...\r\n        ", displayIds, displayMembers, 0);
 									if(_return != 0) method_abort(ctx,
 										"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     _return = send_value(ctx,(UInt32)value_item_id[0], (UInt32)value_member_id[0]);
@@ -666,22 +666,22 @@ namespace DeviceDriver.DDMethods
 										if(_return != 0) method_abort(ctx,
 											"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-										_return = get_unsigned_value(ctx,(UInt32) value_item_id[0], (UInt32) value_member_id[0], ref _block_id);
+										_return = get_unsigned_value(ctx,(UInt32) value_item_id[0], (UInt32) value_member_id[0], ref actualMode);
 										if(_return != 0) method_abort(ctx,
 											"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-										_block_id = _block_id & 0xff;
-										_return = delayfor(ctx,1,"Checking device...\r\n        ", item_id, member_id, 0);
+										actualMode = actualMode & 0xff;
+										_return = delayfor(ctx,1,"Checking device...\r\n        ", displayIds, displayMembers, 0);
 										if(_return != 0) method_abort(ctx,
 											"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-									}while(_block_id != 8 && _attempt < 15);
+									}while(actualMode != 8 && _attempt < 15);
 
 									// A timeout here sets _abort again, but this is the last
 									// block, so it only affects the value of the local variable.
 									if(_attempt == 15)
 									{
-										_return =  get_acknowledgement(ctx,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", item_id, member_id, 0);
+										_return =  get_acknowledgement(ctx,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
 										if(_return != 0) method_abort(ctx,
 											"\r\n        Buildin Error. Try to check write lock.\r\n        ");							
 
@@ -689,14 +689,14 @@ namespace DeviceDriver.DDMethods
 									}
 									else
 									{
-										_return =  get_acknowledgement(ctx,"Completed:\r\n        Block is set to Auto Mode.\r\n        ", item_id, member_id, 0);
+										_return =  get_acknowledgement(ctx,"Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, 0);
 										if(_return != 0) method_abort(ctx,
 											"\r\n        Buildin Error. Try to check write lock.\r\n        ");							
 									}
 								}
 								else
 								{
-									_return =  get_acknowledgement(ctx,"Completed:\r\n        Block was already in Auto Mode.\r\n        ", item_id, member_id, 0);
+									_return =  get_acknowledgement(ctx,"Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, 0);
 								}
 								break;
 							case 2:
