@@ -763,8 +763,8 @@ global::Types.eOnOfflineIdx OnOffl)
 			for (int i = 0; i < context.m_ParamBackup.Count; i++)
 			{
 				CParamBackup backup = (CParamBackup) context.m_ParamBackup[i];
-				int dummy;
-				DeviceDriver.Types.eParamIdx paramId = mapItemXMember2Param( backup.itemId, backup.memberId, out dummy );
+				int memberIdx;
+				DeviceDriver.Types.eParamIdx paramId = mapItemXMember2Param( backup.itemId, backup.memberId, out memberIdx );
 				DeviceDriver.Types.IParamValue param = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramId, context.m_OnOffl);
 				int pos = 0;
 				param.SetValueBytes(backup.value, ref pos ); 

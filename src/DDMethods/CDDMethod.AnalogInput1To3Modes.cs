@@ -29,43 +29,43 @@ namespace DeviceDriver.DDMethods
             // call the C#-Method
             try
             {
-                byte  Byte_1 = 0 ;
-                int mode = 0 ;
+                byte  actualMode = 0 ;
+                int rc = 0 ;
                 byte modeVarifyFail = 0 ;
-                short SelectListIndex = 0 ;
+                short retries = 0 ;
                 byte instMethodAbort = 0 ;
-                uint [] intNextPrevStr = new uint [ 1 ] ;
-                uint [] intFrameStr = new uint [ 1 ] ;
+                uint [] displayIds = new uint [ 1 ] ;
+                uint [] displayMembers = new uint [ 1 ] ;
                 uint [] itemIds = new uint [ 1 ] ;
                 uint [] memberIds = new uint [ 1 ] ;
                 uint value = 0 ;
                 uint actVal = 0 ;
                 uint [] pattrval = new uint [ 2 ] ;
                 uint [] methodAborted = new uint [ 2 ] ;
-                intNextPrevStr[0] = 0x00 ;
-                intFrameStr[0] = 0x00 ;
+                displayIds[0] = 0x00 ;
+                displayMembers[0] = 0x00 ;
                 instMethodAbort = 0 ;
                 modeVarifyFail = 0 ;
                 // This waits for the operator to press NEXT before anything is read from or
                 // written to the device.
-                mode = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Out Of Service (OOS) Mode" , intNextPrevStr , intFrameStr , 0 ) ;
-                mode = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                // Every built-in call returns a status in mode. Any nonzero status is passed to
+                rc = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Out Of Service (OOS) Mode" , displayIds , displayMembers , 0 ) ;
+                rc = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , displayIds , displayMembers , 0 ) ;
+                // Every built-in call returns a status in rc. Any nonzero status is passed to
                 // method_abort with the same fixed message, so the message does not say which step
                 // failed.
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                 itemIds[0] = __ddc__item_id(224) ;
                 // The starting check reads the ACTUAL member, not TARGET. The write is skipped
                 // only when the block really reports the mode, not when it was merely requested.
                 memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
                 // No read_value precedes this call, unlike each pass of the poll loop below.
-                mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref Byte_1 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                Byte_1 &= 0xFF ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actualMode ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                actualMode &= 0xFF ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                 // Comparing against 128 makes the routine idempotent. If the block already reports
                 // 128, nothing is written and only the "already" acknowledgement is shown.
-                if ( Byte_1 != 128 )
+                if ( actualMode != 128 )
                 {
                     itemIds[0] = __ddc__item_id(224) ;
                     // The write goes to the TARGET member, and the loop below watches the ACTUAL
@@ -74,21 +74,21 @@ namespace DeviceDriver.DDMethods
                     memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET) ;
                     // put_unsigned_value only stages 128 for this item and member. send_value
                     // below carries no value of its own, so this call must come first.
-                    mode = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )128 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = display_message ( methodObj , "Sending OOS Mode to device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )128 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = display_message ( methodObj , "Sending OOS Mode to device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                     // send_value is given the same item and member ids as the staged put. Changing
                     // one pair without the other would send a different member than the one
                     // staged.
-                    mode = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                     // The counter starts at 0 and is incremented at the top of each pass, so it
                     // holds 1 to 15 inside the loop.
-                    SelectListIndex = 0 ;
+                    retries = 0 ;
                     do
                     {
-                        SelectListIndex++ ;
+                        retries++ ;
                         // Both ids are set again on every pass because memberIds[0] still holds
                         // TARGET from the write above. Without this the loop would read back the
                         // target and not the actual mode.
@@ -96,39 +96,39 @@ namespace DeviceDriver.DDMethods
                         memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
                         // read_value runs before get_unsigned_value on every pass, so each
                         // comparison uses a value fetched in that pass.
-                        mode = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                        mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         // Only the low 8 bits are compared. For example, a raw value of 0x180
                         // (384) masks to 0x80 (128) and counts as Out Of Service.
                         actVal &= 0xFF ;
                         // The delay runs before the comparison, so even a match on the first pass
                         // waits one delay. Fifteen passes bound the wait to about fifteen delays
                         // plus read time.
-                        mode = delayfor ( methodObj , 1 , "Checking device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                        // Breaking leaves SelectListIndex equal to the number of passes made.
+                        rc = delayfor ( methodObj , 1 , "Checking device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        // Breaking leaves retries equal to the number of passes made.
                         if ( actVal == 128 )
                             break ;
                     }
-                    while ( SelectListIndex < 15 ) ;
+                    while ( retries < 15 ) ;
                     // The outcome message is chosen from the pass count alone, not from actVal.
-                    if ( SelectListIndex == 15 )
+                    if ( retries == 15 )
                     {
-                        mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
                         method_abort(methodObj, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                     }
                     else
                     {
-                        mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                     }
                 }
                 else
-                    mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
+                    rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
             }
             catch (System.Threading.ThreadAbortException e)
             {
@@ -174,87 +174,87 @@ namespace DeviceDriver.DDMethods
             // call the C#-Method
             try
             {
-                byte  Byte_1 = 0 ;
-                int mode = 0 ;
+                byte  actualMode = 0 ;
+                int rc = 0 ;
                 byte modeVarifyFail = 0 ;
-                short SelectListIndex = 0 ;
+                short retries = 0 ;
                 byte instMethodAbort = 0 ;
-                uint [] intNextPrevStr = new uint [ 1 ] ;
-                uint [] intFrameStr = new uint [ 1 ] ;
+                uint [] displayIds = new uint [ 1 ] ;
+                uint [] displayMembers = new uint [ 1 ] ;
                 uint [] itemIds = new uint [ 1 ] ;
                 uint [] memberIds = new uint [ 1 ] ;
                 uint value = 0 ;
                 uint actVal = 0 ;
                 uint [] pattrval = new uint [ 2 ] ;
                 uint [] methodAborted = new uint [ 2 ] ;
-                intNextPrevStr[0] = 0x00 ;
-                intFrameStr[0] = 0x00 ;
+                displayIds[0] = 0x00 ;
+                displayMembers[0] = 0x00 ;
                 instMethodAbort = 0 ;
                 modeVarifyFail = 0 ;
-                mode = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Auto Mode" , intNextPrevStr , intFrameStr , 0 ) ;
+                rc = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Auto Mode" , displayIds , displayMembers , 0 ) ;
                 // In this routine, the status of the opening acknowledgement is checked before the
                 // first read.
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                mode = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                rc = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , displayIds , displayMembers , 0 ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                 itemIds[0] = __ddc__item_id(224) ;
                 memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
-                mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref Byte_1 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                Byte_1 &= 0xFF ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actualMode ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                actualMode &= 0xFF ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                 // A block whose actual mode already reads 8 is left untouched, and only the
                 // "already" message is shown.
-                if ( Byte_1 != 8 )
+                if ( actualMode != 8 )
                 {
                     itemIds[0] = __ddc__item_id(224) ;
                     memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET) ;
                     // The value 8 staged here must match the 8 tested at the end of each poll
                     // pass. If one is changed without the other, every run ends in the error
                     // message.
-                    mode = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )8 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = display_message ( methodObj , "\r\n        Sending Auto Mode to device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    SelectListIndex = 0 ;
+                    rc = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )8 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = display_message ( methodObj , "\r\n        Sending Auto Mode to device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    retries = 0 ;
                     do
                     {
-                        SelectListIndex++ ;
+                        retries++ ;
                         // memberIds[0] is switched back from TARGET to ACTUAL on every pass, for
                         // the same reason as in the block 1 Out Of Service loop.
                         itemIds[0] = __ddc__item_id(224) ;
                         memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
-                        mode = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                        mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         // For example, a raw value of 0x108 masks to 0x08 and counts as Auto.
                         actVal &= 0xFF ;
-                        mode = delayfor ( methodObj , 1 , "Checking device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = delayfor ( methodObj , 1 , "Checking device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         if ( actVal == 8)
                             break ;
                     }
-                    while ( SelectListIndex < 15 ) ;
+                    while ( retries < 15 ) ;
                     // As in the other routines, the pass count alone picks the success or error
                     // message.
-                    if ( SelectListIndex == 15 )
+                    if ( retries == 15 )
                     {
-                        mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
                         method_abort(methodObj, "\r\n        Block does not change to Auto Mode.\r\n        ");
                     }
                     else
                     {
-                        mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Auto Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Auto Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                     }
                 }
                 else
-                    mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Auto Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
+                    rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Auto Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
             }
             catch (System.Threading.ThreadAbortException e)
             {
@@ -288,78 +288,78 @@ namespace DeviceDriver.DDMethods
             // call the C#-Method
             try
             {
-                byte  Byte_1 = 0 ;
-                int mode = 0 ;
+                byte  actualMode = 0 ;
+                int rc = 0 ;
                 byte modeVarifyFail = 0 ;
-                short SelectListIndex = 0 ;
+                short retries = 0 ;
                 byte instMethodAbort = 0 ;
-                uint [] intNextPrevStr = new uint [ 1 ] ;
-                uint [] intFrameStr = new uint [ 1 ] ;
+                uint [] displayIds = new uint [ 1 ] ;
+                uint [] displayMembers = new uint [ 1 ] ;
                 uint [] itemIds = new uint [ 1 ] ;
                 uint [] memberIds = new uint [ 1 ] ;
                 uint value = 0 ;
                 uint actVal = 0 ;
                 uint [] pattrval = new uint [ 2 ] ;
                 uint [] methodAborted = new uint [ 2 ] ;
-                intNextPrevStr[0] = 0x00 ;
-                intFrameStr[0] = 0x00 ;
+                displayIds[0] = 0x00 ;
+                displayMembers[0] = 0x00 ;
                 instMethodAbort = 0 ;
                 modeVarifyFail = 0 ;
-                mode = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Out Of Service (OOS) Mode" , intNextPrevStr , intFrameStr , 0 ) ;
-                mode = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                rc = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Out Of Service (OOS) Mode" , displayIds , displayMembers , 0 ) ;
+                rc = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , displayIds , displayMembers , 0 ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                 // Item id 245 must appear in all four places in this routine: the starting read,
                 // the write, and both ids set inside the poll loop. A mismatch would check one
                 // item and change another.
                 itemIds[0] = __ddc__item_id(245) ;
                 memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
-                mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref Byte_1 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                Byte_1 &= 0xFF ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                if ( Byte_1 != 128 )
+                rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actualMode ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                actualMode &= 0xFF ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                if ( actualMode != 128 )
                 {
                     itemIds[0] = __ddc__item_id(245) ;
                     memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET) ;
-                    mode = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )128 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = display_message ( methodObj , "Sending OOS Mode to device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    SelectListIndex = 0 ;
+                    rc = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )128 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = display_message ( methodObj , "Sending OOS Mode to device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    retries = 0 ;
                     do
                     {
-                        SelectListIndex++ ;
+                        retries++ ;
                         itemIds[0] = __ddc__item_id(245) ;
                         memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
-                        mode = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                        mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         actVal &= 0xFF ;
-                        mode = delayfor ( methodObj , 1 , "Checking device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = delayfor ( methodObj , 1 , "Checking device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         // 128 here must match the 128 written above.
                         if ( actVal == 128 )
                             break ;
                     }
-                    while ( SelectListIndex < 15 ) ;
-                    if ( SelectListIndex == 15 )
+                    while ( retries < 15 ) ;
+                    if ( retries == 15 )
                     {
-                        mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
                         method_abort(methodObj, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                     }
                     else
                     {
-                        mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                     }
                 }
                 else
-                    mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
+                    rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
             }
             catch (System.Threading.ThreadAbortException e)
             {
@@ -392,76 +392,76 @@ namespace DeviceDriver.DDMethods
             // call the C#-Method
             try
             {
-                byte  Byte_1 = 0 ;
-                int mode = 0 ;
+                byte  actualMode = 0 ;
+                int rc = 0 ;
                 byte modeVarifyFail = 0 ;
-                short SelectListIndex = 0 ;
+                short retries = 0 ;
                 byte instMethodAbort = 0 ;
-                uint [] intNextPrevStr = new uint [ 1 ] ;
-                uint [] intFrameStr = new uint [ 1 ] ;
+                uint [] displayIds = new uint [ 1 ] ;
+                uint [] displayMembers = new uint [ 1 ] ;
                 uint [] itemIds = new uint [ 1 ] ;
                 uint [] memberIds = new uint [ 1 ] ;
                 uint value = 0 ;
                 uint actVal = 0 ;
                 uint [] pattrval = new uint [ 2 ] ;
                 uint [] methodAborted = new uint [ 2 ] ;
-                intNextPrevStr[0] = 0x00 ;
-                intFrameStr[0] = 0x00 ;
+                displayIds[0] = 0x00 ;
+                displayMembers[0] = 0x00 ;
                 instMethodAbort = 0 ;
                 modeVarifyFail = 0 ;
-                mode = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Auto Mode" , intNextPrevStr , intFrameStr , 0 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                mode = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                rc = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Auto Mode" , displayIds , displayMembers , 0 ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                rc = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , displayIds , displayMembers , 0 ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                 // The starting read, the write, and the poll all use item 245.
                 itemIds[0] = __ddc__item_id(245) ;
                 memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
-                mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref Byte_1 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                Byte_1 &= 0xFF ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                if ( Byte_1 != 8 )
+                rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actualMode ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                actualMode &= 0xFF ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                if ( actualMode != 8 )
                 {
                     itemIds[0] = __ddc__item_id(245) ;
                     memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET) ;
-                    mode = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )8 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = display_message ( methodObj , "\r\n        Sending Auto Mode to device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    SelectListIndex = 0 ;
+                    rc = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )8 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = display_message ( methodObj , "\r\n        Sending Auto Mode to device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    retries = 0 ;
                     do
                     {
-                        SelectListIndex++ ;
+                        retries++ ;
                         itemIds[0] = __ddc__item_id(245) ;
                         memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
-                        mode = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                        mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         actVal &= 0xFF ;
-                        mode = delayfor ( methodObj , 1 , "Checking device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = delayfor ( methodObj , 1 , "Checking device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         if ( actVal == 8)
                             break ;
                     }
-                    while ( SelectListIndex < 15 ) ;
-                    if ( SelectListIndex == 15 )
+                    while ( retries < 15 ) ;
+                    if ( retries == 15 )
                     {
-                        mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
                         method_abort(methodObj, "\r\n        Block does not change to Auto Mode.\r\n        ");
                     }
                     else
                     {
-                        mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Auto Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Auto Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                     }
                 }
                 else
-                    mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Auto Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
+                    rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Auto Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
             }
             catch (System.Threading.ThreadAbortException e)
             {
@@ -494,76 +494,76 @@ namespace DeviceDriver.DDMethods
             // call the C#-Method
             try
             {
-                byte  Byte_1 = 0 ;
-                int mode = 0 ;
+                byte  actualMode = 0 ;
+                int rc = 0 ;
                 byte modeVarifyFail = 0 ;
-                short SelectListIndex = 0 ;
+                short retries = 0 ;
                 byte instMethodAbort = 0 ;
-                uint [] intNextPrevStr = new uint [ 1 ] ;
-                uint [] intFrameStr = new uint [ 1 ] ;
+                uint [] displayIds = new uint [ 1 ] ;
+                uint [] displayMembers = new uint [ 1 ] ;
                 uint [] itemIds = new uint [ 1 ] ;
                 uint [] memberIds = new uint [ 1 ] ;
                 uint value = 0 ;
                 uint actVal = 0 ;
                 uint [] pattrval = new uint [ 2 ] ;
                 uint [] methodAborted = new uint [ 2 ] ;
-                intNextPrevStr[0] = 0x00 ;
-                intFrameStr[0] = 0x00 ;
+                displayIds[0] = 0x00 ;
+                displayMembers[0] = 0x00 ;
                 instMethodAbort = 0 ;
                 modeVarifyFail = 0 ;
-                mode = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Out Of Service (OOS) Mode" , intNextPrevStr , intFrameStr , 0 ) ;
-                mode = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                rc = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Out Of Service (OOS) Mode" , displayIds , displayMembers , 0 ) ;
+                rc = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , displayIds , displayMembers , 0 ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                 // Item id 266 must appear in all four places in this routine, for the same reason
                 // as in the block 2 routines.
                 itemIds[0] = __ddc__item_id(266) ;
                 memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
-                mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref Byte_1 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                Byte_1 &= 0xFF ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                if ( Byte_1 != 128 )
+                rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actualMode ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                actualMode &= 0xFF ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                if ( actualMode != 128 )
                 {
                     itemIds[0] = __ddc__item_id(266) ;
                     memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET) ;
-                    mode = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )128 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = display_message ( methodObj , "Sending OOS Mode to device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    SelectListIndex = 0 ;
+                    rc = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )128 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = display_message ( methodObj , "Sending OOS Mode to device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    retries = 0 ;
                     do
                     {
-                        SelectListIndex++ ;
+                        retries++ ;
                         itemIds[0] = __ddc__item_id(266) ;
                         memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
-                        mode = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                        mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         actVal &= 0xFF ;
-                        mode = delayfor ( methodObj , 1 , "Checking device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = delayfor ( methodObj , 1 , "Checking device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         if ( actVal == 128 )
                             break ;
                     }
-                    while ( SelectListIndex < 15 ) ;
-                    if ( SelectListIndex == 15 )
+                    while ( retries < 15 ) ;
+                    if ( retries == 15 )
                     {
-                        mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort...." , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
                         method_abort(methodObj, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                     }
                     else
                     {
-                        mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                     }
                 }
                 else
-                    mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
+                    rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
             }
             catch (System.Threading.ThreadAbortException e)
             {
@@ -596,76 +596,76 @@ namespace DeviceDriver.DDMethods
             // call the C#-Method
             try
             {
-                byte  Byte_1 = 0 ;
-                int mode = 0 ;
+                byte  actualMode = 0 ;
+                int rc = 0 ;
                 byte modeVarifyFail = 0 ;
-                short SelectListIndex = 0 ;
+                short retries = 0 ;
                 byte instMethodAbort = 0 ;
-                uint [] intNextPrevStr = new uint [ 1 ] ;
-                uint [] intFrameStr = new uint [ 1 ] ;
+                uint [] displayIds = new uint [ 1 ] ;
+                uint [] displayMembers = new uint [ 1 ] ;
                 uint [] itemIds = new uint [ 1 ] ;
                 uint [] memberIds = new uint [ 1 ] ;
                 uint value = 0 ;
                 uint actVal = 0 ;
                 uint [] pattrval = new uint [ 2 ] ;
                 uint [] methodAborted = new uint [ 2 ] ;
-                intNextPrevStr[0] = 0x00 ;
-                intFrameStr[0] = 0x00 ;
+                displayIds[0] = 0x00 ;
+                displayMembers[0] = 0x00 ;
                 instMethodAbort = 0 ;
                 modeVarifyFail = 0 ;
-                mode = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Auto Mode" , intNextPrevStr , intFrameStr , 0 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                mode = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                rc = get_acknowledgement ( methodObj , "Press NEXT to set this Block to Auto Mode" , displayIds , displayMembers , 0 ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                rc = display_message ( methodObj , "\r\n        Reading actual mode....\r\n        " , displayIds , displayMembers , 0 ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                 // The starting read, the write, and the poll all use item 266.
                 itemIds[0] = __ddc__item_id(266) ;
                 memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
-                mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref Byte_1 ) ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                Byte_1 &= 0xFF ;
-                if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                if ( Byte_1 != 8 )
+                rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actualMode ) ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                actualMode &= 0xFF ;
+                if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                if ( actualMode != 8 )
                 {
                     itemIds[0] = __ddc__item_id(266) ;
                     memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET) ;
-                    mode = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )8 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = display_message ( methodObj , "\r\n        Sending Auto Mode to device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    mode = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                    if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                    SelectListIndex = 0 ;
+                    rc = put_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ( uint )8 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = display_message ( methodObj , "\r\n        Sending Auto Mode to device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    rc = send_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                    if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                    retries = 0 ;
                     do
                     {
-                        SelectListIndex++ ;
+                        retries++ ;
                         itemIds[0] = __ddc__item_id(266) ;
                         memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL) ;
-                        mode = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
-                        mode = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = read_value ( methodObj , itemIds[0] , memberIds[0] ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_unsigned_value ( methodObj , itemIds[0] , memberIds[0] , ref actVal ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         actVal &= 0xFF ;
-                        mode = delayfor ( methodObj , 1 , "Checking device...\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = delayfor ( methodObj , 1 , "Checking device...\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         if ( actVal == 8)
                             break ;
                     }
-                    while ( SelectListIndex < 15 ) ;
-                    if ( SelectListIndex == 15 )
+                    while ( retries < 15 ) ;
+                    if ( retries == 15 )
                     {
-                        mode = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort...." , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                         modeVarifyFail = 1 ;
                         method_abort(methodObj, "\r\n        Block does not change to Auto Mode.\r\n        ");
                     }
                     else
                     {
-                        mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Auto Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
-                        if ( mode != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
+                        rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block is set to Auto Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
+                        if ( rc != 0 )method_abort(methodObj, "\r\n        Buildin Error. Try to check write lock.\r\n        ") ;
                     }
                 }
                 else
-                    mode = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Auto Mode.\r\n        " , intNextPrevStr , intFrameStr , 0 ) ;
+                    rc = get_acknowledgement ( methodObj , "Completed:\r\n        Block was already in Auto Mode.\r\n        " , displayIds , displayMembers , 0 ) ;
             }
             catch (System.Threading.ThreadAbortException e)
             {

@@ -120,8 +120,8 @@ namespace DeviceDriver.DDMethods
         {
             err_id = context.m_LastAccessedItemId;
             err_member_id = context.m_LastAccessedMemberId;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(err_id, err_member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(err_id, err_member_id, out memberIdx);
             resp_code = context.m_AttributeComputation.DeviceInteraction.DevParameterGetResponsecode(paramIdx);
 
             return (int)eBIRC.BLTIN_SUCCESS;
@@ -142,8 +142,8 @@ namespace DeviceDriver.DDMethods
         private static int get_signed_value(CDDMethodContext context, uint id, uint member_id, ref int value)
         {
             eBIRC method_errno = eBIRC.BLTIN_SUCCESS;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             IParamValue pRetVal = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             // All four signed widths are widened to int. Any other type sets value to 1 and
             // returns BLTIN_BAD_ITEM_TYPE.
@@ -180,8 +180,8 @@ namespace DeviceDriver.DDMethods
         private static int get_status_string(CDDMethodContext context, uint id, uint member_id, uint status, sbyte[] _string, int maxlen)
         {
             eBIRC method_errno = eBIRC.BLTIN_SUCCESS;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             Int16 TLOID = context.m_AttributeComputation.DeviceInteraction.DevParameterGetTLOId(paramIdx);
             eAttributeIdx TLOSi = CAttributeIdTable.GetTLOAttributeId(TLOID, 8);
             tAttributeFlags attrFlags;
@@ -257,8 +257,8 @@ namespace DeviceDriver.DDMethods
         private static int get_string_value(CDDMethodContext context, uint id, uint member_id, sbyte[] _string, ref int len)
         {
             eBIRC method_errno = eBIRC.BLTIN_SUCCESS;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             IParamValue pRetVal = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             if (pRetVal is CParamValueString)
             {
@@ -307,20 +307,20 @@ namespace DeviceDriver.DDMethods
         {
 
             eBIRC method_errno = eBIRC.BLTIN_VALUE_NOT_SET;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             IParamValue pRetVal = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             // The old value goes into the backup before the type check, so a write that fails
             // still leaves a backup entry.
             AppendToBackup(context, id, member_id, pRetVal.GetValueBytes());
             if (pRetVal is CParamValueDate || pRetVal is CParamValueDateTime || pRetVal is CParamValueDuration || pRetVal is CParamValueTime || pRetVal is CParamValueTimeValue)
             {
-                byte[] o = new byte[size];
+                byte[] valueBytes = new byte[size];
                 int idx;
                 for (idx = 0; idx < size; idx++)
-                    o[idx] = (byte)data[idx];
+                    valueBytes[idx] = (byte)data[idx];
                 int pos = 0;
-                pRetVal.SetValueBytes(o, ref pos);
+                pRetVal.SetValueBytes(valueBytes, ref pos);
                 // Success only if SetValueBytes used exactly size bytes. For example, size 4 with
                 // pos ending at 3 gives BLTIN_BUFFER_TOO_SMALL. data must have at least size
                 // entries.
@@ -342,8 +342,8 @@ namespace DeviceDriver.DDMethods
         private static int put_double_value(CDDMethodContext context, uint id, uint member_id, double value)
         {
             eBIRC method_errno = eBIRC.BLTIN_VALUE_NOT_SET;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             IParamValue pRetVal = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             // The value before the write is backed up for restore or send-on-exit.
             AppendToBackup(context, id, member_id, pRetVal.GetValueBytes());
@@ -371,8 +371,8 @@ namespace DeviceDriver.DDMethods
         private static int put_float_value(CDDMethodContext context, uint id, uint member_id, double value)
         {
             eBIRC method_errno = eBIRC.BLTIN_VALUE_NOT_SET;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             IParamValue pRetVal = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             AppendToBackup(context, id, member_id, pRetVal.GetValueBytes());
 
@@ -397,8 +397,8 @@ namespace DeviceDriver.DDMethods
         private static int put_signed_value(CDDMethodContext context, uint id, uint member_id, int value)
         {
             eBIRC method_errno = eBIRC.BLTIN_VALUE_NOT_SET;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             IParamValue pRetVal = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             AppendToBackup(context, id, member_id, pRetVal.GetValueBytes());
             if (pRetVal is CAttrValueSignedInteger1)
@@ -445,8 +445,8 @@ namespace DeviceDriver.DDMethods
         private static int put_string_value(CDDMethodContext context, uint id, uint member_id, string str, int len)
         {
             eBIRC method_errno = eBIRC.BLTIN_VALUE_NOT_SET;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             IParamValue pRetVal = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             AppendToBackup(context, id, member_id, pRetVal.GetValueBytes());
             if (pRetVal is CParamValueString)
@@ -468,8 +468,8 @@ namespace DeviceDriver.DDMethods
         private static int put_unsigned_value(CDDMethodContext context, uint id, uint member_id, uint value)
         {
             eBIRC method_errno = eBIRC.BLTIN_VALUE_NOT_SET;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             IParamValue pRetVal = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             AppendToBackup(context, id, member_id, pRetVal.GetValueBytes());
             if (pRetVal is CAttrValueUnsignedInteger1)
@@ -514,7 +514,7 @@ namespace DeviceDriver.DDMethods
                 // Attribut invalidieren, sprich Neuberechnung des Attributes anstossen
                 context.m_AttributeComputation.DeviceInteraction.Destroy(paramIdx, context.m_OnOffl);
 
-                Boolean Value = false;
+                Boolean requestSeen = false;
                 bool ResponseCode = false;
                 bool Fin = false;
                 bool Abort = false;
@@ -535,14 +535,14 @@ namespace DeviceDriver.DDMethods
                         // The timeout counts only consecutive empty waits; any received event
                         // starts the 10 s window again.
                         timeout = 0;
-                        // Value stays true once any event has carried epReqRemoteOperation. The
+                        // requestSeen stays true once any event has carried epReqRemoteOperation. The
                         // loop ends only on a later event without that flag that carries Fin or a
                         // read reply.
-                        Boolean tempfinished = ((paramFlags & tParamFlags.epReqRemoteOperation) != 0);
-                        Value |= tempfinished;
+                        Boolean isRequestEvent = ((paramFlags & tParamFlags.epReqRemoteOperation) != 0);
+                        requestSeen |= isRequestEvent;
                         Fin = ((paramFlags & tParamFlags.epRecSilentlyReadErrorResp) != 0);
                         ResponseCode = ((!Fin) && (((paramFlags & tParamFlags.epRecReadReplyResp) != 0)));    // clientCom hat Serviceantwort erhalten
-                        if ((tempfinished == false) && (Value != false) && (Fin || ResponseCode))
+                        if ((isRequestEvent == false) && (requestSeen != false) && (Fin || ResponseCode))
                         {
                             break;
                         }
@@ -601,8 +601,8 @@ namespace DeviceDriver.DDMethods
         private static int send_value(CDDMethodContext context, uint id, uint member_id)
         {
             eBIRC method_errno = eBIRC.BLTIN_SUCCESS;
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             object val = null;
             // String parameters are sent as their string value, and all others through
             // GetValueAnyType. Any other parameter type fails on the null cast.
@@ -672,11 +672,11 @@ namespace DeviceDriver.DDMethods
         private static uint resolve_array_ref(CDDMethodContext context, uint id, uint member_id)
         {
             CDeviceDriver.Fail("resolve_array_ref() not implemented", log);
-            int err_member;
-            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out err_member);
+            int memberIdx;
+            eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberIdx);
             IParamValue pRetVal = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
             CAttrValueMembers values = pRetVal as CAttrValueMembers;
-            eAttributeIdx arrElemRef = (eAttributeIdx)(values.GetItem_Reference((System.UInt16)err_member));
+            eAttributeIdx arrElemRef = (eAttributeIdx)(values.GetItem_Reference((System.UInt16)memberIdx));
             // member_id ist hier zu interpretieren als das aktuell gewünschte Element der ParamIdx_xx Liste
             return 1815;
         }
@@ -699,10 +699,10 @@ namespace DeviceDriver.DDMethods
                 id_values = new object[id_count];
                 for (int i = 0; i < id_count; i++)
                 {
-                    int err_member;
+                    int memberIdx;
                     // A null indices array reads member 0 of every id. Both arrays must hold at
                     // least id_count entries.
-                    eParamIdx paramIdx = mapItemXMember2Param(ids[i], (indices != null ? indices[i] : 0), out err_member);
+                    eParamIdx paramIdx = mapItemXMember2Param(ids[i], (indices != null ? indices[i] : 0), out memberIdx);
                     IParamValue pRetVal = context.m_AttributeComputation.DeviceInteraction.DevParameterGetValue(paramIdx, context.m_OnOffl);
                     id_values[i] = (pRetVal as IAttrValueSingleValueBase).GetValueString();
                 }
@@ -715,11 +715,11 @@ namespace DeviceDriver.DDMethods
             context.m_GUI.PresentChoices(options);
             context.m_GUI.DialogButton1(CMethodGUIBase.eButtonStatus.Display);
             context.m_GUI.SetVisibleDialogElems(CMethodGUIBase.eVisibleElems.Choices | CMethodGUIBase.eVisibleElems.Prompt | CMethodGUIBase.eVisibleElems.Icon | CMethodGUIBase.eVisibleElems.Button1);
-            Boolean method_abort = true;
+            Boolean abort = true;
             // If the dialog does not return through button 1, this throws METHOD_ABORT, and the
             // dialog elements stay visible.
-            method_abort = !(context.m_GUI.WaitDialogButton1());
-            if (method_abort)
+            abort = !(context.m_GUI.WaitDialogButton1());
+            if (abort)
                 throw new Exception("METHOD_ABORT");
 
             selection = context.m_GUI.GetSelectedChoice();
@@ -730,23 +730,23 @@ namespace DeviceDriver.DDMethods
 
         private static int select_from_menu(CDDMethodContext context, string prompt, uint[] ids, uint[] indices, int id_count, string options, ref byte selection)
         {
-            int _int = 0;
-            int _ret = select_from_menu(context, prompt, ids, indices, id_count, options, ref _int);
+            int choice = 0;
+            int rc = select_from_menu(context, prompt, ids, indices, id_count, options, ref choice);
             // An index outside 0..255 leaves selection unchanged while still returning success.
             // For example, 300 keeps the old byte.
-            if (_int >= 0 && _int <= 0xff)
-                selection = System.Convert.ToByte(_int);
-            return _ret;
+            if (choice >= 0 && choice <= 0xff)
+                selection = System.Convert.ToByte(choice);
+            return rc;
         }
 
         private static int select_from_menu(CDDMethodContext context, string prompt, uint[] ids, uint[] indices, int id_count, string options, ref ushort selection)
         {
-            int _int = 0;
-            int _ret = select_from_menu(context, prompt, ids, indices, id_count, options, ref _int);
+            int choice = 0;
+            int rc = select_from_menu(context, prompt, ids, indices, id_count, options, ref choice);
             // An index outside 0..65535 leaves selection unchanged.
-            if (_int >= 0 && _int <= 0xffff)
-                selection = System.Convert.ToUInt16(_int);
-            return _ret;
+            if (choice >= 0 && choice <= 0xffff)
+                selection = System.Convert.ToUInt16(choice);
+            return rc;
         }
 
         private static uint __DDC__DD_MANUFAC_ID(CDDMethodContext context)

@@ -19,16 +19,16 @@ namespace DeviceDriver.DDMethods
 			{
 				int ErrorCode = 0;
 				float ValueFloat = 0.0f;
-				byte ItemSelected = 0;
+				byte locFlag = 0;
 				// Item 1403 is read first; only when it equals 1 are all values sent to the device
 				// after saving. Any other value leaves the edits to be written on exit.
-				ErrorCode = get_unsigned_value( DDMethodContext, __ddc__item_id(1403), 0, ref ItemSelected);
+				ErrorCode = get_unsigned_value( DDMethodContext, __ddc__item_id(1403), 0, ref locFlag);
 				ErrorCode = get_float_value( DDMethodContext, __ddc__item_id(603), 0, ref ValueFloat);
 				ErrorCode = put_float_value( DDMethodContext, __ddc__item_id(189), __ddc__member_id( eUsedMemberIds.EU_100), ValueFloat);
 				// save_on_exit is requested before the optional send, so the copied value is kept
 				// whichever branch runs.
 				save_on_exit( DDMethodContext);
-				if(ItemSelected == 1)
+				if(locFlag == 1)
 					send_all_values( DDMethodContext);
 			}
 			catch (System.Threading.ThreadAbortException E)
@@ -63,12 +63,12 @@ namespace DeviceDriver.DDMethods
 			{
 				int ErrorCode = 0;
 				float ValueFloat = 0.0f;
-				byte ItemSelected = 0;
-				ErrorCode = get_unsigned_value( DDMethodContext, __ddc__item_id(1403), 0, ref ItemSelected);
+				byte locFlag = 0;
+				ErrorCode = get_unsigned_value( DDMethodContext, __ddc__item_id(1403), 0, ref locFlag);
 				ErrorCode = get_float_value( DDMethodContext, __ddc__item_id(604), 0, ref ValueFloat);
 				ErrorCode = put_float_value( DDMethodContext, __ddc__item_id(189), __ddc__member_id( eUsedMemberIds.EU_0), ValueFloat);
 				save_on_exit( DDMethodContext);
-				if(ItemSelected == 1)
+				if(locFlag == 1)
 					send_all_values( DDMethodContext);
 			}
 			catch (System.Threading.ThreadAbortException E)
@@ -102,12 +102,12 @@ namespace DeviceDriver.DDMethods
 			{
 				int ErrorCode = 0;
 				float ValueFloat = 0.0f;
-				byte ItemSelected = 0;
-				ErrorCode = get_unsigned_value( DDMethodContext, __ddc__item_id(1403), 0, ref ItemSelected);
+				byte locFlag = 0;
+				ErrorCode = get_unsigned_value( DDMethodContext, __ddc__item_id(1403), 0, ref locFlag);
 				ErrorCode = get_float_value( DDMethodContext, __ddc__item_id(609), 0, ref ValueFloat);
 				ErrorCode = put_float_value( DDMethodContext, __ddc__item_id(189), __ddc__member_id( eUsedMemberIds.EU_100), ValueFloat);
 				save_on_exit( DDMethodContext);
-				if(ItemSelected == 1)
+				if(locFlag == 1)
 					send_all_values( DDMethodContext);
 			}
 			catch (System.Threading.ThreadAbortException E)
@@ -140,12 +140,12 @@ namespace DeviceDriver.DDMethods
 			{
 				int ErrorCode = 0;
 				float ValueFloat = 0.0f;
-				byte ItemSelected = 0;
-				ErrorCode = get_unsigned_value( DDMethodContext, __ddc__item_id(1403), 0, ref ItemSelected);
+				byte locFlag = 0;
+				ErrorCode = get_unsigned_value( DDMethodContext, __ddc__item_id(1403), 0, ref locFlag);
 				ErrorCode = get_float_value( DDMethodContext, __ddc__item_id(610), 0, ref ValueFloat);
 				ErrorCode = put_float_value( DDMethodContext, __ddc__item_id(189), __ddc__member_id( eUsedMemberIds.EU_0), ValueFloat);
 				save_on_exit( DDMethodContext);
-				if(ItemSelected == 1)
+				if(locFlag == 1)
 					send_all_values( DDMethodContext);
 			}
 			catch (System.Threading.ThreadAbortException E)
@@ -180,22 +180,22 @@ namespace DeviceDriver.DDMethods
 			{
 				byte BlockModeActual = 0;
 				int ErrorCode;
-				byte flgBlock = 0;
+				byte abort = 0;
 				Int16 ExitCounter = 0;
 				byte escape = 0;
-				uint[] m_textid = new uint[1];
-				uint[] m_bodyid = new uint[1];
+				uint[] displayIds = new uint[1];
+				uint[] displayMembers = new uint[1];
 				uint[] VariableIds = new uint[1];
 				uint[] subindex = new uint[1];
 				uint ModeRegRead = 0;
-				m_textid[0]=0x0;
-				m_bodyid[0]=0x0;
+				displayIds[0]=0x0;
+				displayMembers[0]=0x0;
 				escape=0;
-				flgBlock=0;
+				abort=0;
 				// The return code of this prompt is not checked here, unlike in the Auto routine,
 				// so a failed acknowledgement still goes on to read the mode.
-				ErrorCode = get_acknowledgement( DDMethodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode",m_textid,m_bodyid,0);
-				ErrorCode = display_message( DDMethodContext, "\r\n        Reading actual mode....\r\n        ",m_textid,m_bodyid,0);
+				ErrorCode = get_acknowledgement( DDMethodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode",displayIds,displayMembers,0);
+				ErrorCode = display_message( DDMethodContext, "\r\n        Reading actual mode....\r\n        ",displayIds,displayMembers,0);
 				if(ErrorCode != 0){
 					method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				}	
@@ -223,7 +223,7 @@ namespace DeviceDriver.DDMethods
 					if(ErrorCode != 0){
 						method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}	
-					ErrorCode = display_message( DDMethodContext, "Sending OOS Mode to device...\r\n        ",m_textid,m_bodyid,0);
+					ErrorCode = display_message( DDMethodContext, "Sending OOS Mode to device...\r\n        ",displayIds,displayMembers,0);
 					if(ErrorCode != 0){
 						method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}	
@@ -259,7 +259,7 @@ namespace DeviceDriver.DDMethods
 							// with 0x80; any higher bits would otherwise keep the loop from ever
 							// matching.
 							ModeRegRead &= 0xff;
-							ErrorCode = delayfor( DDMethodContext, 1, "Checking device...\r\n        ",m_textid,m_bodyid,0);
+							ErrorCode = delayfor( DDMethodContext, 1, "Checking device...\r\n        ",displayIds,displayMembers,0);
 							if(ErrorCode != 0){
 								method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}	
@@ -268,15 +268,15 @@ namespace DeviceDriver.DDMethods
 						// success or failure message follows the counter even when the last read
 						// matched.
 						if (ExitCounter == 15 ) {
-							ErrorCode = get_acknowledgement( DDMethodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",m_textid,m_bodyid,0);
+							ErrorCode = get_acknowledgement( DDMethodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",displayIds,displayMembers,0);
 							if(ErrorCode != 0){
 								method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}	
-							flgBlock=1;
+							abort=1;
 							method_abort(DDMethodContext, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
 						}
 						else{
-							ErrorCode = get_acknowledgement( DDMethodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",m_textid,m_bodyid,0);
+							ErrorCode = get_acknowledgement( DDMethodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",displayIds,displayMembers,0);
 							if(ErrorCode != 0){
 								method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}	
@@ -284,7 +284,7 @@ namespace DeviceDriver.DDMethods
 					}
 				}	
 				else{
-					ErrorCode = get_acknowledgement( DDMethodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",m_textid,m_bodyid,0);
+					ErrorCode = get_acknowledgement( DDMethodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",displayIds,displayMembers,0);
 				}	
 			}
 			catch (System.Threading.ThreadAbortException E)
@@ -318,23 +318,23 @@ namespace DeviceDriver.DDMethods
 			{
 				byte BlockModeActual = 0;
 				int ErrorCode;
-				byte flgBlock = 0;
+				byte abort = 0;
 				Int16 ExitCounter = 0;
 				byte escape = 0;
-				uint[] m_textid = new uint[1];
-				uint[] m_bodyid = new uint[1];
+				uint[] displayIds = new uint[1];
+				uint[] displayMembers = new uint[1];
 				uint[] VariableIds = new uint[1];
 				uint[] subindex = new uint[1];
 				uint ModeRegRead = 0;
-				m_textid[0]=0x0;
-				m_bodyid[0]=0x0;
+				displayIds[0]=0x0;
+				displayMembers[0]=0x0;
 				escape=0;
-				flgBlock=0;
-				ErrorCode = get_acknowledgement( DDMethodContext, "Press NEXT to set this Block to Auto Mode",m_textid,m_bodyid,0);
+				abort=0;
+				ErrorCode = get_acknowledgement( DDMethodContext, "Press NEXT to set this Block to Auto Mode",displayIds,displayMembers,0);
 				if(ErrorCode != 0){
 					method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				}	
-				ErrorCode = display_message( DDMethodContext, "\r\n        Reading actual mode....\r\n        ",m_textid,m_bodyid,0);
+				ErrorCode = display_message( DDMethodContext, "\r\n        Reading actual mode....\r\n        ",displayIds,displayMembers,0);
 				if(ErrorCode != 0){
 					method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				}	
@@ -357,7 +357,7 @@ namespace DeviceDriver.DDMethods
 					if(ErrorCode != 0){
 						method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}	
-					ErrorCode = display_message( DDMethodContext, "\r\n        Sending Auto Mode to device...\r\n        ",m_textid,m_bodyid,0);
+					ErrorCode = display_message( DDMethodContext, "\r\n        Sending Auto Mode to device...\r\n        ",displayIds,displayMembers,0);
 					if(ErrorCode != 0){
 						method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}	
@@ -385,7 +385,7 @@ namespace DeviceDriver.DDMethods
 							// Keeps the low byte of the uint read so the comparison with 0x8
 							// ignores higher bits.
 							ModeRegRead &= 0xff;
-							ErrorCode = delayfor( DDMethodContext, 1, "Checking device...\r\n        ",m_textid,m_bodyid,0);
+							ErrorCode = delayfor( DDMethodContext, 1, "Checking device...\r\n        ",displayIds,displayMembers,0);
 							if(ErrorCode != 0){
 								method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}	
@@ -393,15 +393,15 @@ namespace DeviceDriver.DDMethods
 						// As in the OOS routine, reaching 15 counts as a failure even if the 15th
 						// read matched.
 						if (ExitCounter == 15 ) {
-							ErrorCode = get_acknowledgement( DDMethodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",m_textid,m_bodyid,0);
+							ErrorCode = get_acknowledgement( DDMethodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",displayIds,displayMembers,0);
 							if(ErrorCode != 0){
 								method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}	
-							flgBlock=1;
+							abort=1;
 							method_abort(DDMethodContext, "\r\n        Block does not change to Auto Mode.\r\n        ");
 						}
 						else{
-							ErrorCode = get_acknowledgement( DDMethodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",m_textid,m_bodyid,0);
+							ErrorCode = get_acknowledgement( DDMethodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",displayIds,displayMembers,0);
 							if(ErrorCode != 0){
 								method_abort( DDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}	
@@ -409,7 +409,7 @@ namespace DeviceDriver.DDMethods
 					}
 				}	
 				else{
-					ErrorCode = get_acknowledgement( DDMethodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",m_textid,m_bodyid,0);
+					ErrorCode = get_acknowledgement( DDMethodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",displayIds,displayMembers,0);
 				}	
 			}
 			catch (System.Threading.ThreadAbortException E)

@@ -43,9 +43,9 @@ namespace DeviceDriver.DDMethods
                                 int index;
                                 // Each backed-up parameter is signalled as updated. The backup
                                 // list is then emptied, so it is empty after a save.
-                                foreach (CParamBackup var in m_ParamBackup)
+                                foreach (CParamBackup backup in m_ParamBackup)
                                 {
-                                    eParamIdx param = CDDMethod.mapItemXMember2Param(var.itemId, var.memberId, out index);
+                                    eParamIdx param = CDDMethod.mapItemXMember2Param(backup.itemId, backup.memberId, out index);
                                     m_AttributeComputation.DeviceInteraction.AttributeComputationProdCons.ValueUpdate(param, m_OnOffl);
                                 }
                                 m_ParamBackup.Clear();
@@ -126,7 +126,7 @@ namespace DeviceDriver.DDMethods
             internal void myCallBackMethod4GetStatusString(IAttributeValueBase value,
                                                            tAttributeFlags attrflags, 
                                                            tParamFlags paramflags,
-                                                           int Attr, eOnOfflineIdx Status)
+                                                           int Attr, eOnOfflineIdx onOffl)
             {
                 // Callbacks with bit 0x4 set in attrflags do not release the waiter. Flags 5 are
                 // ignored, while flags 1 release it.
@@ -371,7 +371,7 @@ namespace DeviceDriver.DDMethods
                 out tAttributeFlags attrflags,
                 out tParamFlags paramflags,
                 out int Attr,
-                out eOnOfflineIdx Status)
+                out eOnOfflineIdx onOffl)
             {
                 // Waits without a timeout. Each Release counts one record, and records are kept
                 // in the queue rather than overwritten.
@@ -382,7 +382,7 @@ namespace DeviceDriver.DDMethods
                     attrflags = (tAttributeFlags)_receivedCallbacks.Dequeue();
                     paramflags = (tParamFlags)_receivedCallbacks.Dequeue();
                     Attr = (int)_receivedCallbacks.Dequeue();
-                    Status = (eOnOfflineIdx)_receivedCallbacks.Dequeue();
+                    onOffl = (eOnOfflineIdx)_receivedCallbacks.Dequeue();
                 }
             }
 
@@ -391,7 +391,7 @@ namespace DeviceDriver.DDMethods
                 out tAttributeFlags attrflags,
                 out tParamFlags paramflags,
                 out int Attr,
-                out eOnOfflineIdx Status)
+                out eOnOfflineIdx onOffl)
             {
 
                 // On timeout, nothing is dequeued and every out value gets its default, with value
@@ -405,7 +405,7 @@ namespace DeviceDriver.DDMethods
                         attrflags = (tAttributeFlags) _receivedCallbacks.Dequeue();
                         paramflags = (tParamFlags)_receivedCallbacks.Dequeue();
                         Attr = (int) _receivedCallbacks.Dequeue();
-                        Status = (eOnOfflineIdx) _receivedCallbacks.Dequeue();
+                        onOffl = (eOnOfflineIdx) _receivedCallbacks.Dequeue();
                     }
                 }
                 else 
@@ -414,7 +414,7 @@ namespace DeviceDriver.DDMethods
                     attrflags = (tAttributeFlags)0;
                     paramflags = (tParamFlags)0;
                     Attr = 0;
-                    Status = (eOnOfflineIdx)0;
+                    onOffl = (eOnOfflineIdx)0;
                 }
                 return !timeOut;
             }
@@ -430,7 +430,7 @@ namespace DeviceDriver.DDMethods
             private void myCallBackMethod(IAttributeValueBase value,
                                           tAttributeFlags attrflags,
                                           tParamFlags paramflags,
-                                          int Attr, eOnOfflineIdx Status)
+                                          int Attr, eOnOfflineIdx onOffl)
             {
                 lock (_receivedCallbacks.SyncRoot) 
                 {
@@ -438,7 +438,7 @@ namespace DeviceDriver.DDMethods
                     _receivedCallbacks.Enqueue(attrflags);
                     _receivedCallbacks.Enqueue(paramflags);
                     _receivedCallbacks.Enqueue(Attr);
-                    _receivedCallbacks.Enqueue(Status);
+                    _receivedCallbacks.Enqueue(onOffl);
                 }
                 _ReceivedEvent.Release();
             }

@@ -398,8 +398,8 @@ namespace DeviceDriver.DDMethods
                 byte fin_enum_dlg = 0;
                 uint[] ids = new uint[1];
                 uint[] member_ids = new uint[1];
-                uint[] variables_read = new uint[1];
-                uint[] members_read = new uint[1];
+                uint[] itemIds = new uint[1];
+                uint[] memberIds = new uint[1];
                 uint actual_mode = 0;
                 ids[0] = 0;
                 member_ids[0] = 0;
@@ -410,11 +410,11 @@ namespace DeviceDriver.DDMethods
                 ret_value = get_acknowledgement(methodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode", ids, member_ids, 0);
                 ret_value = display_message(methodContext, "\r\n        Reading actual mode....\r\n        ", ids, member_ids, 0);
                 if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                variables_read[0] = __ddc__item_id(183);
-                members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                itemIds[0] = __ddc__item_id(183);
+                memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                 // This reads the value already held for ACTUAL, without a read_value first. The
                 // decision below therefore rests on whatever that held value is.
-                ret_value = get_unsigned_value(methodContext, variables_read[0], members_read[0], ref act_mode);
+                ret_value = get_unsigned_value(methodContext, itemIds[0], memberIds[0], ref act_mode);
                 if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 // Only the low byte of the mode is kept. Comparisons against 128 then ignore any
                 // higher bits.
@@ -425,17 +425,17 @@ namespace DeviceDriver.DDMethods
                 // operator only sees a confirmation.
                 if (act_mode != 128)
                 {
-                    variables_read[0] = __ddc__item_id(183);
-                    members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
+                    itemIds[0] = __ddc__item_id(183);
+                    memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
                     // The new mode goes into the TARGET member, while ACTUAL is only polled
                     // afterwards. The device decides when ACTUAL follows the target.
-                    ret_value = put_unsigned_value(methodContext, variables_read[0], members_read[0], 128);
+                    ret_value = put_unsigned_value(methodContext, itemIds[0], memberIds[0], 128);
                     if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     ret_value = display_message(methodContext, "Sending OOS Mode to device...\r\n        ", ids, member_ids, 0);
                     if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // put_unsigned_value only changes the local value. send_value is the step that
                     // writes the new target to the device, so it must follow the put.
-                    ret_value = send_value(methodContext, variables_read[0], members_read[0]);
+                    ret_value = send_value(methodContext, itemIds[0], memberIds[0]);
                     if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -446,14 +446,14 @@ namespace DeviceDriver.DDMethods
                         // pass also waits one delay unit, which means the device gets roughly
                         // fifteen delay units to follow the new target.
                         loop_counter = (short)(loop_counter + 1);
-                        variables_read[0] = __ddc__item_id(183);
-                        members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                        itemIds[0] = __ddc__item_id(183);
+                        memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                         // The value is read from the device again on every pass. Only reading the
                         // cached value would keep returning the same number, and the loop would
                         // never see the mode change.
-                        ret_value = read_value(methodContext, variables_read[0], members_read[0]);
+                        ret_value = read_value(methodContext, itemIds[0], memberIds[0]);
                         if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        ret_value = get_unsigned_value(methodContext, variables_read[0], members_read[0], ref actual_mode);
+                        ret_value = get_unsigned_value(methodContext, itemIds[0], memberIds[0], ref actual_mode);
                         if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // Only the low byte is compared, so higher bits in the mode value cannot
                         // stop the loop from ending.
@@ -514,8 +514,8 @@ namespace DeviceDriver.DDMethods
                 byte fin_enum_dlg = 0;
                 uint[] ids = new uint[1];
                 uint[] member_ids = new uint[1];
-                uint[] variables_read = new uint[1];
-                uint[] members_read = new uint[1];
+                uint[] itemIds = new uint[1];
+                uint[] memberIds = new uint[1];
                 uint actual_mode = 0;
                 ids[0] = 0;
                 member_ids[0] = 0;
@@ -526,11 +526,11 @@ namespace DeviceDriver.DDMethods
                 if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 ret_value = display_message(methodContext, "\r\n        Reading actual mode....\r\n        ", ids, member_ids, 0);
                 if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                variables_read[0] = __ddc__item_id(183);
-                members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                itemIds[0] = __ddc__item_id(183);
+                memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                 // This reads the held value for ACTUAL without a read_value first. The "already in
                 // Auto" decision rests on that held value.
-                ret_value = get_unsigned_value(methodContext, variables_read[0], members_read[0], ref act_mode);
+                ret_value = get_unsigned_value(methodContext, itemIds[0], memberIds[0], ref act_mode);
                 if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 act_mode = (byte)(((uint)(act_mode)) & ((uint)(((uint)(0x000000FF)))));
                 if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -539,17 +539,17 @@ namespace DeviceDriver.DDMethods
                 // operator only sees a confirmation.
                 if (act_mode != 8)
                 {
-                    variables_read[0] = __ddc__item_id(183);
-                    members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
+                    itemIds[0] = __ddc__item_id(183);
+                    memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
                     // The new mode goes into TARGET and ACTUAL is only polled afterwards. The
                     // device decides when ACTUAL follows the target.
-                    ret_value = put_unsigned_value(methodContext, variables_read[0], members_read[0], 8);
+                    ret_value = put_unsigned_value(methodContext, itemIds[0], memberIds[0], 8);
                     if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     ret_value = display_message(methodContext, "\r\n        Sending Auto Mode to device...\r\n        ", ids, member_ids, 0);
                     if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // send_value writes the target written above to the device. Without it, the
                     // polling loop would wait on a change that was never sent.
-                    ret_value = send_value(methodContext, variables_read[0], members_read[0]);
+                    ret_value = send_value(methodContext, itemIds[0], memberIds[0]);
                     if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -560,13 +560,13 @@ namespace DeviceDriver.DDMethods
                         // pass waits one delay unit, giving the device roughly fifteen units to
                         // reach the target.
                         loop_counter = (short)(loop_counter + 1);
-                        variables_read[0] = __ddc__item_id(183);
-                        members_read[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                        itemIds[0] = __ddc__item_id(183);
+                        memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                         // The value is read from the device again on every pass, so a change in
                         // the actual mode becomes visible to the loop.
-                        ret_value = read_value(methodContext, variables_read[0], members_read[0]);
+                        ret_value = read_value(methodContext, itemIds[0], memberIds[0]);
                         if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        ret_value = get_unsigned_value(methodContext, variables_read[0], members_read[0], ref actual_mode);
+                        ret_value = get_unsigned_value(methodContext, itemIds[0], memberIds[0], ref actual_mode);
                         if (ret_value != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         actual_mode = (uint)((actual_mode) & ((uint)(((uint)(0x000000FF)))));
 

@@ -20,30 +20,30 @@ namespace DeviceDriver.DDMethods
 
             try
             {
-                byte mode_ack = (byte)0x00;
+                byte actualMode = (byte)0x00;
                 int response_code = (int)0;
-                byte oos_set = (byte)0x00;
+                byte abort = (byte)0x00;
                 short count = (short)0;
                 byte status = (byte)0;
                 uint timeout_secs = (uint)0;
-                uint[] index_count = new uint[1];
-                uint[] blockinst_ptr = new uint[1];
+                uint[] displayIds = new uint[1];
+                uint[] displayMembers = new uint[1];
                 uint[] item_id_ptr = new uint[1];
                 uint[] memberid_ptr = new uint[1];
                 uint field_width = (uint)0;
                 uint field_height = (uint)0;
                 uint[] item_ids_ptr = new uint[2];
                 uint[] memberids_ptr = new uint[2];
-                uint ranges_array = (uint)0;
+                uint polledMode = (uint)0;
                 uint list2_index = (uint)0;
                 uint column = (uint)0;
 
-                index_count[0] = (uint)0;
-                blockinst_ptr[0] = (uint)0;
+                displayIds[0] = (uint)0;
+                displayMembers[0] = (uint)0;
                 status = (byte)0;
-                oos_set = (byte)0;
-                response_code = get_acknowledgement(m, "Press NEXT to set this Block to Out Of Service (OOS) Mode", index_count, blockinst_ptr, (uint)0);
-                response_code = display_message(m, "\r\n        Reading actual mode....\r\n        ", index_count, blockinst_ptr, (uint)0);
+                abort = (byte)0;
+                response_code = get_acknowledgement(m, "Press NEXT to set this Block to Out Of Service (OOS) Mode", displayIds, displayMembers, (uint)0);
+                response_code = display_message(m, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, (uint)0);
                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                 {
                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -53,17 +53,17 @@ namespace DeviceDriver.DDMethods
                 // below to TARGET for OOS.
                 item_id_ptr[0] = __ddc__item_id((uint)(eItemIds.PART_OF_BLOCK_ADV_PROC_DIAG));
                 memberid_ptr[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref mode_ack);
+                response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref actualMode);
                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                 {
                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
-                mode_ack = (byte)(((uint)mode_ack) & 0xFF);
+                actualMode = (byte)(((uint)actualMode) & 0xFF);
                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                 {
                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
-                if (mode_ack != (byte)128)
+                if (actualMode != (byte)128)
                 {
                     item_id_ptr[0] = __ddc__item_id((uint)(eItemIds.PART_OF_BLOCK_ADV_PROC_DIAG));
                     memberid_ptr[0] = __ddc__member_id(eUsedMemberIds.TARGET);
@@ -74,7 +74,7 @@ namespace DeviceDriver.DDMethods
                     {
                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    response_code = display_message(m, "Sending OOS Mode to device...\r\n        ", index_count, blockinst_ptr, (uint)0);
+                    response_code = display_message(m, "Sending OOS Mode to device...\r\n        ", displayIds, displayMembers, (uint)0);
                     if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                     {
                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -97,31 +97,31 @@ namespace DeviceDriver.DDMethods
                         {
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                        response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref ranges_array);
+                        response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref polledMode);
                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                         {
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                        ranges_array = (uint)(((uint)ranges_array) & 0xFF);
-                        response_code = (int)delayfor(m, 1, "Checking device...\r\n        ", index_count, blockinst_ptr, (uint)0);
+                        polledMode = (uint)(((uint)polledMode) & 0xFF);
+                        response_code = (int)delayfor(m, 1, "Checking device...\r\n        ", displayIds, displayMembers, (uint)0);
                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                         {
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                    } while (((uint)ranges_array != (uint)128) && (count < 15));
+                    } while (((uint)polledMode != (uint)128) && (count < 15));
                     if (count == 15)
                     {
-                        response_code = get_acknowledgement(m, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", index_count, blockinst_ptr, (uint)0);
+                        response_code = get_acknowledgement(m, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", displayIds, displayMembers, (uint)0);
                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                         {
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                        oos_set = (byte)1;
+                        abort = (byte)1;
                         method_abort(m, "\r\n        Block does not change to Out Of Service Mode.\r\n        ");
                     }
                     else
                     {
-                        response_code = get_acknowledgement(m, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", index_count, blockinst_ptr, (uint)0);
+                        response_code = get_acknowledgement(m, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", displayIds, displayMembers, (uint)0);
                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                         {
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -130,7 +130,7 @@ namespace DeviceDriver.DDMethods
                 }
                 else
                 {
-                    response_code = get_acknowledgement(m, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", index_count, blockinst_ptr, (uint)0);
+                    response_code = get_acknowledgement(m, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", displayIds, displayMembers, (uint)0);
                 }
             }
             catch (System.Threading.ThreadAbortException e)

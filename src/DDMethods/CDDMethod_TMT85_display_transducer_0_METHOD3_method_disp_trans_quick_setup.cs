@@ -11,8 +11,8 @@ namespace DeviceDriver.DDMethods
         /// <summary>
         /// Guided setup for the display block. It moves the block to Out Of Service (OOS), asks how
         /// many values to show (1 to 3), edits source, text and decimals for that many channels,
-        /// downloads them, and offers to return the block to Auto. oos_set is the stop flag: once
-        /// it is nonzero, every later stage is skipped and the aborted path runs. status is nonzero
+        /// downloads them, and offers to return the block to Auto. abort is the stop flag: once
+        /// it is nonzero, every later stage is skipped and the aborted path runs. restoreAuto is nonzero
         /// only when the operator agreed to the OOS switch, and only then is a return to Auto
         /// offered.
         /// </summary>
@@ -26,35 +26,35 @@ namespace DeviceDriver.DDMethods
 
             try
             {
-                byte mode_ack = (byte)0x00;
+                byte actualMode = (byte)0x00;
                 int response_code = (int)0;
-                byte oos_set = (byte)0x00;
+                byte abort = (byte)0x00;
                 short count = (short)0;
-                byte status = (byte)0;
+                byte restoreAuto = (byte)0;
                 uint timeout_secs = (uint)0;
-                uint[] index_count = new uint[1];
-                uint[] blockinst_ptr = new uint[1];
+                uint[] displayIds = new uint[1];
+                uint[] displayMembers = new uint[1];
                 uint[] item_id_ptr = new uint[1];
                 uint[] memberid_ptr = new uint[1];
                 uint field_width = (uint)0;
                 uint field_height = (uint)0;
                 uint[] item_ids_ptr = new uint[2];
                 uint[] memberids_ptr = new uint[2];
-                uint ranges_array = (uint)0;
+                uint polledMode = (uint)0;
                 uint list2_index = (uint)0;
                 uint column = (uint)0;
-                byte change_flag = (byte)0;
+                byte channelCount = (byte)0;
                 byte channel = (byte)0;
                 byte selected_value = (byte)0;
 
                 // Resetting the flags here makes the method begin on the normal path, with no
                 // restore-to-Auto offer pending.
-                index_count[0] = (uint)0;
-                blockinst_ptr[0] = (uint)0;
-                status = (byte)0;
-                oos_set = (byte)0;
-                change_flag = (byte)0;
-                response_code = get_acknowledgement(m, "Welcome to the Contoso iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration process of the Display Transducer Block.\r\n        ", index_count, blockinst_ptr, (uint)0);
+                displayIds[0] = (uint)0;
+                displayMembers[0] = (uint)0;
+                restoreAuto = (byte)0;
+                abort = (byte)0;
+                channelCount = (byte)0;
+                response_code = get_acknowledgement(m, "Welcome to the Contoso iTemp TMT85 Setup Wizard. This Wizard will guide you through the configuration process of the Display Transducer Block.\r\n        ", displayIds, displayMembers, (uint)0);
                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                 {
                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -63,23 +63,23 @@ namespace DeviceDriver.DDMethods
                 memberid_ptr[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
                 // This read has no read_value before it. The polling loops below call read_value
                 // on every pass so that each check sees the device's current mode.
-                response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref mode_ack);
+                response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref actualMode);
                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                 {
                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
-                mode_ack = (byte)(((uint)mode_ack) & 0xFF);
+                actualMode = (byte)(((uint)actualMode) & 0xFF);
                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                 {
                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
                 // 128 is the value this method writes to TARGET for OOS. If the block is already
-                // OOS, status stays 0, so the block is never switched to Auto at the end.
-                if (mode_ack != (byte)128)
+                // OOS, restoreAuto stays 0, so the block is never switched to Auto at the end.
+                if (actualMode != (byte)128)
                 {
                     // select_from_menu returns a 1-based choice, so "Yes;No" gives 1 for Yes and 2
                     // for No. Any other value matches no case and leaves both flags unchanged.
-                    response_code = select_from_menu(m, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", index_count, blockinst_ptr, (uint)0, "Yes;No", ref selected_value);
+                    response_code = select_from_menu(m, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", displayIds, displayMembers, (uint)0, "Yes;No", ref selected_value);
                     if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                     {
                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -87,7 +87,7 @@ namespace DeviceDriver.DDMethods
                     switch (selected_value)
                     {
                         case 1:
-                            response_code = display_message(m, "\r\n        Reading actual mode....\r\n        ", index_count, blockinst_ptr, (uint)0);
+                            response_code = display_message(m, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, (uint)0);
                             if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                             {
                                 method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -97,17 +97,17 @@ namespace DeviceDriver.DDMethods
                             // The mode is read again after the operator answers, so the decision
                             // below uses the value at this point and not the value from before the
                             // prompt.
-                            response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref mode_ack);
+                            response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref actualMode);
                             if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                             {
                                 method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            mode_ack = (byte)(((uint)mode_ack) & 0xFF);
+                            actualMode = (byte)(((uint)actualMode) & 0xFF);
                             if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                             {
                                 method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            if (mode_ack != (byte)128)
+                            if (actualMode != (byte)128)
                             {
                                 // The mode change goes to TARGET and the result is checked on
                                 // ACTUAL. put_unsigned_value only stages the value. send_value
@@ -120,7 +120,7 @@ namespace DeviceDriver.DDMethods
                                 {
                                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                response_code = display_message(m, "Sending OOS Mode to device...\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                response_code = display_message(m, "Sending OOS Mode to device...\r\n        ", displayIds, displayMembers, (uint)0);
                                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                 {
                                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -144,38 +144,38 @@ namespace DeviceDriver.DDMethods
                                     {
                                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref ranges_array);
+                                    response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref polledMode);
                                     if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                     {
                                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     // Only the low byte of the mode is compared. For example,
                                     // 0x180 becomes 0x80 (128).
-                                    ranges_array = (uint)(((uint)ranges_array) & 0xFF);
+                                    polledMode = (uint)(((uint)polledMode) & 0xFF);
                                     // The delay comes after the read, so even a first pass that
                                     // succeeds still waits 1 s.
-                                    response_code = (int)delayfor(m, 1, "Checking device...\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                    response_code = (int)delayfor(m, 1, "Checking device...\r\n        ", displayIds, displayMembers, (uint)0);
                                     if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                     {
                                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                } while (((uint)ranges_array != (uint)128) && (count < 15));
+                                } while (((uint)polledMode != (uint)128) && (count < 15));
                                 // A count of 15 is treated as a timeout.
                                 if (count == 15)
                                 {
-                                    response_code = get_acknowledgement(m, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", index_count, blockinst_ptr, (uint)0);
+                                    response_code = get_acknowledgement(m, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", displayIds, displayMembers, (uint)0);
                                     if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                     {
                                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    // The block did not reach OOS. Setting oos_set sends the
+                                    // The block did not reach OOS. Setting abort sends the
                                     // method to the aborted path, where a return to Auto is still
-                                    // offered because status is set below.
-                                    oos_set = (byte)1;
+                                    // offered because restoreAuto is set below.
+                                    abort = (byte)1;
                                 }
                                 else
                                 {
-                                    response_code = get_acknowledgement(m, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                    response_code = get_acknowledgement(m, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", displayIds, displayMembers, (uint)0);
                                     if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                     {
                                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -184,24 +184,24 @@ namespace DeviceDriver.DDMethods
                             }
                             else
                             {
-                                response_code = get_acknowledgement(m, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                response_code = get_acknowledgement(m, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", displayIds, displayMembers, (uint)0);
                             }
-                            // status is set in every Yes outcome: switched, already OOS, or timed
+                            // restoreAuto is set in every Yes outcome: switched, already OOS, or timed
                             // out. This is what triggers the later offer to go back to Auto.
-                            status = (byte)1;
+                            restoreAuto = (byte)1;
                             break;
                         case 2:
                             // If the operator declines OOS, the method takes the aborted path with
-                            // status 0, so no mode change is ever sent.
-                            oos_set = (byte)1;
+                            // restoreAuto 0, so no mode change is ever sent.
+                            abort = (byte)1;
                             break;
                     }
                 }
-                if (oos_set == (int)0)
+                if (abort == (int)0)
                 {
-                    // Choices 1 to 3 become change_flag, which is the number of channels to
+                    // Choices 1 to 3 become channelCount, which is the number of channels to
                     // configure. Choice 4 aborts.
-                    response_code = select_from_menu(m, "\r\n        How many values do you want to display?\r\n        ", index_count, blockinst_ptr, (uint)0, "1;2;3;Abort method\r\n        ", ref selected_value);
+                    response_code = select_from_menu(m, "\r\n        How many values do you want to display?\r\n        ", displayIds, displayMembers, (uint)0, "1;2;3;Abort method\r\n        ", ref selected_value);
                     if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                     {
                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -209,20 +209,20 @@ namespace DeviceDriver.DDMethods
                     switch (selected_value)
                     {
                         case 1:
-                            change_flag = (byte)1;
+                            channelCount = (byte)1;
                             break;
                         case 2:
-                            change_flag = (byte)2;
+                            channelCount = (byte)2;
                             break;
                         case 3:
-                            change_flag = (byte)3;
+                            channelCount = (byte)3;
                             break;
                         case 4:
-                            oos_set = (byte)1;
+                            abort = (byte)1;
                             break;
                     }
                 }
-                if (oos_set == (int)0)
+                if (abort == (int)0)
                 {
                     // All three sources are staged to 0 first, so channels beyond the chosen count
                     // end up at 0 when the values are downloaded. For example, choosing 2 leaves
@@ -248,7 +248,7 @@ namespace DeviceDriver.DDMethods
                     }
                     // The change interval is asked for only when more than one value is displayed,
                     // because the display alternates only between two or more values.
-                    if (change_flag > 1)
+                    if (channelCount > 1)
                     {
                         item_id_ptr[0] = __ddc__item_id((uint)(eItemIds.CH_CHANGE_RATE));
                         memberid_ptr[0] = (uint)0;
@@ -258,9 +258,9 @@ namespace DeviceDriver.DDMethods
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
-                    // The thresholds add up: change_flag 1 edits channel 1, 2 edits channels 1 and
+                    // The thresholds add up: channelCount 1 edits channel 1, 2 edits channels 1 and
                     // 2, and 3 edits all three.
-                    if (change_flag > (byte)0)
+                    if (channelCount > (byte)0)
                     {
                         channel = (byte)1;
                         item_id_ptr[0] = __ddc__item_id((uint)(eItemIds.CH1_SOURCE));
@@ -287,7 +287,7 @@ namespace DeviceDriver.DDMethods
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
-                    if (change_flag > (byte)1)
+                    if (channelCount > (byte)1)
                     {
                         channel = (byte)2;
                         item_id_ptr[0] = __ddc__item_id((uint)(eItemIds.CH2_SOURCE));
@@ -312,7 +312,7 @@ namespace DeviceDriver.DDMethods
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
-                    if (change_flag > (byte)2)
+                    if (channelCount > (byte)2)
                     {
                         channel = (byte)3;
                         item_id_ptr[0] = __ddc__item_id((uint)(eItemIds.CH3_SOURCE));
@@ -347,7 +347,7 @@ namespace DeviceDriver.DDMethods
                     switch (selected_value)
                     {
                         case 1:
-                            response_code = display_message(m, "\r\n        Sending values...\r\n        ", index_count, blockinst_ptr, (uint)0);
+                            response_code = display_message(m, "\r\n        Sending values...\r\n        ", displayIds, displayMembers, (uint)0);
                             if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                             {
                                 method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -361,17 +361,17 @@ namespace DeviceDriver.DDMethods
                             }
                             break;
                         case 2:
-                            oos_set = (byte)1;
+                            abort = (byte)1;
                             break;
                     }
                 }
-                if (oos_set == (int)0)
+                if (abort == (int)0)
                 {
                     // The return to Auto is offered only when this method was allowed to put the
                     // block into OOS.
-                    if (status != (int)0)
+                    if (restoreAuto != (int)0)
                     {
-                        response_code = select_from_menu(m, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", index_count, blockinst_ptr, (uint)0, "Yes;No", ref selected_value);
+                        response_code = select_from_menu(m, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, (uint)0, "Yes;No", ref selected_value);
                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                         {
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -379,25 +379,25 @@ namespace DeviceDriver.DDMethods
                         switch (selected_value)
                         {
                             case 1:
-                                response_code = display_message(m, "\r\n        Reading actual mode....\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                response_code = display_message(m, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, (uint)0);
                                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                 {
                                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 item_id_ptr[0] = __ddc__item_id((uint)(eItemIds.PART_OF_BLOCK));
                                 memberid_ptr[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                                response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref mode_ack);
+                                response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref actualMode);
                                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                 {
                                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                mode_ack = (byte)(((uint)mode_ack) & 0xFF);
+                                actualMode = (byte)(((uint)actualMode) & 0xFF);
                                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                 {
                                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 // 8 is the value this method writes to TARGET for Auto.
-                                if (mode_ack != (byte)8)
+                                if (actualMode != (byte)8)
                                 {
                                     item_id_ptr[0] = __ddc__item_id((uint)(eItemIds.PART_OF_BLOCK));
                                     memberid_ptr[0] = __ddc__member_id(eUsedMemberIds.TARGET);
@@ -406,7 +406,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    response_code = display_message(m, "\r\n        Sending Auto Mode to device...\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                    response_code = display_message(m, "\r\n        Sending Auto Mode to device...\r\n        ", displayIds, displayMembers, (uint)0);
                                     if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                     {
                                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -429,33 +429,33 @@ namespace DeviceDriver.DDMethods
                                         {
                                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref ranges_array);
+                                        response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref polledMode);
                                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                         {
                                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        ranges_array = (uint)(((uint)ranges_array) & 0xFF);
-                                        response_code = (int)delayfor(m, 1, "Checking device...\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                        polledMode = (uint)(((uint)polledMode) & 0xFF);
+                                        response_code = (int)delayfor(m, 1, "Checking device...\r\n        ", displayIds, displayMembers, (uint)0);
                                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                         {
                                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                    } while (((uint)ranges_array != (uint)8) && (count < 15));
+                                    } while (((uint)polledMode != (uint)8) && (count < 15));
                                     if (count == 15)
                                     {
-                                        response_code = get_acknowledgement(m, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", index_count, blockinst_ptr, (uint)0);
+                                        response_code = get_acknowledgement(m, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, (uint)0);
                                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                         {
                                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        // At this point oos_set means the return to Auto failed.
+                                        // At this point abort means the return to Auto failed.
                                         // The block keeps the downloaded values, and the closing
                                         // message below reports the error.
-                                        oos_set = (byte)1;
+                                        abort = (byte)1;
                                     }
                                     else
                                     {
-                                        response_code = get_acknowledgement(m, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                        response_code = get_acknowledgement(m, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, (uint)0);
                                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                         {
                                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -464,7 +464,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else
                                 {
-                                    response_code = get_acknowledgement(m, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                    response_code = get_acknowledgement(m, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, (uint)0);
                                 }
                                 break;
                             case 2:
@@ -473,9 +473,9 @@ namespace DeviceDriver.DDMethods
                                 break;
                         }
                     }
-                    if (oos_set == (int)0)
+                    if (abort == (int)0)
                     {
-                        response_code = get_acknowledgement(m, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", index_count, blockinst_ptr, (uint)0);
+                        response_code = get_acknowledgement(m, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, (uint)0);
                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                         {
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -483,8 +483,8 @@ namespace DeviceDriver.DDMethods
                     }
                     else
                     {
-                        oos_set = (byte)0;
-                        response_code = get_acknowledgement(m, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", index_count, blockinst_ptr, (uint)0);
+                        abort = (byte)0;
+                        response_code = get_acknowledgement(m, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, (uint)0);
                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                         {
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -501,16 +501,16 @@ namespace DeviceDriver.DDMethods
                     {
                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    response_code = get_acknowledgement(m, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", index_count, blockinst_ptr, (uint)0);
+                    response_code = get_acknowledgement(m, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", displayIds, displayMembers, (uint)0);
                     if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                     {
                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     // The return to Auto is also offered after an abort, including when the switch
-                    // to OOS timed out, because status was set in those cases too.
-                    if (status != (int)0)
+                    // to OOS timed out, because restoreAuto was set in those cases too.
+                    if (restoreAuto != (int)0)
                     {
-                        response_code = select_from_menu(m, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", index_count, blockinst_ptr, (uint)0, "Yes;No", ref selected_value);
+                        response_code = select_from_menu(m, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", displayIds, displayMembers, (uint)0, "Yes;No", ref selected_value);
                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                         {
                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -518,24 +518,24 @@ namespace DeviceDriver.DDMethods
                         switch (selected_value)
                         {
                             case 1:
-                                response_code = display_message(m, "\r\n        Reading actual mode....\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                response_code = display_message(m, "\r\n        Reading actual mode....\r\n        ", displayIds, displayMembers, (uint)0);
                                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                 {
                                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 item_id_ptr[0] = __ddc__item_id((uint)(eItemIds.PART_OF_BLOCK));
                                 memberid_ptr[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                                response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref mode_ack);
+                                response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref actualMode);
                                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                 {
                                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                mode_ack = (byte)(((uint)mode_ack) & 0xFF);
+                                actualMode = (byte)(((uint)actualMode) & 0xFF);
                                 if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                 {
                                     method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                if (mode_ack != (byte)8)
+                                if (actualMode != (byte)8)
                                 {
                                     item_id_ptr[0] = __ddc__item_id((uint)(eItemIds.PART_OF_BLOCK));
                                     memberid_ptr[0] = __ddc__member_id(eUsedMemberIds.TARGET);
@@ -544,7 +544,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    response_code = display_message(m, "\r\n        Sending Auto Mode to device...\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                    response_code = display_message(m, "\r\n        Sending Auto Mode to device...\r\n        ", displayIds, displayMembers, (uint)0);
                                     if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                     {
                                         method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -565,30 +565,30 @@ namespace DeviceDriver.DDMethods
                                         {
                                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref ranges_array);
+                                        response_code = get_unsigned_value(m, (UInt32)item_id_ptr[0], (UInt32)memberid_ptr[0], ref polledMode);
                                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                         {
                                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        ranges_array = (uint)(((uint)ranges_array) & 0xFF);
-                                        response_code = (int)delayfor(m, 1, "Checking device...\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                        polledMode = (uint)(((uint)polledMode) & 0xFF);
+                                        response_code = (int)delayfor(m, 1, "Checking device...\r\n        ", displayIds, displayMembers, (uint)0);
                                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                         {
                                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                    } while (((uint)ranges_array != (uint)8) && (count < 15));
+                                    } while (((uint)polledMode != (uint)8) && (count < 15));
                                     if (count == 15)
                                     {
-                                        response_code = get_acknowledgement(m, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", index_count, blockinst_ptr, (uint)0);
+                                        response_code = get_acknowledgement(m, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", displayIds, displayMembers, (uint)0);
                                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                         {
                                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        oos_set = (byte)1;
+                                        abort = (byte)1;
                                     }
                                     else
                                     {
-                                        response_code = get_acknowledgement(m, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                        response_code = get_acknowledgement(m, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", displayIds, displayMembers, (uint)0);
                                         if (response_code != (int)eResponseCodes.BLTIN_SUCCESS)
                                         {
                                             method_abort(m, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -597,7 +597,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else
                                 {
-                                    response_code = get_acknowledgement(m, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", index_count, blockinst_ptr, (uint)0);
+                                    response_code = get_acknowledgement(m, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", displayIds, displayMembers, (uint)0);
                                 }
                                 break;
                             case 2:
