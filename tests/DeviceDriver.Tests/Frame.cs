@@ -7,6 +7,8 @@ using SDKFFPROTOCOLLib;
 using Types;
 using DeviceDriver.Types;
 using Xunit;
+using Button = DeviceDriver.DDMethods.CMethodGUIBase.eButtonStatus;
+using Visible = DeviceDriver.DDMethods.CMethodGUIBase.eVisibleElems;
 
 namespace DeviceDriver.Tests
 {
@@ -97,8 +99,8 @@ namespace DeviceDriver.Tests
             Driver.StartMethod(method, idx, status => result = status);
             while (result == null)
             {
-                ushort visible = Convert.ToUInt16(GuiValue("VISIBLEDIALOGELEMENTS"));
-                if ((visible & 0x10) == 0 || Convert.ToByte(GuiValue("DIALOGBUTTON1_ENUM")) != 1)
+                Visible visible = (Visible)Convert.ToUInt16(GuiValue("VISIBLEDIALOGELEMENTS"));
+                if ((visible & Visible.Button1) == 0 || Convert.ToByte(GuiValue("DIALOGBUTTON1_ENUM")) != (byte)Button.Display)
                 {
                     Thread.Sleep(2);
                     continue;
@@ -107,7 +109,7 @@ namespace DeviceDriver.Tests
                 Prompts.Add(prompt);
                 if (queue.Count == 0)
                 {
-                    Driver.WriteParameter(Gui + "BUTTONBARABORT_ENUM", 2, eOnOfflineIdx.ONLINE);
+                    Driver.WriteParameter(Gui + "BUTTONBARABORT_ENUM", (byte)Button.Activated, eOnOfflineIdx.ONLINE);
                     while (result == null)
                         Thread.Sleep(2);
                     Assert.Fail("no answer for: " + prompt + "\nafter: " + string.Join(" | ", Prompts));
@@ -115,16 +117,16 @@ namespace DeviceDriver.Tests
                 string answer = queue.Dequeue();
                 if (answer == "abort")
                 {
-                    Driver.WriteParameter(Gui + "BUTTONBARABORT_ENUM", 2, eOnOfflineIdx.ONLINE);
-                    while (Convert.ToByte(GuiValue("BUTTONBARABORT_ENUM")) == 2)
+                    Driver.WriteParameter(Gui + "BUTTONBARABORT_ENUM", (byte)Button.Activated, eOnOfflineIdx.ONLINE);
+                    while (Convert.ToByte(GuiValue("BUTTONBARABORT_ENUM")) == (byte)Button.Activated)
                         Thread.Sleep(2);
                     continue;
                 }
-                if ((visible & 0x1) != 0)
+                if ((visible & Visible.Choices) != 0)
                     Driver.WriteParameter(Gui + "CHOICESRESULT", answer, eOnOfflineIdx.ONLINE);
-                else if ((visible & 0x8) != 0 && answer != "")
+                else if ((visible & Visible.Edit) != 0 && answer != "")
                     Driver.WriteParameter((string)GuiValue("EDITFIELD_VARNAME"), answer, (eOnOfflineIdx)Convert.ToByte(GuiValue("METHOD_ACCESSMODE_ENUM")));
-                Driver.WriteParameter(Gui + "DIALOGBUTTON1_ENUM", 2, eOnOfflineIdx.ONLINE);
+                Driver.WriteParameter(Gui + "DIALOGBUTTON1_ENUM", (byte)Button.Activated, eOnOfflineIdx.ONLINE);
             }
             Assert.Empty(queue);
             return result.Value;
