@@ -128,7 +128,7 @@ namespace DeviceDriver.DDMethods
                   {
                     xScratchINT = get_acknowledgement(DD, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", displayIds, displayMembers, 0);
                     if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    // Setting the skip flag sends the flow past the whole configuration to the
+                    // Setting the abort flag sends the flow past the whole configuration to the
                     // discard and abort path further down.
                     abort = 1;
                   }
@@ -198,7 +198,7 @@ namespace DeviceDriver.DDMethods
               itemId, memberId, 0, "Celsius (°C);Fahrenheit (°F);Rankine (°R);Kelvin (K);Abort wizard\r\n        ", ref selection);
           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-          // Any menu choice other than the four units, including "Abort wizard", sets the skip
+          // Any menu choice other than the four units, including "Abort wizard", sets the abort
           // flag, which skips the unit writes and the coefficient prompts.
           switch (selection)
           {
@@ -295,7 +295,7 @@ namespace DeviceDriver.DDMethods
           if (xScratchINT != 0) method_abort(DD, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
           }
 
-          // The range and summary are reached only if no earlier step set the skip flag. That
+          // The range and summary are reached only if no earlier step set the abort flag. That
           // covers a unit choice of "Abort wizard".
           if (abort == 0)
           {
@@ -459,7 +459,7 @@ namespace DeviceDriver.DDMethods
               else
               {
 
-                // This branch resets the skip flag, so the discard path below is skipped after this
+                // This branch resets the abort flag, so the discard path below is skipped after this
                 // message.
                 abort = 0;
 
