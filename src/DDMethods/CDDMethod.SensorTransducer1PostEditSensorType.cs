@@ -386,13 +386,13 @@ namespace DeviceDriver.DDMethods
 
 						if (SensorType == 65531)
 						{
-							l_err = put_float_value(l_MCon, __ddc__item_id(516), 0x00, ConvertFromCelsius(EU_0_Celsius));
-							l_err = put_float_value(l_MCon, __ddc__item_id(517), 0x00, ConvertFromCelsius(EU_100_Celsius));
+							l_err = put_float_value(l_MCon, __ddc__item_id(516), 0x00, ConvertFromCelsius(EU_100_Celsius));
+							l_err = put_float_value(l_MCon, __ddc__item_id(517), 0x00, ConvertFromCelsius(EU_0_Celsius));
 						}
 						else if (SensorType == 65533 || SensorType == 65532)
 						{
-							l_err = put_float_value(l_MCon, __ddc__item_id(522), 0x00, ConvertFromCelsius(EU_0_Celsius));
-							l_err = put_float_value(l_MCon, __ddc__item_id(523), 0x00, ConvertFromCelsius(EU_100_Celsius));
+							l_err = put_float_value(l_MCon, __ddc__item_id(522), 0x00, ConvertFromCelsius(EU_100_Celsius));
+							l_err = put_float_value(l_MCon, __ddc__item_id(523), 0x00, ConvertFromCelsius(EU_0_Celsius));
 
 							//------------------------------------------------
 							// Update polynomial coefficients

@@ -250,11 +250,11 @@ namespace DeviceDriver.DDMethods {
 
                         // For 65531 the converted range is also copied to 603 and 604.
                         if (__ddc__l_sensor_type == 65531) {
-                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(603), 0u, PostEditSensorTypeRangeValue(__ddc__lower, __ddc__l_sensor_unit));
-                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(604), 0u, PostEditSensorTypeRangeValue(__ddc__upper, __ddc__l_sensor_unit));
+                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(603), 0u, PostEditSensorTypeRangeValue(__ddc__upper, __ddc__l_sensor_unit));
+                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(604), 0u, PostEditSensorTypeRangeValue(__ddc__lower, __ddc__l_sensor_unit));
                         } else if (__ddc__l_sensor_type == 65533) {
-                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(609), 0u, PostEditSensorTypeRangeValue(__ddc__lower, __ddc__l_sensor_unit));
-                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(610), 0u, PostEditSensorTypeRangeValue(__ddc__upper, __ddc__l_sensor_unit));
+                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(609), 0u, PostEditSensorTypeRangeValue(__ddc__upper, __ddc__l_sensor_unit));
+                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(610), 0u, PostEditSensorTypeRangeValue(__ddc__lower, __ddc__l_sensor_unit));
                             // Types 65533 and 65532 also get the range in 609/610 and their own
                             // fixed coefficients in 605 to 608. Each type writes all four, so no
                             // coefficient from the other type is left behind.
@@ -263,8 +263,8 @@ namespace DeviceDriver.DDMethods {
                             __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(607), 0u, 8.5154e-10);
                             __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(608), 0u, 100d);
                         } else if (__ddc__l_sensor_type == 65532) {
-                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(609), 0u, PostEditSensorTypeRangeValue(__ddc__lower, __ddc__l_sensor_unit));
-                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(610), 0u, PostEditSensorTypeRangeValue(__ddc__upper, __ddc__l_sensor_unit));
+                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(609), 0u, PostEditSensorTypeRangeValue(__ddc__upper, __ddc__l_sensor_unit));
+                            __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(610), 0u, PostEditSensorTypeRangeValue(__ddc__lower, __ddc__l_sensor_unit));
                             __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(605), 0u, 0.0054963);
                             __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(606), 0u, 6.7556e-06);
                             __ddc__result = put_float_value(__ddc__l__, __ddc__item_id(607), 0u, 0d);

@@ -54,16 +54,14 @@ namespace DeviceDriver.DDMethods
                                 // The same unit is written to UNITS_INDEX as well, so the two unit
                                 // fields stay in agreement.
                                 rc = put_unsigned_value(methodContext, __ddc__item_id(CDDMethod.eItemIds.UNITS_INDEX), __ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX), 1001); //'1001==deginC
-                                // Saving and sending take place only on the default branch. When
-                                // the units are already valid, the type and connection changes
-                                // made above are not followed by save_on_exit or send_all_values
-                                // here.
-                                save_on_exit(methodContext);
-                                // Values go to the device only when LOC_FLAG is 1. Otherwise they
-                                // are only saved on exit.
-                                if (loc == 1) send_all_values(methodContext);
                                 break;
                         }
+                        // The type and connection changes are saved whether or not the units
+                        // changed too.
+                        save_on_exit(methodContext);
+                        // Values go to the device only when LOC_FLAG is 1. Otherwise they
+                        // are only saved on exit.
+                        if (loc == 1) send_all_values(methodContext);
                     }
                 }
             }

@@ -31,6 +31,13 @@ namespace DeviceDriver.Tests
             frame.Write(ST1 + "SENSOR_TYPE", 133, Offline);
             Assert.Equal(-200.0, frame.Number(ST1 + "SENSOR_RANGE.EU_0", Offline));
             Assert.Equal(850.0, frame.Number(ST1 + "SENSOR_RANGE.EU_100", Offline));
+
+            // The default range of a coefficient sensor is its maximum and minimum, in that order.
+            frame.Write(ST1 + "SENSOR_TYPE", 65531, Offline);
+            frame.Write(ST2 + "SENSOR_TYPE", 65533, Offline);
+            Assert.Equal(100.0, frame.Number(ST1 + "CVD_COEFF_MAX", Offline));
+            Assert.Equal(0.0, frame.Number(ST1 + "CVD_COEFF_MIN", Offline));
+            Assert.True(frame.Number(ST2 + "POLY_COEFF_MAX", Offline) > frame.Number(ST2 + "POLY_COEFF_MIN", Offline));
         }
 
         [Fact]
@@ -44,6 +51,11 @@ namespace DeviceDriver.Tests
             Assert.Equal((ushort)138, frame.OnDevice(ST2 + "SENSOR_TYPE"));
             Assert.Equal((byte)3, frame.OnDevice(ST2 + "SENSOR_CONNECTION"));
             Assert.Equal((ushort)1001, frame.OnDevice(ST2 + "PRIMARY_VALUE_UNIT"));
+
+            // With a unit that already fits, the new type still reaches the transmitter.
+            frame = new Frame();
+            frame.Write(ST1 + "SENSOR_CONNECTION", 4);
+            Assert.Equal((ushort)138, frame.OnDevice(ST2 + "SENSOR_TYPE"));
         }
 
         [Fact]
